@@ -1,0 +1,10 @@
+namespace Communication
+{
+    public class GlobalClassInterface
+    {
+        /// <summary>
+        /// Shared process-wide value. It starts empty until something assigns it.
+        /// </summary>
+        public static string InterfaceID = "";
+    }
+}

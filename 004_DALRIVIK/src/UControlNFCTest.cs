@@ -1,0 +1,1229 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.Threading;
+
+using CommonLanguage;
+using Communication;
+using CommonClassGrp;
+using CommonTimerFun;
+using CommonDB;
+
+
+namespace DALRIVIK
+{
+    public partial class UControlNFCTest : UserControl
+    {
+        private GlobalClass.SetUpdateProBarDelegate myAutoProDelegate;
+        private GlobalClass.SetTipDelegate myAutoTipDelegate;
+
+        IProgrammeWapper InterWrapper = new FTDIPRGWapper();
+
+        Dictionary<string, string> dicNfcpara = new Dictionary<string, string>();
+
+        IProgrammeWapper clsFeigWapper = new NfcFEIGWapper();
+        IProgrammeWapper InterfaceCurrent = new NfcFEIGWapper();
+
+        bool bIsContainDriver = false;
+        bool bIsContainSeries = false;
+
+        ItemSeriesInfo iteminfo;
+
+        CommunicationTip operateState = new CommunicationTip();
+
+        byte[] uResponseData;
+        string sCommErrorInfo = string.Empty;
+        int uCommDisplayFlag;
+
+        bool bIsLastSuc = false;
+
+        private string sIsSeriesRight = string.Empty;
+        uint ublocksize = 4;
+
+        ItemSeriesInfo[] itemmulinfo = new ItemSeriesInfo[1];
+
+        public UControlNFCTest()
+        {
+            InitializeComponent();
+            groupBxCurve.Enabled = false;
+        }
+
+        #region 加载资源文件改变
+        public void setItemConditions(ItemSeriesInfo tmpInfo)
+        {
+
+            ApplyResource();
+        }
+        /// <summary>
+        /// Re-applies localized resources and the font to the control and its children.
+        /// </summary>
+        public void ApplyResource()
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(UControlNFCTest));
+
+            foreach (Control item in this.Controls)
+            {
+                if (item.Name != "labCruve")
+                {
+                    item.Font = new System.Drawing.Font("Arial", 11.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+                    // ApplyResources runs after the font is set, so a font stored in the resources
+                    // takes precedence.
+                    resources.ApplyResources(item, item.Name);
+                }
+                if (item is GroupBox)
+                {
+                    foreach (Control itemsub in item.Controls)
+                    {
+                        // TextBoxes get the font only, since ApplyResources would reset their
+                        // text.
+                        if (itemsub is TextBox)
+                        {
+                            itemsub.Font = new System.Drawing.Font("Arial", 11.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+                        }
+                        else if (itemsub.Name != "checkBoxMyScene" && itemsub.Name != "labCruve")
+                        {
+                            itemsub.Font = new System.Drawing.Font("Arial", 11.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+                            resources.ApplyResources(itemsub, itemsub.Name);
+                        }
+                    }
+                }
+            }
+            this.Font = new System.Drawing.Font("Arial", 11.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+            // "$this" is the resource key for the control itself.
+            resources.ApplyResources(this, "$this");
+        }
+#endregion
+
+        /// <summary>
+        /// Only selects the active programmer. No transfer starts here.
+        /// </summary>
+        private void T1Bn2_Click(object sender, EventArgs e)
+        {
+            ProtocolManager.SetProtocolParameters();
+            if (ProtocolManager.nowProgrammeWapper.GetSerialName == "")
+            {
+                MessageBox.Show(TransCtr.Translate("No serial port and NFC Reader found. Please make true programmer or NFC reader connected to the computer."), TransCtr.Translate("Tip"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                return;
+            }
+            else
+            {
+                InterWrapper = ProtocolManager.nowProgrammeWapper;
+                return;
+            }
+        }
+
+        private void T1Bn4_Click(object sender, EventArgs e)
+        {
+            ProtocolManager.SetProtocolParameters();
+            if (ProtocolManager.nowProgrammeWapper.GetSerialName == "")
+            {
+                MessageBox.Show(TransCtr.Translate("No serial port and NFC Reader found. Please make true programmer or NFC reader connected to the computer."), TransCtr.Translate("Tip"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                return;
+            }
+            else
+            {
+                InterWrapper = ProtocolManager.nowProgrammeWapper;
+                return;
+            }
+        }
+
+        private void btnLinear_Click(object sender, EventArgs e)
+        {
+            ProtocolManager.SetProtocolParameters();
+            if (ProtocolManager.nowProgrammeWapper.GetSerialName == "")
+            {
+                MessageBox.Show(TransCtr.Translate("No serial port and NFC Reader found. Please make true programmer or NFC reader connected to the computer."), TransCtr.Translate("Tip"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                return;
+            }
+            else
+            {
+                InterWrapper = ProtocolManager.nowProgrammeWapper;
+                return;
+            }
+        }
+
+        private void btnLogair_Click(object sender, EventArgs e)
+        {
+            ProtocolManager.SetProtocolParameters();
+            if (ProtocolManager.nowProgrammeWapper.GetSerialName == "")
+            {
+                MessageBox.Show(TransCtr.Translate("No serial port and NFC Reader found. Please make true programmer or NFC reader connected to the computer."), TransCtr.Translate("Tip"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                return;
+            }
+            else
+            {
+                InterWrapper = ProtocolManager.nowProgrammeWapper;
+                return;
+            }
+        }
+
+        private string strseiesname = "";
+        private string strseriesModename = "";
+        private void GetModelInfo(string itemValue)
+        {
+            string sSeriesname = "";
+            string sSeriesModename = "";
+            // Reset so a message from an earlier run does not carry over into this one.
+            sIsSeriesRight = "";
+            DBHelp.GetModelINFO((int)ProtocolManager.eProtocolType, itemValue, ref sSeriesname, ref sSeriesModename);
+            // If the lookup fails, the name fields keep the values from the previous call, and the
+            // series query below uses them.
+            if (sSeriesname != "")
+            {
+                strseiesname = sSeriesname;
+                if (sSeriesModename != "")
+                {
+                    strseriesModename = sSeriesModename;
+                }
+                else
+                {
+                    sIsSeriesRight = "R203;" + TransCtr.Translate("The Model does not find!");
+                }
+            }
+            else
+            {
+                sIsSeriesRight = "R202;" + TransCtr.Translate("The series does not find!");
+            }
+
+            iteminfo = DBHelp.GetSeriesInfo(strseiesname, strseriesModename, 1);
+            if (iteminfo.SSeriesName != null && iteminfo != null)
+            {
+                // The array length is UMulCount, which must be at least 1. Slots 1 and 2 are
+                // filled from channels 2 and 3.
+                itemmulinfo = new ItemSeriesInfo[iteminfo.UMulCount];
+                itemmulinfo[0] = iteminfo;
+                if (iteminfo.UMulCount > 1)
+                {
+                    itemmulinfo[1] = DBHelp.GetMulCHInfo(iteminfo, 2);
+                    if (iteminfo.UMulCount == 3)
+                    {
+                        itemmulinfo[2] = DBHelp.GetMulCHInfo(iteminfo, 3);
+                    }
+                }
+
+            }
+        }
+
+        #region 读取曲线
+        private string lastUID = "";
+        private void SetModelValue(string itemValue)
+        {
+            if (this.InvokeRequired)
+            {
+                SetValueCallback d = new SetValueCallback(SetModelValue);
+                this.Invoke(d, new object[] {itemValue });
+            }
+            else
+            {
+                sIsSeriesRight = "";
+                string sSeriesname = "";
+                string sSeriesModename = "";
+                DBHelp.GetModelINFO((int)ProtocolManager.eProtocolType, itemValue, ref sSeriesname, ref sSeriesModename);
+                if (sSeriesname != "")
+                {
+                    strseiesname = sSeriesname;
+                    if (sSeriesModename != "")
+                    {
+                        strseriesModename = sSeriesModename;
+                    }
+                    else
+                    {
+                        sIsSeriesRight = "R203;" + TransCtr.Translate("The Model does not find!");
+                    }
+                }
+                else
+                {
+                    sIsSeriesRight = "R202;" + TransCtr.Translate("The series does not find!");
+                }
+            }
+        }
+
+        private delegate void SetModelValueCallback(string itemValue,int i);
+
+        private void butReadNFCCurve_Click(object sender, EventArgs e)
+        {
+            // Refreshes the active interface so nowProgrammeWapper matches the hardware currently
+            // connected.
+            ProtocolManager.SetProtocolParameters();
+            if (ProtocolManager.nowProgrammeWapper.GetSerialName == "")
+            {
+                MessageBox.Show(TransCtr.Translate("No interface found. Please make true programmer devices connected to the computer."), TransCtr.Translate("Tip"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                return;
+            }
+            else
+            {
+                InterfaceCurrent = ProtocolManager.nowProgrammeWapper;
+            }
+
+            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            {
+                // With the box unchecked the click only selects the interface and starts nothing.
+                if (checkBoxMyDimCurve.Checked)
+                {
+                    // Disabled while the task runs. State_Closing enables it again when the
+                    // progress window closes.
+                    this.Enabled = false;
+                    operateState = new CommunicationTip();
+                    operateState.Task += readDALICurveState_Task;
+
+                    myAutoProDelegate = new GlobalClass.SetUpdateProBarDelegate(operateState.SetUpdateProBar);
+                    myAutoTipDelegate = new GlobalClass.SetTipDelegate(operateState.SetResultInfo);
+
+                    operateState.Closing += State_Closing;
+
+                    operateState.Come();
+
+                    operateState.DoTask();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Invoke makes the change on the control's thread, whichever thread raises Closing.
+        /// </summary>
+        private void State_Closing(object sender, CancelEventArgs e)
+        {
+            this.Invoke(new ThreadStart(delegate { this.Enabled = true; }));
+        }
+
+        void readDALICurveState_Task()
+        {
+            // Cleared for the whole read and set again at Run_End on every exit path.
+            GlobalClass.bReadLEDflag = false;
+
+            string iRead = "35";
+            string strCurve = "R";
+            uint uIcref = 0;
+            sCommErrorInfo = string.Empty;
+
+            int ubyteCount = 0;
+
+            int itotalNum = 1;
+            int ieveryNum = 1;
+
+            string strNoResponseDriver = "002;" + TransCtr.Translate("No Response(Driver)");
+            string strResponseErrorDriver = "102;" + TransCtr.Translate("Response error(Driver)");
+
+
+            this.Invoke(myAutoProDelegate, new object[] { 110, true });
+
+            // Cleared at each start because Dictionary.Add throws on a duplicate key when the task
+            // runs again.
+            TestItems.ClassAdrSpace.DicReadRecAdr.Clear();
+
+            try
+            {
+                string strTestres = "";
+
+                uIcref = InterfaceCurrent.InterfaceTest(true, ref strTestres);
+                if (uIcref == 0 && strTestres.Length >= 10)
+                {
+                    GetModelInfo(strTestres);
+                    // Only a missing series aborts. A missing model is reported at the end
+                    // instead.
+                    if (sIsSeriesRight.Contains("202"))
+                    {
+                        goto Run_End;
+                    }
+
+                    // EndSpace must be set from the series data before any read relative to it
+                    // below.
+                    ProtocolManager.uComNFCchipEndSpace = iteminfo.UNFCChipspace;
+                    uIcref = InterfaceCurrent.ReadfromTransmit(iRead, 18, 2, "02", out ublocksize, out uResponseData, out sCommErrorInfo);
+                    if (uIcref != 0)
+                    {
+                        sCommErrorInfo = ClassFuncation.GetErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver, uResponseData.Length, 2, ubyteCount, out ubyteCount);
+                        goto Run_End;
+                    }
+                    else
+                    {
+                        // The 2 bytes at address 18 identify the EEPROM type. For the first ID
+                        // pair the type also depends on the channel count. This task has no branch
+                        // for the ID mapped to SP400512NV1 in the write task, so that ID ends with
+                        // R001.
+                        if ((uResponseData[0] == 0x4E && uResponseData[1] == 0x56) || (uResponseData[0] == 0x32 && uResponseData[1] == 0x53))
+                        {
+                            if(iteminfo.UMulCount>1)
+                            {
+                                ProtocolManager.eEEPROMType = EEPROMType.SP400256NV;
+                            }
+                            else
+                            {
+                                ProtocolManager.eEEPROMType = EEPROMType.SP200128NV;
+                            }                          
+                        }
+                        else if (uResponseData[0] == 0x34 && uResponseData[1] == 0x53)
+                        {
+                            ProtocolManager.eEEPROMType = EEPROMType.SP400256NV;
+                        }                                                                 
+                        else if (uResponseData[0] == 0x35 && uResponseData[1] == 0x53)
+                        {
+                            ProtocolManager.eEEPROMType = EEPROMType.SP400512NV;
+                        }
+                        else
+                        {
+                            sCommErrorInfo = "R001;" + TransCtr.Translate("The product is not supported");
+                            goto Run_End;
+                        }
+                    }
+                    ReadAdrDataInfo();
+
+                    itotalNum = ClassFuncation.CalculateFrameNumbers(TestItems.ClassAdrSpace.DicReadRecAdr);
+                    // 95/itotalNum is integer division: 4 frames give 23 per frame. More than 95
+                    // frames would give 0, hence the floor of 1. A frame count of 0 throws and
+                    // ends as "Exception Error!".
+                    ieveryNum = (int)(95 / itotalNum + 0.5);
+                    if (ieveryNum < 1)
+                    {
+                        ieveryNum = 1;
+                    }
+
+                }
+                else
+                {
+                    // 254 is reported as a product mismatch. 253 is not treated as an error and
+                    // the read continues.
+                    if (uIcref == 254)
+                    {
+                        sCommErrorInfo = "001;" + TransCtr.Translate("Products matching failure!");
+                        goto Run_End;
+                    }
+                    else if (uIcref != 253)
+                    {
+                        sCommErrorInfo = "No response";
+                        sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                        goto Run_End;
+                    }
+                }
+
+                // Same 12-byte check and replay as in the write task, done before the curve bytes
+                // are read.
+                if (ProtocolManager.eProtocolType == ProtocolType.DALI && InterfaceCurrent.UReaderIcRef != 56 && InterfaceCurrent.UReaderIcRef != 57)
+                {
+                    string stremp = "";
+                    uIcref = InterfaceCurrent.ReadfromTransmit(iRead, (uint)(ProtocolManager.uComNFCchipEndSpace - 76), 8, "08", out ublocksize, out uResponseData, out sCommErrorInfo);
+                    if (uIcref == 0)
+                    {
+                        stremp = ClassFuncation.GetStringHexBytes(uResponseData).ToUpper();
+                    }
+                    else
+                    {
+                        sCommErrorInfo = ClassFuncation.GetErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver, uResponseData.Length, 8, ubyteCount, out ubyteCount);
+                        goto Run_End;
+                    }
+
+                    uIcref = InterfaceCurrent.ReadfromTransmit(iRead, (uint)(ProtocolManager.uComNFCchipEndSpace - 68), 4, "04", out ublocksize, out uResponseData, out sCommErrorInfo);
+                    if (uIcref == 0)
+                    {
+                        stremp = stremp + ClassFuncation.GetStringHexBytes(uResponseData).ToUpper();
+                    }
+                    else
+                    {
+                        sCommErrorInfo = ClassFuncation.GetErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver, uResponseData.Length, 4, ubyteCount, out ubyteCount);
+                        goto Run_End;
+                    }
+
+                    if (stremp.Length != 24)
+                    {
+                        sCommErrorInfo = strCurve + "001;" + TransCtr.Translate("No Response(NFC Reader)");
+                    }
+
+                    uint startadr = 0;
+                    string strData = "";
+                    if (ClassFuncation.BackDataCheck(stremp, ref startadr, ref strData))
+                    {
+                        uIcref = InterfaceCurrent.ProgrammTransmit(strCurve, startadr, ClassFuncation.GetHexStringBytes(strData), ref sCommErrorInfo, 1);
+                        if (uIcref != 0)
+                        {
+                            sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                            goto Run_End;
+                        }
+                    }
+
+                    this.Invoke(myAutoProDelegate, new object[] { 3, false });
+                }
+
+                foreach (KeyValuePair<int, int> item in TestItems.ClassAdrSpace.DicReadRecAdr)
+                {
+                    int readadrtmp = item.Key;
+                    int readbittmp = item.Value;
+                    // The value is a byte count, split into chunks of at most 8. A value of 20
+                    // gives reads of 8, 8 and 4 at Key, Key+8 and Key+16. A value of 1 gives a
+                    // single 1-byte read.
+                    int bytecounttmp = readbittmp / 8;
+                    int bitcounttmp = readbittmp % 8;
+                    int alltimes = bytecounttmp;
+                    if (bitcounttmp > 0)
+                    {
+                        alltimes++;
+                    }
+
+                    for (int i = 0; i < alltimes; i++)
+                    {
+                        int bitreadtmp = bitcounttmp;
+                        if (alltimes > 0)
+                        {
+                            if (bitcounttmp == 0 || i != alltimes - 1)
+                            {
+                                bitreadtmp = 8;
+                            }
+                        }
+
+                        uIcref = InterfaceCurrent.ReadfromTransmit(iRead, (uint)readadrtmp, (uint)bitreadtmp, bitreadtmp.ToString("X2"), out ublocksize, out uResponseData, out sCommErrorInfo);
+                        if (uIcref != 0)
+                        {
+                            sCommErrorInfo = ClassFuncation.GetErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver, uResponseData.Length, bitreadtmp, ubyteCount, out ubyteCount);
+                            goto Run_End;
+                        }
+
+                        for (int j = 0; j < bitreadtmp; j++)
+                        {
+                            // Each byte is stored at its own EEPROM address in the mirror, so
+                            // SetModelValue can look values up by absolute address.
+                            TestItems.ClassAdrSpace.ItemEEPAdr[readadrtmp + j] = uResponseData[j];
+                        }
+
+                        readadrtmp = readadrtmp + bitreadtmp;
+
+                        Application.DoEvents();
+                        this.Invoke(myAutoProDelegate, new object[] { ieveryNum, false });
+                    }
+                }
+
+                try
+                {
+                    // The two-argument overload marshals itself to the UI thread before touching
+                    // the radio buttons.
+                    SetModelValue("", 0);
+                }
+                catch
+                {
+                    sCommErrorInfo = TransCtr.Translate("Exception Error!");
+                    goto Run_End;
+                }
+
+
+                this.Invoke(myAutoProDelegate, new object[] { 100, true });
+                Thread.Sleep(200);
+            }
+            catch
+            {
+                sCommErrorInfo = TransCtr.Translate("Exception Error!");
+            }
+
+            // Every path ends here: success, each goto and the catch. The frame is closed, the
+            // port shut, the flag restored and the result shown each time.
+            Run_End:
+            uCommDisplayFlag = 1;
+            GlobalClass.bReadLEDflag = true;
+            InterfaceCurrent.EndFrame();
+
+            // The series or model message shows only when no communication error has been
+            // recorded.
+            if (sCommErrorInfo == "" && sIsSeriesRight != "")
+            {
+                ubyteCount = 2;
+                sCommErrorInfo = sIsSeriesRight;
+            }
+
+            if (sCommErrorInfo == "")
+            {
+                InterfaceCurrent.EndLineFrame();
+            }
+            else
+            {
+                InterfaceCurrent.ErrorEndFrame();
+            }
+
+            InterfaceCurrent.FrontDisConnect();
+            InterfaceCurrent.ClosePort();
+
+            // Invoke is synchronous, so the task thread waits until the result dialog is
+            // dismissed.
+            this.Invoke(new ThreadStart(delegate
+            {
+                operateState.Close();
+
+                FormResult formResult = new FormResult(sCommErrorInfo, 1, uCommDisplayFlag);
+                formResult.ShowDialog();
+            }));
+        }
+
+        public void ReadAdrDataInfo()
+        {
+            // Address 33 holds the bit that chooses between 1118 and 1374 on SP400512NV.
+            TestItems.ClassAdrSpace.DicReadRecAdr.Add(33, 1);
+
+            // SP200128NV reads only address 33. SP400512NV1 matches no branch here.
+            if (ProtocolManager.eEEPROMType == EEPROMType.SP400512NV)
+            {
+                if (iteminfo.UMulCount == 1)
+                {
+                    TestItems.ClassAdrSpace.DicReadRecAdr.Add(1374, 1);
+                }
+                else if(iteminfo.UMulCount ==2)
+                {
+                    TestItems.ClassAdrSpace.DicReadRecAdr.Add(1118, 1);
+                    TestItems.ClassAdrSpace.DicReadRecAdr.Add(1374, 1);
+                }
+                else if (iteminfo.UMulCount == 3)
+                {
+                    TestItems.ClassAdrSpace.DicReadRecAdr.Add(1118, 1);
+                    TestItems.ClassAdrSpace.DicReadRecAdr.Add(1374, 1);
+                }
+            }
+            else if (ProtocolManager.eEEPROMType == EEPROMType.SP400256NV)
+            {
+                TestItems.ClassAdrSpace.DicReadRecAdr.Add(606, 1);
+            }
+        }
+
+        private delegate void SetValueCallback(string itemValue);
+
+        private void SetModelValue(string itemValue, int i)
+        {
+            // Check if the calling thread requires marshaling and
+            // delegate the call to the main thread.
+            if (this.InvokeRequired)
+            {
+                SetModelValueCallback d = new SetModelValueCallback(SetModelValue);
+                this.Invoke(d, new object[] { itemValue, i });
+            }
+            else
+            {
+                byte bytecurve = 0;
+
+                if (ProtocolManager.eEEPROMType == EEPROMType.SP400512NV)
+                {
+                    // On SP400512NV, bit 0 of byte 33 picks the curve location: set means 1374,
+                    // clear means 1118. Address 33 is always read first, see ReadAdrDataInfo.
+                    if ((TestItems.ClassAdrSpace.ItemEEPAdr[33] & 0x01) == 0x01)
+                    {
+                        bytecurve = TestItems.ClassAdrSpace.ItemEEPAdr[1374];
+                    }
+                    else
+                    {
+                        bytecurve = TestItems.ClassAdrSpace.ItemEEPAdr[1118];
+                    }
+                }
+                else if (ProtocolManager.eEEPROMType == EEPROMType.SP400256NV)
+                {
+                    bytecurve = TestItems.ClassAdrSpace.ItemEEPAdr[606];
+                }
+                // 1 means linear and any other value means logarithmic, matching GetCurve. Types
+                // with no branch above leave bytecurve at 0 and show logarithmic.
+                if (bytecurve == 1)
+                {
+                    radioButLine.Checked = true;
+                }
+                else
+                {
+                    radioButLogarit.Checked = true;
+                }         
+            }
+        }
+
+        private void checkBoxMyDimCurve_CheckedChanged(object sender, EventArgs e)
+        {
+            // The curve choice can be edited only while the box is checked. The constructor
+            // disables the group for the unchecked start state.
+            groupBxCurve.Enabled = checkBoxMyDimCurve.Checked;
+        }
+        #endregion
+
+        #region 写曲线
+        /// <summary>
+        /// Encoding shared with SetModelValue: 1 is linear, 0 is logarithmic.
+        /// </summary>
+        private byte GetCurve()
+        {
+            byte byteCurve = 0;
+            if (radioButLine.Checked)
+            {
+                byteCurve = 1;
+            }
+            return byteCurve;
+        }
+
+        /// <summary>
+        /// Stages uwriteCurve into the EEPROM mirror and lists each address with length 1 for the
+        /// write loop. The curve addresses are 256 apart: 1118, 1374, 1630, 1886.
+        /// </summary>
+        public void WriteAdrDataInfo()
+        {
+            if (ProtocolManager.eEEPROMType == EEPROMType.SP400512NV)
+            {
+                if (iteminfo.UMulCount == 1)
+                {
+                    TestItems.ClassAdrSpace.ItemEEPAdr[1374]= uwriteCurve;                                           
+                    TestItems.ClassAdrSpace.DicRecWriteAdr.Add(1374, 1);
+                }
+                else if (iteminfo.UMulCount == 2)
+                {
+                    TestItems.ClassAdrSpace.ItemEEPAdr[1118] = uwriteCurve;
+                    TestItems.ClassAdrSpace.ItemEEPAdr[1374] = uwriteCurve;
+                    TestItems.ClassAdrSpace.ItemEEPAdr[1630] = uwriteCurve;
+
+                    TestItems.ClassAdrSpace.DicRecWriteAdr.Add(1118,1);
+                    TestItems.ClassAdrSpace.DicRecWriteAdr.Add(1374, 1);
+                    TestItems.ClassAdrSpace.DicRecWriteAdr.Add(1630, 1);                   
+                }
+                else if (iteminfo.UMulCount == 3)
+                {
+
+                    TestItems.ClassAdrSpace.ItemEEPAdr[1118] = uwriteCurve;
+                    TestItems.ClassAdrSpace.ItemEEPAdr[1374] = uwriteCurve;
+                    TestItems.ClassAdrSpace.ItemEEPAdr[1630] = uwriteCurve;
+                    TestItems.ClassAdrSpace.ItemEEPAdr[1886] = uwriteCurve;                 
+
+                    TestItems.ClassAdrSpace.DicRecWriteAdr.Add(1118, 1);
+                    TestItems.ClassAdrSpace.DicRecWriteAdr.Add(1374, 1);
+                    TestItems.ClassAdrSpace.DicRecWriteAdr.Add(1630, 1);
+                    TestItems.ClassAdrSpace.DicRecWriteAdr.Add(1886, 1);
+                }
+
+
+            }
+            else if (ProtocolManager.eEEPROMType == EEPROMType.SP400256NV)
+            {
+                TestItems.ClassAdrSpace.DicReadRecAdr.Add(606, 1);
+            }
+        }
+        byte uwriteCurve;
+        private void butWriteCurve_Click(object sender, EventArgs e)
+        {
+            ProtocolManager.SetProtocolParameters();
+            if (ProtocolManager.nowProgrammeWapper.GetSerialName == "")
+            {
+                MessageBox.Show(TransCtr.Translate("No interface found. Please make true programmer devices connected to the computer."), TransCtr.Translate("Tip"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                return;
+            }
+            else
+            {
+                InterfaceCurrent = ProtocolManager.nowProgrammeWapper;
+            }
+
+            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            {
+                if (checkBoxMyDimCurve.Checked)
+                {
+                    // The curve is captured on the UI thread before the task runs, because the
+                    // task reads uwriteCurve and not the radio buttons.
+                    uwriteCurve = GetCurve();
+                    this.Enabled = false;
+                    operateState = new CommunicationTip();
+                    operateState.Task += WriteDALICurveState_Task;
+                    myAutoProDelegate = new GlobalClass.SetUpdateProBarDelegate(operateState.SetUpdateProBar);
+                    myAutoTipDelegate = new GlobalClass.SetTipDelegate(operateState.SetResultInfo);
+
+                    operateState.Closing += State_Closing;
+
+                    operateState.Come();
+
+                    operateState.DoTask();
+                }
+            }
+        }
+
+        void WriteDALICurveState_Task()
+        {
+            string strNoResponseDriver = "002;" + TransCtr.Translate("No Response(Driver)");
+            string strResponseErrorDriver = "102;" + TransCtr.Translate("Data is error!");
+
+            string iwrite = "37";
+            string iRead = "37";
+
+            sCommErrorInfo = string.Empty;
+
+            List<string> lastRecordlst = new List<string>();
+
+            string strCurve = "W";
+            uint uIcref = 255;
+
+            string uReadherStatus = "BB";
+
+            bool isCombin = false;
+
+            // Replaced by the series start address once the model is known.
+            uint uAdrtmp = (uint)ProtocolManager.uComNFCchipEndSpace / 2;
+            uint uNextAdr = 0;
+
+            uint uAdrClear =0;
+
+            uint byteCount = 0;
+
+            int ieveryNum = 1;
+
+            uint blockadr = 0;
+            bool bProductSeriesRight = true;
+
+            byte mEncrypt =0;
+
+            byte[] uResponseData1 = new byte[1];
+            byte[] uResponseData;
+
+            this.Invoke(myAutoProDelegate, new object[] { 110, true });
+            // Cleared for the same reason: WriteAdrDataInfo uses Add.
+            TestItems.ClassAdrSpace.DicRecWriteAdr.Clear();
+            try
+            {
+                string strTestres = "";
+                uIcref = InterfaceCurrent.InterfaceTest(true, ref strTestres);
+                if (uIcref == 0 && strTestres.Length >=10)
+                {
+                    GetModelInfo(strTestres);
+                    // Only a missing series (R202) aborts. A missing model (R203) carries on and
+                    // is reported at the end if no other error happened.
+                    if (sIsSeriesRight.Contains("202"))
+                    {
+                        goto Run_End;
+                    }
+                    ProtocolManager.uComNFCchipEndSpace = iteminfo.UNFCChipspace;
+                    uAdrtmp = (uint)iteminfo.UNFCChipSatAdr;
+
+                    /********************机型检查****************************************/
+                    uIcref = InterfaceCurrent.ReadfromTransmit(iRead, 18, 2, "02", out ublocksize, out uResponseData, out sCommErrorInfo);
+                    if (uIcref != 0)
+                    {
+                        sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                        goto Run_End;
+                    }
+                    else
+                    {
+                        if ((uResponseData[0] == 0x4E && uResponseData[1] == 0x56) || (uResponseData[0] == 0x32 && uResponseData[1] == 0x53))
+                        {
+                            if (iteminfo.UMulCount > 1)
+                            {
+                                ProtocolManager.eEEPROMType = EEPROMType.SP400256NV;
+                            }
+                            else
+                            {
+                                ProtocolManager.eEEPROMType = EEPROMType.SP200128NV;
+                            }                                                          
+                        }
+                        else if (uResponseData[0] == 0x34 && uResponseData[1] == 0x53)
+                        {
+                            ProtocolManager.eEEPROMType = EEPROMType.SP400256NV;
+                        }
+                        else if (uResponseData[0] == 0x35 && uResponseData[1] == 0x53)
+                        {
+                            ProtocolManager.eEEPROMType = EEPROMType.SP400512NV;
+                        }
+                        else if (uResponseData[0] == 0x36 && uResponseData[1] == 0x53)
+                        {
+                            ProtocolManager.eEEPROMType = EEPROMType.SP400512NV1;
+                        }
+                        else
+                        {
+                            sCommErrorInfo = "W001;" + TransCtr.Translate("The product is not supported");
+                            goto Run_End;
+                        }
+                    }
+                }
+                else
+                {
+                    // 254 is reported as a product mismatch. 253 is not treated as an error and
+                    // the write continues.
+                    if (uIcref == 254)
+                    {
+                        sCommErrorInfo = "001;" + TransCtr.Translate("Products matching failure!");
+                        goto Run_End;
+                    }
+                    else if (uIcref != 253)
+                    {
+                        sCommErrorInfo = "No response";
+                        sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                        goto Run_End;
+                    }
+                }
+
+                /****************曲线编写***************************/
+                {
+                    WriteAdrDataInfo();
+
+                    // Same per-frame progress share as in the read task: 4 write entries give 95/4
+                    // = 23.
+                    ieveryNum = 95 / ClassFuncation.CalculateFrameNumbers(TestItems.ClassAdrSpace.DicRecWriteAdr);
+                    if (ieveryNum < 1)
+                    {
+                        ieveryNum = 1;
+                    }
+                    #region NFC检查
+                    // mEncrypt is set only here. It decides whether each data chunk also gets a
+                    // change record and whether the count and status blocks are updated at the
+                    // end.
+                    if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                    {
+                        mEncrypt = 1;
+                        strNoResponseDriver = "001;" + TransCtr.Translate("No Response(NFC Reader)");
+                        strResponseErrorDriver = "101;" + TransCtr.Translate("Response error(NFC Reader)");
+
+                        // Readers reporting 56 or 57 skip all change-record upkeep. Only the curve
+                        // data itself is written for them.
+                        if (InterfaceCurrent.UReaderIcRef != 56 && InterfaceCurrent.UReaderIcRef != 57)
+                        {
+                            string stremp = "";
+                            // These two reads cover 12 contiguous bytes, from EndSpace-76 to
+                            // EndSpace-65. 24 hex characters means both reads returned their full
+                            // length.
+                            uIcref = InterfaceCurrent.ReadfromTransmit("35", (uint)(ProtocolManager.uComNFCchipEndSpace - 76), 8, "08", out ublocksize, out uResponseData, out sCommErrorInfo);
+                            if (uIcref == 0)
+                            {
+                                sCommErrorInfo = "";
+                                stremp = ClassFuncation.GetStringHexBytes(uResponseData).ToUpper();
+                            }
+                            else
+                            {
+                                sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                                goto Run_End;
+                            }
+
+                            uIcref = InterfaceCurrent.ReadfromTransmit("35", (uint)(ProtocolManager.uComNFCchipEndSpace - 68), 4, "04", out ublocksize, out uResponseData, out sCommErrorInfo);
+                            if (uIcref == 0)
+                            {
+                                sCommErrorInfo = "";
+                                stremp = stremp + ClassFuncation.GetStringHexBytes(uResponseData).ToUpper();
+                            }
+                            else
+                            {
+                                sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                                goto Run_End;
+                            }
+
+                            if (stremp.Length != 24)
+                            {
+                                sCommErrorInfo = strNoResponseDriver;
+    
+                                goto Run_End;
+                            }
+
+                            uint startadr = 0;
+                            string strData = "";
+                            // When BackDataCheck returns true, its data is written at the address
+                            // it gives before anything else in the NFC area is touched.
+                            if(ClassFuncation.BackDataCheck(stremp,ref startadr,ref strData))
+                            {
+                                uIcref = InterfaceCurrent.ProgrammTransmit(iwrite,startadr, ClassFuncation.GetHexStringBytes(strData), ref sCommErrorInfo, 1);
+                                if (uIcref != 0)
+                                {
+                                    sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                                    goto Run_End;
+                                }
+                            }
+        
+                            uReadherStatus = "BB";
+                            uIcref = InterfaceCurrent.ReadfromTransmit("35", (uint)(ProtocolManager.uComNFCchipEndSpace - 50), 1, "01", out ublocksize, out uResponseData, out sCommErrorInfo);         
+                            if (uIcref == 0)
+                            {
+                                sCommErrorInfo = "";
+                                uReadherStatus = ClassFuncation.GetStringHexBytes(uResponseData).ToUpper();
+    
+                            }
+                            else
+                            {
+                                sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                                goto Run_End;
+                            }
+   
+                            // "CC" or "00" means a record list already exists. Its records are
+                            // collected so new entries merge into it. Any other value starts a
+                            // fresh list at uAdrtmp+4.
+                            if (uReadherStatus == "CC" || uReadherStatus == "00")
+                            {
+                                isCombin = true;
+
+                                // Walks 4-byte blocks from uAdrtmp+4. The loop ends only at the
+                                // first all-zero or all-FF block, or on a read error. uAdrClear is
+                                // that first empty block.
+                                for (int i = 0; ; i++)
+                                {
+                                    string strBlockCR = "";
+                                    uIcref = InterfaceCurrent.ReadfromTransmit("35", (uint)((uAdrtmp + 4) + i * 4), 4, "04", out ublocksize, out uResponseData, out sCommErrorInfo);
+                                    if (uIcref == 0)
+                                    {
+                                        sCommErrorInfo = "";
+                                        strBlockCR = ClassFuncation.GetStringHexBytes(uResponseData);
+                                    }
+                                    else
+                                    {
+                                        sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                                        goto Run_End;
+                                    }
+
+                                    // The block text is not upper-cased when read, so the FF test
+                                    // upper-cases it here.
+                                    if (strBlockCR == "00000000" || strBlockCR.ToUpper() == "FFFFFFFF")
+                                    {
+                                        uAdrClear = (uint)((uAdrtmp + 4) + i * 4);
+
+                                        break;
+                                    }
+                                    else
+                                    {
+                                        lastRecordlst.Add(strBlockCR);
+                                    }
+
+                                    this.Invoke(myAutoProDelegate, new object[] { 1, false });
+                                }
+
+                            }
+                            else
+                            {
+                                isCombin = false;
+                            }
+
+                            //开关写数据使能位
+                            uIcref = InterfaceCurrent.ProgrammTransmit(iwrite, (uint)(ProtocolManager.uComNFCchipEndSpace - 50), new byte[] { 0xCC }, ref sCommErrorInfo, 1);
+                            if (uIcref != 0)
+                            {
+                                sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                                goto Run_End;
+                            }
+
+
+                            // Fresh mode: uNextAdr is the first record slot. Combine mode:
+                            // uNextAdr is the block just before the first empty one.
+                            if (!isCombin)
+                            {
+                                uNextAdr = uAdrtmp + 4;
+
+                            }
+                            else
+                            {
+                                uNextAdr = uAdrClear - 4;
+                            }
+
+
+                            byte[] uBlockNumtmp = new byte[4];
+                            // Zeroes three blocks starting at uNextAdr+4. With uAdrtmp 0x100 in
+                            // fresh mode these are 0x108, 0x10C and 0x110. In combine mode they
+                            // are uAdrClear and the two blocks after it.
+                            for (int i = 0; i < 3; i++)
+                            {
+                                uBlockNumtmp = new byte[4];
+                                uIcref = InterfaceCurrent.ProgrammTransmit(iwrite, (uint)((uNextAdr + 4) + i * 4), uBlockNumtmp, ref sCommErrorInfo, 1);
+                                if (uIcref != 0)
+                                {
+                                    sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                                    goto Run_End;
+                                }
+
+                                this.Invoke(myAutoProDelegate, new object[] { 2, false });
+                            }
+
+                            this.Invoke(myAutoProDelegate, new object[] { 7, false });
+      
+                        }
+                    }
+                    #endregion
+                }
+                /*****************写曲线值********************/
+                foreach (KeyValuePair<int, int> item in TestItems.ClassAdrSpace.DicRecWriteAdr)
+                {
+                    bProductSeriesRight = true;
+                    int readadrtmp = item.Key;
+                    int readbittmp = item.Value;
+
+                    int bytecounttmp = readbittmp / 8;
+                    int bitcounttmp = readbittmp % 8;
+                    int alltimes = bytecounttmp;
+                    if (bitcounttmp > 0)
+                    {
+                        alltimes++;
+                    }
+
+                    for (int i = 0; i < alltimes; i++)
+                    {
+                        int bitreadtmp = bitcounttmp;
+                        if (alltimes > 0)
+                        {
+                            if (bitcounttmp == 0 || i != alltimes - 1)
+                            {
+                                bitreadtmp = 8;
+                            }
+                        }
+
+                        // A new buffer for each chunk, sized to that chunk's length.
+                        uResponseData1 = new byte[bitreadtmp];
+                        for (int j = 0; j < bitreadtmp; j++)
+                        {
+                            uResponseData1[j] = TestItems.ClassAdrSpace.ItemEEPAdr[readadrtmp + j];
+                        }
+
+                        /*******************NFC地址检测*****************************/
+                        if (mEncrypt == 1)
+                        {
+                            if (bProductSeriesRight)
+                            {
+                                // Record layout: the address as 4 hex digits, the length as 2,
+                                // then the GetCSNFC text. Address 1374 with length 1 starts
+                                // "055E01". The whole string is sent as bytes into one 4-byte
+                                // block.
+                                string fullString = readadrtmp.ToString("X4") + bitreadtmp.ToString("X2") + ClassFuncation.GetCSNFC(readadrtmp, bitreadtmp, uResponseData1);
+                                bool isSuc = ClearBank(fullString, isCombin, uAdrtmp, ref blockadr, ref byteCount, ref uNextAdr, ref lastRecordlst, ref sCommErrorInfo);
+                                if (!isSuc)
+                                {
+                                    sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                                    goto Run_End;
+                                }
+                            }
+                        }
+
+                        // The record for a chunk goes out before the chunk's own data is
+                        // programmed.
+                        uIcref = InterfaceCurrent.ProgrammTransmit(iwrite, (uint)readadrtmp, uResponseData1, ref sCommErrorInfo, 1);
+                        if (uIcref != 0)
+                        {
+                            sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                            goto Run_End;
+                        }
+
+                        readadrtmp = readadrtmp + bitreadtmp;
+
+                        this.Invoke(myAutoProDelegate, new object[] { ieveryNum, false });
+                    }
+                }
+
+                /*********************更新NFC实际校验区域**************************/
+                if (mEncrypt == 1)
+                {
+                    if (InterfaceCurrent.UReaderIcRef != 56 && InterfaceCurrent.UReaderIcRef != 57)
+                    {
+                        byte byteCount1;
+
+                        // The count byte is the number of records placed in this run in fresh
+                        // mode. In combine mode it is the list size after QueryLocation, which
+                        // receives the list by ref. The byte cast keeps only the low 8 bits, so
+                        // 256 becomes 0.
+                        if (!isCombin)
+                        {
+                            byteCount1 = (byte)byteCount;
+                        }
+                        else
+                        {
+                            byteCount1 = (byte)lastRecordlst.Count;
+                        }
+
+                        // The same count is repeated in all four bytes of the block at uAdrtmp.
+                        uResponseData1 = new byte[] { byteCount1, byteCount1, byteCount1, byteCount1 };
+                        uIcref = InterfaceCurrent.ProgrammTransmit(iwrite, (uint)uAdrtmp, uResponseData1, ref sCommErrorInfo, 1);
+                        if (uIcref != 0)
+                        {
+                            sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                            goto Run_End;
+                        }
+
+                        // These closing writes come only after every record and data chunk has
+                        // been written. They clear the byte after the status byte and overwrite
+                        // the first 4 of the 12 bytes checked at the start with FF.
+                        uIcref = InterfaceCurrent.ProgrammTransmit(iwrite, (uint)(ProtocolManager.uComNFCchipEndSpace - 49), new byte[] { 0x00 }, ref sCommErrorInfo, 1);
+                        if (uIcref != 0)
+                        {
+                            sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                            goto Run_End;
+                        }
+
+                        uResponseData1 = new byte[] { 0xFF, 0xFF, 0xFF, 0xFF };
+                        uIcref = InterfaceCurrent.ProgrammTransmit(iwrite, (uint)(ProtocolManager.uComNFCchipEndSpace - 76), uResponseData1, ref sCommErrorInfo, 1);
+                        if (uIcref != 0)
+                        {
+                            sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
+                            goto Run_End;
+                        }
+                    }
+                }
+
+                this.Invoke(myAutoProDelegate, new object[] { 100, false });
+            }
+            catch
+            {
+                sCommErrorInfo = TransCtr.Translate("Exception error!");
+            }
+
+            // Every path ends here, so the port is always closed and the result dialog always
+            // shown.
+            Run_End:
+            uCommDisplayFlag = 0;
+            InterfaceCurrent.EndFrame();
+
+            // The series or model message shows only when no communication error has been
+            // recorded.
+            if (sCommErrorInfo == "" && sIsSeriesRight != "")
+            {
+                sCommErrorInfo = sIsSeriesRight;
+            }
+
+            if (sCommErrorInfo == "")
+            {
+                InterfaceCurrent.EndLineFrame();
+            }
+            else
+            {
+                InterfaceCurrent.ErrorEndFrame();
+            }
+
+            InterfaceCurrent.FrontDisConnect();
+            InterfaceCurrent.ClosePort();
+
+            this.Invoke(new ThreadStart(delegate
+            {
+                operateState.Close();
+
+                FormResult formResult = new FormResult(sCommErrorInfo, 0, uCommDisplayFlag);
+                formResult.ShowDialog();
+            }));
+        }
+
+        /// <summary>
+        /// Puts one change record in a 4-byte block after the count block at uAdrtmp. In combine
+        /// mode QueryLocation picks the slot from the scanned list. Otherwise slots are handed out
+        /// in turn: ucount 0, 1, 2 give uAdrtmp+4, +8, +12. uAdrClear is passed in as uNextAdr and
+        /// works as a high-water mark.
+        /// </summary>
+        private bool ClearBank(string sPrentsendstr, bool bIsCombin,uint uAdrtmp, ref uint ublockadr, ref uint ucount, ref uint uAdrClear, ref List<string> lastRecordlst, ref string sErrStr)
+        {
+            uint uIcref = 0;
+            if (bIsCombin)
+            {
+                ublockadr = ClassFuncation.QueryLocation(sPrentsendstr, ref lastRecordlst, uAdrtmp + 4);
+            }
+            else
+            {
+                ublockadr = uAdrtmp + 4 + ucount * 4;
+                ucount++;
+            }
+
+            // A slot at or past the high-water mark first zeroes the block three slots ahead, then
+            // raises the mark. This keeps an all-zero block after the newest record, which is
+            // where the scan in the write task stops. With uAdrtmp 0x100 in fresh mode, slot 0x104
+            // zeroes 0x110 and slot 0x108 zeroes 0x114.
+            if (ublockadr >= uAdrClear)
+            {
+                uIcref = InterfaceCurrent.ProgrammTransmit("37", ublockadr + 12, new byte[] { 0x00, 0x00, 0x00, 0x00 }, ref sErrStr, 1);
+                if (uIcref != 0)
+                {
+                    sErrStr = ClassFuncation.GetWriteErrStr("W", sErrStr, "", "");
+                    return false;
+                }
+
+                uAdrClear = ublockadr;
+            }
+
+            // The record is written only after its terminator block, so a record never ends up
+            // last in an unterminated list.
+            uIcref = InterfaceCurrent.ProgrammTransmit("37", ublockadr, ClassFuncation.GetHexStringBytes(sPrentsendstr), ref sErrStr, 1);
+            if (uIcref != 0)
+            {
+                sErrStr = ClassFuncation.GetWriteErrStr("W", sErrStr, "", "");
+                return false;
+            }
+
+            return true;
+        }
+
+        #endregion
+    }
+}
