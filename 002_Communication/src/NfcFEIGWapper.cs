@@ -560,7 +560,7 @@ namespace Communication
                 }
             }
             // prepare the CSN buffer
-            blockaddr = ClassComFuncation.GetHexStringBytes(cmd);
+            blockaddr = ClassFuncation.GetHexStringBytes(cmd);
 
             res = NfcUpTmptag.TransparentCommand(flag, (uint)len_nBits, mode, timeout, OptionTimeout, blockaddr, out cmdbyte);
             //return value
@@ -617,8 +617,8 @@ namespace Communication
                         bytes[k] = uWriteData[k + i * 4];
                     }
 
-                    cmd = "2A21" + ReverseChar(this.UIDSTR) + ReverseChar((uAdr + (uint)i).ToString("X4")) + ClassComFuncation.GetHexString(bytes);
-                    blockaddr = ClassComFuncation.GetHexStringBytes(cmd);
+                    cmd = "2A21" + ReverseChar(this.UIDSTR) + ReverseChar((uAdr + (uint)i).ToString("X4")) + ClassFuncation.GetHexString(bytes);
+                    blockaddr = ClassFuncation.GetHexStringBytes(cmd);
                     res = NfcUpTmptag.TransparentCommand(flag, len_nBits, mode, timeout, OptionTimeout, blockaddr, out cmdbyte);
                     if (res != 0)
                         break;
@@ -630,15 +630,15 @@ namespace Communication
                 // two-byte address and count fields.
                 if (uAdr + uBlocklen > 256)
                 {
-                    cmd = "2234" + ReverseChar(UIDSTR) + ReverseChar((uAdr).ToString("X4")) + ReverseChar((uBlocklen - 1).ToString("X4")) + ClassComFuncation.GetHexString(uWriteData);
+                    cmd = "2234" + ReverseChar(UIDSTR) + ReverseChar((uAdr).ToString("X4")) + ReverseChar((uBlocklen - 1).ToString("X4")) + ClassFuncation.GetHexString(uWriteData);
                 }
                 else
                 {
                     // All data goes in one frame here, so uWriteData must be exactly uBlocklen*4
                     // bytes to match the count field.
-                    cmd = "2224" + ReverseChar(UIDSTR) + (uAdr).ToString("X2") + (uBlocklen - 1).ToString("X2") + ClassComFuncation.GetHexString(uWriteData);
+                    cmd = "2224" + ReverseChar(UIDSTR) + (uAdr).ToString("X2") + (uBlocklen - 1).ToString("X2") + ClassFuncation.GetHexString(uWriteData);
                 }
-                blockaddr = ClassComFuncation.GetHexStringBytes(cmd);
+                blockaddr = ClassFuncation.GetHexStringBytes(cmd);
                 res = NfcUpTmptag.TransparentCommand(flag, len_nBits, mode, timeout, OptionTimeout, blockaddr, out cmdbyte);
             }
             return res;

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 
-namespace Communication
+namespace CommonClassGrp
 {
     /// <summary>
     /// 
     /// </summary>
-    public static class ClassComFuncation
+    public static class ClassFuncation
     {
         /// <summary>
         /// Always two uppercase digits: 0x0A gives "0A", 0xFF gives "FF".
@@ -179,7 +179,7 @@ namespace Communication
         /// <remarks>[Dali接口规范] 2014.12.24.先整理再优化.</remarks>
         public static string GetHexString(byte[] sendBytes)
         {
-            return ClassComFuncation.GetHexString(new List<byte>(sendBytes));
+            return ClassFuncation.GetHexString(new List<byte>(sendBytes));
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace Communication
         /// <remarks>[Dali接口规范] 2014.12.24.先整理再优化.</remarks>
         public static string GetHexString(List<byte> sendByteList)
         {
-            return string.Join(string.Empty, sendByteList.ConvertAll<string>(ClassComFuncation.ByteToHexStringConverter).ToArray());
+            return string.Join(string.Empty, sendByteList.ConvertAll<string>(ClassFuncation.ByteToHexStringConverter).ToArray());
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace Communication
         /// <remarks>[Dali接口规范] 2014.12.24.先整理后优化.优化去掉空格</remarks>
         /// <example>
         /// string s = "01 02 03 FF";
-        /// byte[] bs = ClassComFuncation.GetHexStringBytes(s);
+        /// byte[] bs = ClassFuncation.GetHexStringBytes(s);
         /// </example>
         public static byte[] GetHexStringBytes(string hexString)
         {
