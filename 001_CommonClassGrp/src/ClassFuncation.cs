@@ -434,6 +434,94 @@ namespace CommonClassGrp
             return RstlLst;
         }
 
+        /// <summary>
+        /// NFC芯片的类型
+        /// </summary>
+        public enum FEIGSPECIAL
+        {
+            ST25DV04K, ST25DV04K_I2C, ST25DV16K, ST25DV64K_I2C, ST25DV64K, FUJIFILM, ST25TV64K, TI
+        }
+
+        /// <summary>
+        /// 记录的CS: the same 8-bit sum as GetCSNFC(UInt32, UInt32, string) over address, length and data.
+        /// </summary>
+        public static string GetCSNFC(int Adr, int length, byte[] Data)
+        {
+            return GetCSNFC((UInt32)Adr, (UInt32)length, GetHexString(Data));
+        }
+
+        /// <summary>
+        /// 写错误信息: "code;message". A no-response or time-out error gives noResp, any other error
+        /// respErr; when that text is empty the error itself is kept as the message.
+        /// </summary>
+        public static string GetWriteErrStr(string code, string err, string noResp, string respErr)
+        {
+            string sUpper = (err ?? "").ToUpper();
+            string msg = (sUpper.Contains("NO RESPONSE") || sUpper.Contains("OVER TIME")) ? noResp : respErr;
+            if (msg == "")
+            {
+                return code + ";" + err;
+            }
+            return code + msg;
+        }
+
+        /// <summary>
+        /// 读错误信息: a read that returned nothing is a no-response error, a short read a response
+        /// error, otherwise as GetWriteErrStr. outCount adds the bytes this read returned to byteCount.
+        /// </summary>
+        public static string GetErrStr(string code, string err, string noResp, string respErr, int respLen, int expectLen, int byteCount, out int outCount)
+        {
+            outCount = byteCount + respLen;
+            if (respLen == 0)
+            {
+                return GetWriteErrStr(code, "No response", noResp, respErr);
+            }
+            if (respLen < expectLen)
+            {
+                return GetWriteErrStr(code, "Response error", noResp, respErr);
+            }
+            return GetWriteErrStr(code, err, noResp, respErr);
+        }
+
+        /// <summary>
+        /// 帧数: each entry {address, byte count} is sent in frames of at most 8 bytes.
+        /// </summary>
+        public static int CalculateFrameNumbers(Dictionary<int, int> dicAdr)
+        {
+            int count = 0;
+            foreach (KeyValuePair<int, int> item in dicAdr)
+            {
+                count += (item.Value + 7) / 8;
+            }
+            return count;
+        }
+
+        /// <summary>
+        /// 电阻文本转成欧姆: "4.7K" gives 4700, "1M" 1000000, "680" 680.
+        /// </summary>
+        public static int OTPConvertOhm(string sOhm)
+        {
+            sOhm = sOhm.Replace(" ", "").ToUpper();
+            double multiple = 1;
+            if (sOhm.EndsWith("K"))
+            {
+                multiple = 1000;
+            }
+            else if (sOhm.EndsWith("M"))
+            {
+                multiple = 1000000;
+            }
+            else if (sOhm.EndsWith("T"))
+            {
+                multiple = 1000000000;
+            }
+            if (multiple != 1)
+            {
+                sOhm = sOhm.Substring(0, sOhm.Length - 1);
+            }
+            return (int)Math.Round(Convert.ToDouble(sOhm) * multiple);
+        }
+
     }
 
 }
