@@ -103,6 +103,21 @@ namespace Communication
         }
 
         /// <summary>
+        /// After a new short address is written to the selected device, stores it under that key,
+        /// points byShortAdr at it and keeps the device selected in the combo.
+        /// </summary>
+        public void FunAfreshAdr(byte newAdr, ref System.Windows.Forms.ComboBox cbDev)
+        {
+            if (!dicShortAdr.ContainsKey(strUIShort))
+            {
+                return;
+            }
+            dicShortAdr[strUIShort] = newAdr;
+            ClassShortAdr.byShortAdr = this.DALISendAdrMode(newAdr);
+            cbDev.SelectedIndex = cbDev.Items.IndexOf(strUIShort);
+        }
+
+        /// <summary>
         /// True only for a non-blank string of ASCII digits; the size of the number is not limited.
         /// </summary>
         public bool IsNumber(string s)

@@ -18,6 +18,12 @@ namespace Communication
         PRG_Programmer = 0,//programmer = 0,
         PRG_DALI_Programmer,//daliPr= 1,
         NFC_Programmer,    //nfc = 2,
-        DMX_Programmer     //dmx = 3
+        DMX_Programmer,    //dmx = 3
+        I2C,
+        UART,
+        IR_Interface,
+        BluetoothLE,
+        ProtocolType_USB_MCP2221,
+        ProtocolType_TwoWire
     }
 }

@@ -812,10 +812,7 @@ namespace Communication
 
         #region "IProgrammeWapper  成员"
 
-        /// <summary>
-        /// This getter returns itself, so reading this property recurses until the stack overflows.
-        /// </summary>
-        public Dictionary<string, string> DicScanReader { get { return DicScanReader; } }
+        public Dictionary<string, string> DicScanReader { get; } = new Dictionary<string, string>();
 
         public string UiSelectReader { get; set; }
         public void EndFrame()

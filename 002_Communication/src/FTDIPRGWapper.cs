@@ -444,7 +444,7 @@ namespace Communication
                 // On the YD protocol, addresses above one page need the high byte set first. The
                 // EEPROM type decides this, so it must already have been detected by
                 // InterfaceTest.
-                if (ProtocolManager.eProtocolType == ProtocolType.YD)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_Programmer)
                 {
                     if (CodeID.ToUpper() != "F7" && CodeID.ToUpper() != "F3")
                     {
@@ -800,7 +800,7 @@ namespace Communication
                 uint uAdrL = (byte)(EepromAdr & 0xFFFF);
                 uint uAdrH = EepromAdr >> 8;
                 sSendData.Add(0x3A);
-                if (ProtocolManager.eProtocolType == ProtocolType.YD)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_Programmer)
                 {
                     if (CodeID.ToUpper() != "F5" && CodeID.ToUpper() != "F3")
                     {
@@ -995,7 +995,7 @@ namespace Communication
             if (bConnteFlag)
             {
                 //如果是烧录器，则走以下流程
-                if (ProtocolManager.eProtocolType == ProtocolType.YD)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_Programmer)
                 {
                     Errflag = InterfaceReady(3);
                     if (Errflag == 0)
@@ -1694,7 +1694,7 @@ namespace Communication
             return 0xFF;
         }
 
-        public Dictionary<string, string> DicScanReader { get { return DicScanReader; } }
+        public Dictionary<string, string> DicScanReader { get; } = new Dictionary<string, string>();
 
         public string UiSelectReader { get; set; }
 

@@ -1,4 +1,3 @@
-using EEPROMOperation;
 using FEDM.Core;
 using FEDM.Core.TagHandler;
 using FEDM.Core.Utility;
@@ -9,7 +8,6 @@ using System.Threading;
 using CommonLanguage;
 using Communication;
 using CommonClassGrp;
-using Global.VIP_GlobalClass.Clsss;
 
 namespace Communication
 {

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using CommonClassGrp;
 using CommonLanguage;
-using CommonTimerFun;
 using CommonDB;
 using CydeTec;
 

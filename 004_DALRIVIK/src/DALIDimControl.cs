@@ -1,6 +1,5 @@
 using CommonClassGrp;
 using CommonLanguage;
-using CommonTimerFun;
 using Communication;
 using System;
 using System.Collections.Generic;
@@ -13,7 +12,7 @@ namespace DALRIVIK
 	/// <summary>
 	/// Settings panel for a driver's dimming values. Every check box, radio button, combo box and
 	/// level text is mirrored into TestItems.DALIDimSetting by its change handler, so that object
-	/// holds the panel's state. The read and write buttons act only when the protocol is BSN_USIX.
+	/// holds the panel's state. The read and write buttons act only when the protocol is PRG_DALI_Programmer.
 	/// </summary>
 	public class DALIDimControl : UserControl
 	{
@@ -181,7 +180,7 @@ namespace DALRIVIK
 			iteminfo = tmpInfo;
 			PaseDataToUI();
 			ApplyResource();
-			if (ProtocolManager.eProtocolType == ProtocolType.BSN_USIX)
+			if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
 			{
 				butReadPara.Visible = true;
 				butSend.Visible = true;
@@ -660,7 +659,7 @@ namespace DALRIVIK
 				return;
 			}
 			InterWrapper = ProtocolManager.nowProgrammeWapper;
-			if (ProtocolManager.eProtocolType == ProtocolType.BSN_USIX)
+			if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
 			{
 				string text = clsa.clsShortUI();
 				if (text != "")
@@ -719,7 +718,7 @@ namespace DALRIVIK
 			{
 				byte[] uCmdt = new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					151
 				};
 				uint num3 = InterWrapper.ReadfromTransmit("35", 0u, 2u, ClassFuncation.GetHexString(uCmdt), out usendcount, out rBuff, out Errstr);
@@ -933,7 +932,7 @@ namespace DALRIVIK
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					238
 				}, true, "DimCurve", "", 1);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -942,7 +941,7 @@ namespace DALRIVIK
 			{
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					162
 				}, true, "MinDim", "", 1);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -951,7 +950,7 @@ namespace DALRIVIK
 			{
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					161
 				}, true, "MaxDim", "", 1);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -960,7 +959,7 @@ namespace DALRIVIK
 			{
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					163
 				}, true, "PowerOnDim", "", 1);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -969,7 +968,7 @@ namespace DALRIVIK
 			{
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					164
 				}, true, "FailedLevel", "", 1);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -978,7 +977,7 @@ namespace DALRIVIK
 			{
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					165
 				}, true, "FadeTime", "", 1);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -987,7 +986,7 @@ namespace DALRIVIK
 			{
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					171
 				}, true, "PowerOnDelay", "", 1);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -1012,7 +1011,7 @@ namespace DALRIVIK
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					43
 				}, false, "MinDim", "", 2);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -1028,7 +1027,7 @@ namespace DALRIVIK
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					42
 				}, false, "MaxDim", "", 2);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -1044,13 +1043,13 @@ namespace DALRIVIK
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					45
 				}, false, "PowerOnDim", "", 2);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					163
 				}, true, "PowerOnDim", text, 1);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -1066,13 +1065,13 @@ namespace DALRIVIK
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					44
 				}, false, "SysFailDim", "", 2);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					164
 				}, true, "SysFailDim", s3, 1);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -1091,7 +1090,7 @@ namespace DALRIVIK
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					46
 				}, false, "DALIFadeTime", "", 2);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -1103,7 +1102,7 @@ namespace DALRIVIK
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					47
 				}, false, "DALIFadeRate", "", 2);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -1131,7 +1130,7 @@ namespace DALRIVIK
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					227
 				}, false, "DALICurve", "", 2);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -1143,7 +1142,7 @@ namespace DALRIVIK
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					238
 				}, false, "DALICurve", value.ToString("X2"), 1);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -1170,7 +1169,7 @@ namespace DALRIVIK
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
 				item = new TestItems.ClassAdrSpace.DALIParaCMDInfo(new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					130
 				}, false, "PowerOnDelay", "", 2);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
@@ -1186,7 +1185,7 @@ namespace DALRIVIK
 				return;
 			}
 			InterWrapper = ProtocolManager.nowProgrammeWapper;
-			if (ProtocolManager.eProtocolType == ProtocolType.BSN_USIX)
+			if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
 			{
 				string text = "";
 				DALIDimLimit(ref text);
@@ -1214,7 +1213,7 @@ namespace DALRIVIK
 					{
 						return;
 					}
-					uTyTmP = InterWrapper.ReadDimCurve(clsa.byShortAdr, (uint)TestItems.ClassMulInfo.uMulCHindex, iteminfo.UMulCount, ref text);
+					uTyTmP = InterWrapper.ReadDimCurve(ClassShortAdr.byShortAdr, (uint)TestItems.ClassMulInfo.uMulCHindex, iteminfo.UMulCount, ref text);
 					if (text != "")
 					{
 						MessageBox.Show(text);
@@ -1326,7 +1325,7 @@ namespace DALRIVIK
 				Invoke(myAutoProDelegate, 10, false);
 				byte[] uCmdt = new byte[2]
 				{
-					clsa.byShortAdr,
+					ClassShortAdr.byShortAdr,
 					151
 				};
 				uint num3 = InterWrapper.ReadfromTransmit("35", 0u, 2u, ClassFuncation.GetHexString(uCmdt), out usendcount, out rBuff, out Errstr);

@@ -2,6 +2,7 @@ namespace DALRIVIK
 {
     using CommonLanguage;
     using GeneralUpdate;
+    using CRC_CCITT;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -35,6 +36,8 @@ namespace DALRIVIK
         private LinkLabel linkLabel1;
         private Label labelNowVersion;
         private Label labelLatestVer;
+        private Button buttonOK;
+        private Button buttonDdUpdate;
         private static ThreadStart bg;
 
         public FormAbout(UpdateClass clsUpdate, string sVersion)
@@ -345,6 +348,10 @@ namespace DALRIVIK
             this.linkLabel1 = new System.Windows.Forms.LinkLabel();
             this.labelNowVersion = new System.Windows.Forms.Label();
             this.labelLatestVer = new System.Windows.Forms.Label();
+            this.buttonOK = new System.Windows.Forms.Button() { Location = new System.Drawing.Point(60, 118), Name = "buttonOK", Size = new System.Drawing.Size(75, 23), TabIndex = 17, Text = "OK" };
+            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
+            this.buttonDdUpdate = new System.Windows.Forms.Button() { Location = new System.Drawing.Point(170, 118), Name = "buttonDdUpdate", Size = new System.Drawing.Size(75, 23), TabIndex = 18, Text = "Update" };
+            this.buttonDdUpdate.Click += new System.EventHandler(this.buttonDdUpdate_Click);
             this.SuspendLayout();
             // 
             // labVerSoft
@@ -407,6 +414,8 @@ namespace DALRIVIK
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Gainsboro;
             this.ClientSize = new System.Drawing.Size(313, 118);
+            this.Controls.Add(this.buttonDdUpdate);
+            this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.labelLatestVer);
             this.Controls.Add(this.labelNowVersion);
             this.Controls.Add(this.linkLabel1);

@@ -78,17 +78,17 @@ namespace DALRIVIK
             // The dialog opens on the stored protocol. Each handler is also called directly
             // because RadioBtnVaux is checked by default, and setting Checked to a value it
             // already has raises no CheckedChanged.
-            if (ProtocolManager.eProtocolType == ProtocolType.SPI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 RadioBtnDALI.Checked = true;
                 RadioBtnDALI_CheckedChanged(sender, e);
             }
-            else if (ProtocolManager.eProtocolType == ProtocolType.DMX)
+            else if (ProtocolManager.eProtocolType == ProtocolType.DMX_Programmer)
             {
                 RadioBtnDMX.Checked = true;
                 RadioBtnDMX_CheckedChanged(sender, e);
             }
-            else if (ProtocolManager.eProtocolType == ProtocolType.Nfc)
+            else if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
             {
                 RadioBtnNFC.Checked = true;
                 RadioBtnNFC_CheckedChanged(sender, e);
@@ -238,7 +238,7 @@ namespace DALRIVIK
         {
             if (RadioBtnDMX.Checked)
             {
-                ProtocolManager.eProtocolType = ProtocolType.DMX;
+                ProtocolManager.eProtocolType = ProtocolType.DMX_Programmer;
                 // For DMX the COM name itself serves as both the name and the ID. No serial-number
                 // lookup is done.
                 ProtocolManager.sProgrammeName = ComboBxPort.Text;
@@ -246,7 +246,7 @@ namespace DALRIVIK
             }
             else if (RadioBtnNFC.Checked)
             {
-                ProtocolManager.eProtocolType = ProtocolType.Nfc;
+                ProtocolManager.eProtocolType = ProtocolType.NFC_Programmer;
                 ProtocolManager.sProgrammeName = ComboBxNFCType.Text;
                 ProtocolManager.sProgrammeID = ComboBxNFCDrvID.Text;
             }
@@ -254,11 +254,11 @@ namespace DALRIVIK
             {
                 if (RadioBtnVaux.Checked)
                 {
-                    ProtocolManager.eProtocolType = ProtocolType.PRG;
+                    ProtocolManager.eProtocolType = ProtocolType.PRG_Programmer;
                 }
                 else if (RadioBtnDALI.Checked)
                 {
-                    ProtocolManager.eProtocolType = ProtocolType.SPI;
+                    ProtocolManager.eProtocolType = ProtocolType.PRG_DALI_Programmer;
                 }
                 ProtocolManager.sProgrammeName = ComboBxPort.Text;
                 foreach (KeyValuePair<string, string> iter in dicComport)

@@ -48,7 +48,7 @@ namespace DALRIVIK
 
                 // The exit code stays 0 unless a branch below sets or returns another value.
                 CommonClassGrp.GlobalClass.RtnMainValue = 0;
-                CommonClassGrp.GlobalClass.IsRunUIflag = 0;
+                CommonClassGrp.CommonClass.IsRunUIflag = 0;
                 // Attaches to the calling command window so Console.WriteLine output appears
                 // there; the result is ignored, and when started without a parent console the
                 // writes go nowhere.
@@ -57,8 +57,8 @@ namespace DALRIVIK
                 // for a lone -unmatch.
                 if (CmdParameter.Length > 1)
                 {
-                    CommonClassGrp.GlobalClass.IsConsoleMatch = true;
-                    CommonClassGrp.GlobalClass.SendConsoleCom = "";
+                    CommonClassGrp.CommonClass.IsConsoleMatch = true;
+                    CommonClassGrp.CommonClass.SendConsoleCom = "";
                     for (int i = 1; i < CmdParameter.Length; i++)
                     {
                         // -unmatch with any other switch only clears IsConsoleMatch; given alone
@@ -66,10 +66,10 @@ namespace DALRIVIK
                         if (CmdParameter[i].ToUpper() == "-UNMATCH" || CmdParameter[i].ToUpper() == "/UNMATCH")
                         {
                             if (CmdParameter.Length > 2)
-                            { CommonClassGrp.GlobalClass.IsConsoleMatch = false; }
+                            { CommonClassGrp.CommonClass.IsConsoleMatch = false; }
                             else
                             {
-                                CommonClassGrp.GlobalClass.IsRunUIflag += 1;
+                                CommonClassGrp.CommonClass.IsRunUIflag += 1;
                                 CommonClassGrp.GlobalClass.ISClient = CmdParameter[i];
                             }                            
                         }
@@ -104,22 +104,22 @@ namespace DALRIVIK
                                 bool isMatch = false;
                                 if (CmdParameter[i + 1].ToUpper().Contains("COM") && (CmdParameter[i].ToUpper() == "-OTOTEN" || CmdParameter[i].ToUpper() == "/OTOTEN"))
                                 {
-                                    UserControlCommand.eProtocolTypeCMD = Communication.ProtocolType.PART100;
+                                    UserControlCommand.eProtocolTypeCMD = Communication.ProtocolType.PRG_Programmer;
                                     isMatch = true;                                    
                                 }
                                 else if ((CmdParameter[i + 1].ToUpper().Replace(" ", "").Length == 8) && (CmdParameter[i].ToUpper() == "-N" || CmdParameter[i].ToUpper() == "/N"))
                                 {
-                                    UserControlCommand.eProtocolTypeCMD = Communication.ProtocolType.NFC;
+                                    UserControlCommand.eProtocolTypeCMD = Communication.ProtocolType.NFC_Programmer;
                                     isMatch = true;
                                 }
                                 else if (CmdParameter[i + 1].ToUpper().Contains("COM") && (CmdParameter[i].ToUpper() == "-DMXCOM" || CmdParameter[i].ToUpper() == "/DMXCOM"))
                                 {
-                                    UserControlCommand.eProtocolTypeCMD = Communication.ProtocolType.DMX3;
+                                    UserControlCommand.eProtocolTypeCMD = Communication.ProtocolType.DMX_Programmer;
                                     isMatch = true;                                    
                                 }
                                 else if (CmdParameter[i + 1].ToUpper().Contains("COM") && (CmdParameter[i].ToUpper() == "-DALICOM" || CmdParameter[i].ToUpper() == "/DALICOM"))
                                 {
-                                    UserControlCommand.eProtocolTypeCMD = Communication.ProtocolType.DALI1;
+                                    UserControlCommand.eProtocolTypeCMD = Communication.ProtocolType.PRG_DALI_Programmer;
                                     isMatch = true;
                                 }
                                 else
@@ -206,10 +206,10 @@ namespace DALRIVIK
                             
                             if (CmdParameter.Length <= 2)
                             {
-                                CydeTec.Reg myRegister = new CydeTec.Reg(CydeTec.RegParameters.szKey);
-                                myRegister.VerifyMode = CydeTec.RegParameters.regVerifyMode;
+                                CydeTec.Reg myRegister = new CydeTec.Reg(CydeTec.CommonParameters.szKey);
+                                myRegister.VerifyMode = CydeTec.CommonParameters.regVerifyMode;
                                 string RegResult = myRegister.VerifyIsRegister();
-                                if (RegResult == CydeTec.RegParameters.regRlts[0])
+                                if (RegResult == CydeTec.CommonParameters.regRlts[0])
                                 {
                                     RestartRegister(1);
                                 }
@@ -249,13 +249,13 @@ namespace DALRIVIK
                         }
                         // -ver acts only when the 0-10V interface was chosen with -OTOTEN.
                         if ((CommonClassGrp.CommonClass.IsRunUIflag & 32) == 32 &&
-                            UserControlCommand.eProtocolTypeCMD == Communication.ProtocolType.PART100)
+                            UserControlCommand.eProtocolTypeCMD == Communication.ProtocolType.PRG_Programmer)
                         {//Programmer Parameters
                             IsCmdkind = 1;
                             UserControlCommand.GetProgrammerDriver();
                         }
                         if ((CommonClassGrp.CommonClass.IsRunUIflag & 2) == 2 &&
-                            UserControlCommand.eProtocolTypeCMD == Communication.ProtocolType.PART100)
+                            UserControlCommand.eProtocolTypeCMD == Communication.ProtocolType.PRG_Programmer)
                         {//Programmer 初始化及获取相关信息
                             IsCmdkind = 1;
                             UserControlCommand.InitProgrammer();
@@ -297,13 +297,13 @@ namespace DALRIVIK
                             }
                             else if (UserControlCommand.LoadFile())
                             {
-                                // PART100 and DMX3 share WriteTenOrDMXDriver; if LoadFile returns
+                                // PRG_Programmer and DMX_Programmer share WriteTenOrDMXDriver; if LoadFile returns
                                 // false nothing is written here.
-                                if (UserControlCommand.eProtocolTypeCMD == Communication.ProtocolType.NFC)
+                                if (UserControlCommand.eProtocolTypeCMD == Communication.ProtocolType.NFC_Programmer)
                                 {
                                     UserControlCommand.WriteNFCTag();
                                 }
-                                else if (UserControlCommand.eProtocolTypeCMD == Communication.ProtocolType.DALI1)
+                                else if (UserControlCommand.eProtocolTypeCMD == Communication.ProtocolType.PRG_DALI_Programmer)
                                 {
                                     UserControlCommand.WriteDALIDriver();
                                 }

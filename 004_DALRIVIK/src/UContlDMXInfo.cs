@@ -107,7 +107,7 @@ namespace DALRIVIK
             }
             InterWrapper = ProtocolManager.nowProgrammeWapper;
             // Other protocol types fall through and do nothing.
-            if (ProtocolManager.eProtocolType == ProtocolType.NFC_READER)
+            if (ProtocolManager.eProtocolType == ProtocolType.DMX_Programmer)
             {
                 bWflag = false;
                 lstDmxOpert = GetDmxReadFun();             //返回DMX512相关值

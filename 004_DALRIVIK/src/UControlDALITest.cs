@@ -88,7 +88,7 @@ namespace DALRIVIK {
       }
       else {
         InterWrapper = ProtocolManager.nowProgrammeWapper;
-        if(ProtocolManager.eProtocolType == ProtocolType.EPROTOCOL_DALI) {
+        if(ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer) {
           // Disabling the control keeps further clicks from starting another transmit while this
           // one runs. DoEvents then drains queued input before the control is enabled again.
           this.Enabled = false;
@@ -121,7 +121,7 @@ namespace DALRIVIK {
       }
       else {
         InterWrapper = ProtocolManager.nowProgrammeWapper;
-        if(ProtocolManager.eProtocolType == ProtocolType.EPROTOCOL_DALI) {
+        if(ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer) {
           this.Enabled = false;
           // Steps the slider by one within 0–254 and sends the result as a direct level (avr 0).
           // The top is 254 because 255 as a direct level means no change.
@@ -153,7 +153,7 @@ namespace DALRIVIK {
       }
       else {
         InterWrapper = ProtocolManager.nowProgrammeWapper;
-        if(ProtocolManager.eProtocolType == ProtocolType.EPROTOCOL_DALI) {
+        if(ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer) {
           this.Enabled = false;
           T1Sd1.Value = 0;
           uint lret = InterWrapper.ProgrammTransmit("21", 0, new byte[] { 4 }, ref sErrstr, 0);
@@ -182,7 +182,7 @@ namespace DALRIVIK {
       }
       else {
         InterWrapper = ProtocolManager.nowProgrammeWapper;
-        if(ProtocolManager.eProtocolType == ProtocolType.EPROTOCOL_DALI) {
+        if(ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer) {
           this.Enabled = false;
           if(T1Sd1.Value < 254) {
             T1Sd1.Value += 1;
@@ -212,7 +212,7 @@ namespace DALRIVIK {
       }
       else {
         InterWrapper = ProtocolManager.nowProgrammeWapper;
-        if(ProtocolManager.eProtocolType == ProtocolType.EPROTOCOL_DALI) {
+        if(ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer) {
           this.Enabled = false;
           uint lret = InterWrapper.ProgrammTransmit("21", 0, new byte[] { 4 }, ref sErrstr, 0);
           if(lret != 0 || sErrstr != "") {
@@ -253,7 +253,7 @@ namespace DALRIVIK {
       }
       else {
         InterWrapper = ProtocolManager.nowProgrammeWapper;
-        if(ProtocolManager.eProtocolType == ProtocolType.EPROTOCOL_DALI) {
+        if(ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer) {
           this.Enabled = false;
           uint lret = InterWrapper.ProgrammTransmit("21", 0, new byte[] { 4 }, ref sErrstr, 0);
           if(lret != 0 || sErrstr != "") {
@@ -322,7 +322,7 @@ namespace DALRIVIK {
       }
       else {
         InterWrapper = ProtocolManager.nowProgrammeWapper;
-        if(ProtocolManager.eProtocolType == ProtocolType.EPROTOCOL_DALI) {
+        if(ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer) {
           this.Enabled = false;
           T1In1.Text = T1Sd1.Value.ToString();
           // The three 50 ms pauses space the frames apart and block the UI thread for at least 150

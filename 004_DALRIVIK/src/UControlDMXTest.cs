@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Threading;
 using Communication;
 using CommonClassGrp;
-using CommonClassGrp.ClassMulChannel;
+using static CommonClassGrp.ClassMulChannel;
 using CommonLanguage;
 using DALRIVIK.TestItems;
 
@@ -259,7 +259,7 @@ namespace DALRIVIK
             }
             InterWrapper = ProtocolManager.nowProgrammeWapper;
 
-            if (ProtocolManager.eProtocolType == ProtocolType.DMX512)
+            if (ProtocolManager.eProtocolType == ProtocolType.DMX_Programmer)
             {
                 // A read clears bWflag so that the task shows the address and loss-time values it
                 // gets back.
@@ -1164,7 +1164,7 @@ namespace DALRIVIK
             }
             InterWrapper = ProtocolManager.nowProgrammeWapper;
             
-            if (ProtocolManager.eProtocolType == ProtocolType.DMX512)
+            if (ProtocolManager.eProtocolType == ProtocolType.DMX_Programmer)
             {
                 // The lists are built on the UI thread from the controls before the task starts.
                 lstDmxOpert = GetDmxWriteFun();

@@ -9,7 +9,6 @@ using System.Threading;
 using CommonLanguage;
 using Communication;
 using CommonClassGrp;
-using CommonTimerFun;
 using CommonDB;
 
 
@@ -258,7 +257,7 @@ namespace DALRIVIK
                 InterfaceCurrent = ProtocolManager.nowProgrammeWapper;
             }
 
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
             {
                 // With the box unchecked the click only selects the interface and starts nothing.
                 if (checkBoxMyDimCurve.Checked)
@@ -342,26 +341,26 @@ namespace DALRIVIK
                     {
                         // The 2 bytes at address 18 identify the EEPROM type. For the first ID
                         // pair the type also depends on the channel count. This task has no branch
-                        // for the ID mapped to SP400512NV1 in the write task, so that ID ends with
+                        // for the ID mapped to SIXTYPE in the write task, so that ID ends with
                         // R001.
                         if ((uResponseData[0] == 0x4E && uResponseData[1] == 0x56) || (uResponseData[0] == 0x32 && uResponseData[1] == 0x53))
                         {
                             if(iteminfo.UMulCount>1)
                             {
-                                ProtocolManager.eEEPROMType = EEPROMType.SP400256NV;
+                                ProtocolManager.eEEPROMType = EEPROMType.FOURTYPE;
                             }
                             else
                             {
-                                ProtocolManager.eEEPROMType = EEPROMType.SP200128NV;
+                                ProtocolManager.eEEPROMType = EEPROMType.THREEType;
                             }                          
                         }
                         else if (uResponseData[0] == 0x34 && uResponseData[1] == 0x53)
                         {
-                            ProtocolManager.eEEPROMType = EEPROMType.SP400256NV;
+                            ProtocolManager.eEEPROMType = EEPROMType.FOURTYPE;
                         }                                                                 
                         else if (uResponseData[0] == 0x35 && uResponseData[1] == 0x53)
                         {
-                            ProtocolManager.eEEPROMType = EEPROMType.SP400512NV;
+                            ProtocolManager.eEEPROMType = EEPROMType.FIVETYPE;
                         }
                         else
                         {
@@ -401,7 +400,7 @@ namespace DALRIVIK
 
                 // Same 12-byte check and replay as in the write task, done before the curve bytes
                 // are read.
-                if (ProtocolManager.eProtocolType == ProtocolType.DALI && InterfaceCurrent.UReaderIcRef != 56 && InterfaceCurrent.UReaderIcRef != 57)
+                if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer && InterfaceCurrent.UReaderIcRef != 56 && InterfaceCurrent.UReaderIcRef != 57)
                 {
                     string stremp = "";
                     uIcref = InterfaceCurrent.ReadfromTransmit(iRead, (uint)(ProtocolManager.uComNFCchipEndSpace - 76), 8, "08", out ublocksize, out uResponseData, out sCommErrorInfo);
@@ -554,11 +553,11 @@ namespace DALRIVIK
 
         public void ReadAdrDataInfo()
         {
-            // Address 33 holds the bit that chooses between 1118 and 1374 on SP400512NV.
+            // Address 33 holds the bit that chooses between 1118 and 1374 on FIVETYPE.
             TestItems.ClassAdrSpace.DicReadRecAdr.Add(33, 1);
 
-            // SP200128NV reads only address 33. SP400512NV1 matches no branch here.
-            if (ProtocolManager.eEEPROMType == EEPROMType.SP400512NV)
+            // THREEType reads only address 33. SIXTYPE matches no branch here.
+            if (ProtocolManager.eEEPROMType == EEPROMType.FIVETYPE)
             {
                 if (iteminfo.UMulCount == 1)
                 {
@@ -575,7 +574,7 @@ namespace DALRIVIK
                     TestItems.ClassAdrSpace.DicReadRecAdr.Add(1374, 1);
                 }
             }
-            else if (ProtocolManager.eEEPROMType == EEPROMType.SP400256NV)
+            else if (ProtocolManager.eEEPROMType == EEPROMType.FOURTYPE)
             {
                 TestItems.ClassAdrSpace.DicReadRecAdr.Add(606, 1);
             }
@@ -596,9 +595,9 @@ namespace DALRIVIK
             {
                 byte bytecurve = 0;
 
-                if (ProtocolManager.eEEPROMType == EEPROMType.SP400512NV)
+                if (ProtocolManager.eEEPROMType == EEPROMType.FIVETYPE)
                 {
-                    // On SP400512NV, bit 0 of byte 33 picks the curve location: set means 1374,
+                    // On FIVETYPE, bit 0 of byte 33 picks the curve location: set means 1374,
                     // clear means 1118. Address 33 is always read first, see ReadAdrDataInfo.
                     if ((TestItems.ClassAdrSpace.ItemEEPAdr[33] & 0x01) == 0x01)
                     {
@@ -609,7 +608,7 @@ namespace DALRIVIK
                         bytecurve = TestItems.ClassAdrSpace.ItemEEPAdr[1118];
                     }
                 }
-                else if (ProtocolManager.eEEPROMType == EEPROMType.SP400256NV)
+                else if (ProtocolManager.eEEPROMType == EEPROMType.FOURTYPE)
                 {
                     bytecurve = TestItems.ClassAdrSpace.ItemEEPAdr[606];
                 }
@@ -654,7 +653,7 @@ namespace DALRIVIK
         /// </summary>
         public void WriteAdrDataInfo()
         {
-            if (ProtocolManager.eEEPROMType == EEPROMType.SP400512NV)
+            if (ProtocolManager.eEEPROMType == EEPROMType.FIVETYPE)
             {
                 if (iteminfo.UMulCount == 1)
                 {
@@ -687,7 +686,7 @@ namespace DALRIVIK
 
 
             }
-            else if (ProtocolManager.eEEPROMType == EEPROMType.SP400256NV)
+            else if (ProtocolManager.eEEPROMType == EEPROMType.FOURTYPE)
             {
                 TestItems.ClassAdrSpace.DicReadRecAdr.Add(606, 1);
             }
@@ -706,7 +705,7 @@ namespace DALRIVIK
                 InterfaceCurrent = ProtocolManager.nowProgrammeWapper;
             }
 
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
             {
                 if (checkBoxMyDimCurve.Checked)
                 {
@@ -797,24 +796,24 @@ namespace DALRIVIK
                         {
                             if (iteminfo.UMulCount > 1)
                             {
-                                ProtocolManager.eEEPROMType = EEPROMType.SP400256NV;
+                                ProtocolManager.eEEPROMType = EEPROMType.FOURTYPE;
                             }
                             else
                             {
-                                ProtocolManager.eEEPROMType = EEPROMType.SP200128NV;
+                                ProtocolManager.eEEPROMType = EEPROMType.THREEType;
                             }                                                          
                         }
                         else if (uResponseData[0] == 0x34 && uResponseData[1] == 0x53)
                         {
-                            ProtocolManager.eEEPROMType = EEPROMType.SP400256NV;
+                            ProtocolManager.eEEPROMType = EEPROMType.FOURTYPE;
                         }
                         else if (uResponseData[0] == 0x35 && uResponseData[1] == 0x53)
                         {
-                            ProtocolManager.eEEPROMType = EEPROMType.SP400512NV;
+                            ProtocolManager.eEEPROMType = EEPROMType.FIVETYPE;
                         }
                         else if (uResponseData[0] == 0x36 && uResponseData[1] == 0x53)
                         {
-                            ProtocolManager.eEEPROMType = EEPROMType.SP400512NV1;
+                            ProtocolManager.eEEPROMType = EEPROMType.SIXTYPE;
                         }
                         else
                         {
@@ -855,7 +854,7 @@ namespace DALRIVIK
                     // mEncrypt is set only here. It decides whether each data chunk also gets a
                     // change record and whether the count and status blocks are updated at the
                     // end.
-                    if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                    if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
                     {
                         mEncrypt = 1;
                         strNoResponseDriver = "001;" + TransCtr.Translate("No Response(NFC Reader)");

@@ -6,7 +6,6 @@ using System.Threading;
 using Communication;
 using CommonClassGrp;
 using CommonDB;
-using CommonTimerFun;
 using CommonLanguage;
 using DALRIVIK.TestItems;
 
@@ -39,7 +38,7 @@ namespace DALRIVIK
             PaseDataToUI();
             ApplyResource();
 
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 butReadPara.Visible = true;
                 butSend.Visible = true;
@@ -386,7 +385,7 @@ namespace DALRIVIK
             }
             InterWrapper = ProtocolManager.nowProgrammeWapper;
 
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 if (checkBoxGrp.Checked == false)
                 {
@@ -442,7 +441,7 @@ namespace DALRIVIK
             string curr = "";
 
             //addr+TriacLower
-            unResult = InterWrapper.ReadfromTransmit("35", 0, 2, clsa.byShortAdr.ToString("X2") + "C0",
+            unResult = InterWrapper.ReadfromTransmit("35", 0, 2, ClassShortAdr.byShortAdr.ToString("X2") + "C0",
                     out u32BaseAdr, out ResVal, out Errstr);
             if (Errstr == "" && unResult == 0)
             {
@@ -455,7 +454,7 @@ namespace DALRIVIK
             }
 
             //addr+TriacUpper
-            unResult = InterWrapper.ReadfromTransmit("35", 0, 2, clsa.byShortAdr.ToString("X2") + "C1", out u32BaseAdr, out ResVal, out Errstr);
+            unResult = InterWrapper.ReadfromTransmit("35", 0, 2, ClassShortAdr.byShortAdr.ToString("X2") + "C1", out u32BaseAdr, out ResVal, out Errstr);
             if (Errstr == "" && unResult == 0)
             {
                 curr = curr + ResVal[0].ToString("X2");
@@ -532,7 +531,7 @@ namespace DALRIVIK
                 return;
             }
             InterWrapper = ProtocolManager.nowProgrammeWapper;
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 if (checkBoxGrp.Checked == false)
                 {
@@ -609,15 +608,15 @@ namespace DALRIVIK
                 // Each frame is transmitted twice in a row, and Comflag is 1 only around this
                 // pair.
                 unResult = InterWrapper.ProgrammTransmit("37", 0, 
-                    new byte[] { clsa.byShortAdr, (byte)Convert.ToInt16(lstSendGrp[k], 16) },
+                    new byte[] { ClassShortAdr.byShortAdr, (byte)Convert.ToInt16(lstSendGrp[k], 16) },
                     ref Errstr, 0);
                 unResult = InterWrapper.ProgrammTransmit("37", 0,
-                    new byte[] { clsa.byShortAdr, (byte)Convert.ToInt16(lstSendGrp[k], 16) },
+                    new byte[] { ClassShortAdr.byShortAdr, (byte)Convert.ToInt16(lstSendGrp[k], 16) },
                     ref Errstr, 0);
                 InterWrapper.Comflag = 0;
             }
             //端口－－读后值，验证，发命令时不用。
-            unResult = InterWrapper.ReadfromTransmit("35", 0, 2, clsa.byShortAdr.ToString("X2") + "C1", out u32BaseAdr,
+            unResult = InterWrapper.ReadfromTransmit("35", 0, 2, ClassShortAdr.byShortAdr.ToString("X2") + "C1", out u32BaseAdr,
                 out ResVal, out Errstr);
             // Success is decided by the call status and Errstr alone; the value returned in ResVal
             // is not compared with what was written.

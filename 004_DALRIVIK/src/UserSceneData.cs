@@ -129,7 +129,7 @@ namespace DALRIVIK
             ApplyResource();
 
             //文件为6101时，均为读写按钮
-            if (ProtocolManager.eProtocolType == ProtocolType.Protocol2007)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 // Read and write buttons are shown only for Protocol2007. The click handlers also
                 // send nothing under other protocols.
@@ -515,7 +515,7 @@ namespace DALRIVIK
             }
             InterWrapper = ProtocolManager.nowProgrammeWapper;
 
-            if (ProtocolManager.eProtocolType == ProtocolType.Protocol2007)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 // Non-empty text from clsShortUI stops the operation before anything is sent.
                 string Errstr = clsa.clsShortUI();
@@ -562,7 +562,7 @@ namespace DALRIVIK
                     // recover the index, so both places must change together. An empty compare
                     // string means the reply is recorded rather than compared.
                     TestItems.ClassAdrSpace.DALIParaCMDInfo dali_cmdinfo = new TestItems.ClassAdrSpace.DALIParaCMDInfo(
-                        new byte[] { clsa.byShortAdr, (byte)((176 + i)) }, true, "Scene" + i.ToString(), "", 1);
+                        new byte[] { ClassShortAdr.byShortAdr, (byte)((176 + i)) }, true, "Scene" + i.ToString(), "", 1);
                     //仿制一个入列和一个入库
                     TestItems.ClassAdrSpace.lstDALICMDInfo.Add(dali_cmdinfo);
                 }
@@ -632,7 +632,7 @@ namespace DALRIVIK
                     // the frame, since DALI configuration commands must arrive twice to take
                     // effect.
                     TestItems.ClassAdrSpace.DALIParaCMDInfo dali_cmdinfo2 = new TestItems.ClassAdrSpace.DALIParaCMDInfo(
-                        new byte[] { clsa.byShortAdr, (byte)(64 + i) }, false, "Scene" + i.ToString(), "", 2);
+                        new byte[] { ClassShortAdr.byShortAdr, (byte)(64 + i) }, false, "Scene" + i.ToString(), "", 2);
                     //仿制一个入列和一个入库
                     TestItems.ClassAdrSpace.lstDALICMDInfo.Add(dali_cmdinfo2);
 
@@ -640,7 +640,7 @@ namespace DALRIVIK
                     // the driver answers with that same byte, e.g. "C8".
                     TestItems.ClassAdrSpace.DALIParaCMDInfo dali_cmdinfo3 = new TestItems.ClassAdrSpace.DALIParaCMDInfo(
                         //定向读
-                        new byte[] { clsa.byShortAdr, (byte)((176 + i)) }, true, "Scene" + i.ToString(), tmpStrVal, 1);
+                        new byte[] { ClassShortAdr.byShortAdr, (byte)((176 + i)) }, true, "Scene" + i.ToString(), tmpStrVal, 1);
                     //仿制一个入列和一个入库
                     TestItems.ClassAdrSpace.lstDALICMDInfo.Add(dali_cmdinfo3);
                 }
@@ -837,7 +837,7 @@ namespace DALRIVIK
             }
             InterWrapper = ProtocolManager.nowProgrammeWapper;
 
-            if (ProtocolManager.eProtocolType == ProtocolType.Protocol2007)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 string Errstr = clsa.clsShortUI();
                 if (Errstr != "")

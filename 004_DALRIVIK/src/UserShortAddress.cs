@@ -80,7 +80,7 @@ namespace DALRIVIK
             ApplyResource();
 
             // The read and write buttons are shown only when the protocol is DALI.
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 butReadPara.Visible = true;
                 butSend.Visible = true;
@@ -216,7 +216,7 @@ namespace DALRIVIK
                 return;
             }
             InterWrapper = ProtocolManager.nowProgrammeWapper;
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 string strValue = clsa.clsShortUI();
                 if (strValue != "")
@@ -264,7 +264,7 @@ namespace DALRIVIK
             {
                 this.Invoke(myAutoProDelegate, 2, false);
                 bool fgb = true;
-                ret = InterWrapper.ReadfromTransmit("35", 0, 2, clsa.byShortAdr.ToString("X2") + "91", out Uid, out ByRelData, out Errstr);
+                ret = InterWrapper.ReadfromTransmit("35", 0, 2, ClassShortAdr.byShortAdr.ToString("X2") + "91", out Uid, out ByRelData, out Errstr);
                 if (Errstr != "" || ret != 0)
                 {
                     SetDALIParaValue("255", 1);
@@ -273,7 +273,7 @@ namespace DALRIVIK
                 else
                 {
                     InterWrapper.Comflag = 0x01;
-                    ret = InterWrapper.ReadfromTransmit("35", 0, 2, clsa.byShortAdr.ToString("X2") + "96",out Uid, out ByRelData, out Errstr);
+                    ret = InterWrapper.ReadfromTransmit("35", 0, 2, ClassShortAdr.byShortAdr.ToString("X2") + "96",out Uid, out ByRelData, out Errstr);
                     // ByRelData is read only after a clean reply. A first byte of 0xFF shows the
                     // device as unaddressed and skips the 64-address scan.
                     if (Errstr == "" && ret == 0 && ByRelData[0] == 0xFF)
@@ -409,7 +409,7 @@ namespace DALRIVIK
                 return;
             }
             InterWrapper = ProtocolManager.nowProgrammeWapper;
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 string strValue = clsa.clsShortUI();
                 if (strValue != "")
@@ -490,7 +490,7 @@ namespace DALRIVIK
 
             // Usendcount 2 sends this frame twice. For any command with a count above 1, the write
             // loop sets Comflag to 0x01 first.
-            strCMDInfo = new ClassAdrSpace.DALIParaCMDInfo(new byte[] { clsa.byShortAdr, 0x80 }, false, "ShortAdr", "", 2);
+            strCMDInfo = new ClassAdrSpace.DALIParaCMDInfo(new byte[] { ClassShortAdr.byShortAdr, 0x80 }, false, "ShortAdr", "", 2);
             ClassAdrSpace.lstDALICMDInfo.Add(strCMDInfo);
 
             // This is the only command that waits for a reply. If it gets none, the write ends

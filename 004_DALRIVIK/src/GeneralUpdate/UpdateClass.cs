@@ -13,7 +13,6 @@ using CommonClassGrp;
 using System.Reflection;
 using System.Data.Common;
 using System.Data.SqlClient;
-using System.Diagnostics.Eventing;
 using System.Timers;
 using Communication;
 using CydeTec;

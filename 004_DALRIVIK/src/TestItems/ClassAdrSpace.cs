@@ -230,7 +230,7 @@ namespace DALRIVIK.TestItems
             public DALIParaCMDInfo()
             {
             }
-            public DALIParaCMDInfo(byte[] udaliCmd, bool isResp, string strfunname, string strCompareData, int usendcount)
+            public DALIParaCMDInfo(byte[] udaliCmd, bool isResp, string strfunname, string strCompareData = "", int usendcount = 1)
             {
                 this.udaliCmd = udaliCmd;
                 this.isResp = isResp;

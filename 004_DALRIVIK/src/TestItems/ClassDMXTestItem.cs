@@ -3,7 +3,6 @@ using CommonClassGrp;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using CydeTec;
-using DALRIVIKDataBaseAccess;
 using System.Security.AccessControl;
 using System.Security.Permissions;
 namespace DALRIVIK.TestItems

@@ -624,7 +624,7 @@ namespace DALRIVIK.TestItems
             // ClassAdrSpace.ItemEEPAdr, so the addresses must not change between the two calls.
             if (bRliftTimCheck)
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     // These are initial values only. GetPrivateBank overwrites both before each
                     // use.
@@ -689,7 +689,7 @@ namespace DALRIVIK.TestItems
 
             if (bflagCotCheck)
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     int iRAMBank = 0x51;
                     int iRAMAdr = 0x33;

@@ -277,7 +277,7 @@ namespace DALRIVIK.TestItems
 
                         // DALI goes as bank 0x33 commands: index 0x15 for the selector and 0x16
                         // for the two power bytes. Other protocols queue address/length pairs.
-                        if (ProtocolManager.eProtocolType == Communication.ProtocolType.DALI)
+                        if (ProtocolManager.eProtocolType == Communication.ProtocolType.PRG_DALI_Programmer)
                         {
                             ClassAdrSpace.DALIRestoreInfo dali = new ClassAdrSpace.DALIRestoreInfo(uPwtSeltAdr, 0x33, 0x15, new byte[] { tmp1 }, 1);
                             ClassAdrSpace.lstDALIRetInfo.Add(dali);
@@ -314,7 +314,7 @@ namespace DALRIVIK.TestItems
                             ClassAdrSpace.ItemEEPAdr[uInputPwtAdr + 1] = low;
                             // Under DALI the input power bytes are set in the buffer only. No DALI
                             // command is queued for them.
-                            if (ProtocolManager.eProtocolType != Communication.ProtocolType.DALI)
+                            if (ProtocolManager.eProtocolType != Communication.ProtocolType.PRG_DALI_Programmer)
                             {
                                 ClassAdrSpace.DicRecWriteAdr.Add(uInputPwtAdr, 2);
                             }
@@ -323,7 +323,7 @@ namespace DALRIVIK.TestItems
                         byte buf2 = 0;
                         buf2 = tmp1;
                         ClassAdrSpace.ItemEEPAdr[uPwtSeltAdr] = buf2;//0x1A
-                        if (ProtocolManager.eProtocolType == Communication.ProtocolType.DALI)
+                        if (ProtocolManager.eProtocolType == Communication.ProtocolType.PRG_DALI_Programmer)
                         {
                             ClassAdrSpace.DALIRestoreInfo dali = new ClassAdrSpace.DALIRestoreInfo(uPwtSeltAdr, 0x33, 0x15, new byte[] { buf2 }, 1);
                             ClassAdrSpace.lstDALIRetInfo.Add(dali);
@@ -336,7 +336,7 @@ namespace DALRIVIK.TestItems
 
                         // The transfer addresses are queued only for non-DALI protocols. Under
                         // DALI they are just zeroed in the buffer.
-                        if (ProtocolManager.eProtocolType != Communication.ProtocolType.DALI)
+                        if (ProtocolManager.eProtocolType != Communication.ProtocolType.PRG_DALI_Programmer)
                         {
                             for (int i = 0; i < uTransferEEPAdr.Length; i++)
                             {
@@ -348,7 +348,7 @@ namespace DALRIVIK.TestItems
                 else//不使能柔性PWT
                 {
                     //常规PWT设置，设置0使能
-                    if (ProtocolManager.eProtocolType == Communication.ProtocolType.DALI)
+                    if (ProtocolManager.eProtocolType == Communication.ProtocolType.PRG_DALI_Programmer)
                     {
                         // Disabled means selector 0. Under DALI the buffer byte is left unchanged
                         // and only the command carries the 0.
@@ -379,7 +379,7 @@ namespace DALRIVIK.TestItems
         /// </summary>
         public override void ReadAdrDataInfo()
         {
-            if (ProtocolManager.eProtocolType == Communication.ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == Communication.ProtocolType.PRG_DALI_Programmer)
             {
                 // For reads the data byte 0x01/0x02 is passed where writes pass values, with a
                 // length of 1 or 2.

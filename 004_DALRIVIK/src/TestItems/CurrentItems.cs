@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DalrivikDb;
-using DalrivikDb.DataAccess;
 using CommonLanguage;
 using Communication;
 using CommonClassGrp;
@@ -73,7 +71,7 @@ namespace DALRIVIK.TestItems
         {
             // The address depends on the memory chip fitted. Only the fallback address differs by
             // protocol: 192 for DALI and 32 otherwise.
-            if (ProtocolManager.eProtocolType == ProtocolType.by_hvdali)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 if (ProtocolManager.eEEPROMType == EEPROMType.I2C_24XX64)
                 {
@@ -133,7 +131,7 @@ namespace DALRIVIK.TestItems
                 double val = UCurrentArray / itemtmp[0].UDriverCurA * 100 + 0.05;
                 ClassAdrSpace.ItemEEPAdr[UMaxCurEEPAdr] = (byte)((int)val);
 
-                if (ProtocolManager.eProtocolType == ProtocolType.by_hvdali)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     ClassAdrSpace.DALIRestoreInfo pDALIRstInfo = new ClassAdrSpace.DALIRestoreInfo((ushort)UMaxCurEEPAdr,
                                                                          (byte)51,
@@ -168,7 +166,7 @@ namespace DALRIVIK.TestItems
 
         public override void ReadAdrDataInfo()
         {
-            if (ProtocolManager.eProtocolType == ProtocolType.by_hvdali)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 ClassAdrSpace.DALIRestoreInfo pDALIRdInfo = new ClassAdrSpace.DALIRestoreInfo((ushort)UMaxCurEEPAdr,
                                                                          (byte)51,

@@ -119,7 +119,7 @@ namespace DALRIVIK.TestItems
 
         public override void EEPROMAdrIdentify()
         {
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 if (ProtocolManager.eEEPROMType == EEPROMType.IDENTIFY_ADR4_M39_P120)
                 {
@@ -246,7 +246,7 @@ namespace DALRIVIK.TestItems
                 // is absent. It is queued for transfer only when "2054" is present.
                 ClassAdrSpace.ItemEEPAdr[uMaxCurAuxEEPAdr] = (byte)auxpercent;
 
-                 if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                 if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                  // The queued byte is the same truncated value as the one just written to the
                  // image, so the image and the bus write agree.
@@ -285,7 +285,7 @@ namespace DALRIVIK.TestItems
             {
                 double drapercent = (uCurrentArrayMul[1] / itemtmp[1].UDriverCurA) * 100.0 + 0.05;
                 ClassAdrSpace.ItemEEPAdr[uMaxCurEEPAdrMul[1]] = (byte)drapercent;
-                if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                      // Before each channel's write the bank is always reselected, whatever the
                      // channel count, because this point is reached only when the count is 2 or
@@ -302,7 +302,7 @@ namespace DALRIVIK.TestItems
             {
                 double drapercent = (uCurrentArrayMul[2] / itemtmp[2].UDriverCurA) * 100.0 + 0.05;
                 ClassAdrSpace.ItemEEPAdr[uMaxCurEEPAdrMul[2]] = (byte)drapercent;
-                if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                      ClassAdrSpace.lstDALIRetInfo.Add(ClassAdrSpace.ChannelBankInfo(2));
 
@@ -316,7 +316,7 @@ namespace DALRIVIK.TestItems
             {
                 double drapercent = (uCurrentArrayMul[3] / itemtmp[3].UDriverCurA) * 100.0 + 0.05;
                 ClassAdrSpace.ItemEEPAdr[uMaxCurEEPAdrMul[3]] = (byte)drapercent;
-                if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                      ClassAdrSpace.lstDALIRetInfo.Add(ClassAdrSpace.ChannelBankInfo(3));
                     ClassAdrSpace.DALIRestoreInfo cov = new ClassAdrSpace.DALIRestoreInfo(uMaxCurEEPAdrMul[3], 0x33, 0x03, new byte[] { (byte)drapercent }, 1);
@@ -329,7 +329,7 @@ namespace DALRIVIK.TestItems
             {
                 double drapercent = (uCurrentArrayMul[4] / itemtmp[4].UDriverCurA) * 100.0 + 0.05;
                 ClassAdrSpace.ItemEEPAdr[uMaxCurEEPAdrMul[4]] = (byte)drapercent;
-                if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                      ClassAdrSpace.lstDALIRetInfo.Add(ClassAdrSpace.ChannelBankInfo(4));
                     ClassAdrSpace.DALIRestoreInfo cov = new ClassAdrSpace.DALIRestoreInfo(uMaxCurEEPAdrMul[4], 0x33, 0x03, new byte[] { (byte)drapercent }, 1);
@@ -393,7 +393,7 @@ namespace DALRIVIK.TestItems
         /// </summary>
         public override void ReadAdrDataInfo()
         {
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 // The one-byte payload is a placeholder for the read request. The read goes to the
                 // same address and command pair that the write uses.
@@ -423,7 +423,7 @@ namespace DALRIVIK.TestItems
              }
             if (itemtmp[0].UMulCount >= 2)
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                    ClassAdrSpace.DALIRestoreInfo cov = new ClassAdrSpace.DALIRestoreInfo(uMaxCurEEPAdrMul[1], 0x33, 0x03, new byte[] { 1 }, 1);
                    ClassAdrSpace.lstDALIReadInfo.Add(ClassAdrSpace.ChannelBankInfo(1));
@@ -435,7 +435,7 @@ namespace DALRIVIK.TestItems
               }
             if (itemtmp[0].UMulCount >= 3)
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                      ClassAdrSpace.DALIRestoreInfo cov = new ClassAdrSpace.DALIRestoreInfo(uMaxCurEEPAdrMul[2], 0x33, 0x03, new byte[] { 1 }, 1);
                    ClassAdrSpace.lstDALIReadInfo.Add(ClassAdrSpace.ChannelBankInfo(2));
@@ -446,7 +446,7 @@ namespace DALRIVIK.TestItems
             }
             if (itemtmp[0].UMulCount >= 4)
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                      ClassAdrSpace.DALIRestoreInfo cov = new ClassAdrSpace.DALIRestoreInfo(uMaxCurEEPAdrMul[3], 0x33, 0x03, new byte[] { 1 }, 1);
                    ClassAdrSpace.lstDALIReadInfo.Add(ClassAdrSpace.ChannelBankInfo(3));
@@ -457,7 +457,7 @@ namespace DALRIVIK.TestItems
             }
             if (itemtmp[0].UMulCount >= 5)
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
 
                      ClassAdrSpace.DALIRestoreInfo cov = new ClassAdrSpace.DALIRestoreInfo(uMaxCurEEPAdrMul[4], 0x33, 0x03, new byte[] { 1 }, 1);

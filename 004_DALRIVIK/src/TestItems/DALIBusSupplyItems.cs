@@ -114,7 +114,7 @@ namespace DALRIVIK.TestItems
 
                     // Serial with a non-PR EEPROM updates only the image above, and no record is
                     // queued.
-                    if (ProtocolManager.eProtocolType == ProtocolType.Serial)
+                    if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                     {
                         if (ProtocolManager.eEEPROMType == EEPROMType.PR32Byte
                             || ProtocolManager.eEEPROMType == EEPROMType.PR64Byte
@@ -168,7 +168,7 @@ namespace DALRIVIK.TestItems
         {
             // Unlike the write side, the read is requested without checking 4002 or the modify
             // flag.
-            if (ProtocolManager.eProtocolType == ProtocolType.Serial)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 if (ProtocolManager.eEEPROMType == EEPROMType.PR32Byte
                         || ProtocolManager.eEEPROMType == EEPROMType.PR64Byte

@@ -102,7 +102,7 @@ namespace DALRIVIK.TestItems
                 {
                     ClassAdrSpace.ItemEEPAdr[uOutputEEPAdr] = uDALIOutFatSel;
 
-                    if (ProtocolManager.eProtocolType == ProtocolType.Serial)
+                    if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                     {
                         ClassAdrSpace.DALIRestoreInfo tmp = new ClassAdrSpace.DALIRestoreInfo(
                             uOutputEEPAdr, 51,
@@ -138,7 +138,7 @@ namespace DALRIVIK.TestItems
         {
             if (itemtmp[0].LstDALIFuntInfoCfg.Contains("4004"))//输出格式设置
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.Serial)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     ClassAdrSpace.DALIRestoreInfo tmp = new ClassAdrSpace.DALIRestoreInfo(
                         uOutputEEPAdr, 51,

@@ -504,7 +504,7 @@ namespace DALRIVIK.TestItems
                     Temp = 0x01;
                 }
                 //广播地址
-                if (ProtocolManager.eProtocolType == ProtocolType.raw)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     ClassAdrSpace.DALIParaCMDInfo tmpDALICMDInfo;
 
@@ -524,7 +524,7 @@ namespace DALRIVIK.TestItems
 
                     
                 }
-                else if (ProtocolManager.eProtocolType == ProtocolType.Atcollins)
+                else if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
                 {
                     // Each channel has its own page only when output selection 1 is used with more
                     // than one channel. Otherwise every setting goes to the single start page. The
@@ -568,7 +568,7 @@ namespace DALRIVIK.TestItems
                 }
 
                 //广播地址
-                if (ProtocolManager.eProtocolType == ProtocolType.raw)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     ClassAdrSpace.DALIParaCMDInfo tmpDALICMDInfo;
 
@@ -580,7 +580,7 @@ namespace DALRIVIK.TestItems
 
                     ClassAdrSpace.lstDALICMDInfo.Add(tmpDALICMDInfo);
                 }
-                else if (ProtocolManager.eProtocolType == ProtocolType.Atcollins)
+                else if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
                 {
                     if (DALIDT6Item.UDALIOutFatSel == 1 && itemtmp[0].UMulCount > 1)
                     {
@@ -627,7 +627,7 @@ namespace DALRIVIK.TestItems
                 }
 
                 //广播地址
-                if (ProtocolManager.eProtocolType == ProtocolType.raw)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     ClassAdrSpace.DALIParaCMDInfo tmpDALICMDInfo;
 
@@ -639,7 +639,7 @@ namespace DALRIVIK.TestItems
 
                     ClassAdrSpace.lstDALICMDInfo.Add(tmpDALICMDInfo);
                 }
-                else if (ProtocolManager.eProtocolType == ProtocolType.Atcollins)
+                else if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
                 {
                     if (DALIDT6Item.UDALIOutFatSel == 1 && itemtmp[0].UMulCount > 1)
                     {
@@ -682,7 +682,7 @@ namespace DALRIVIK.TestItems
                 }
 
                 //广播地址
-                if (ProtocolManager.eProtocolType == ProtocolType.raw)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     ClassAdrSpace.DALIParaCMDInfo tmpDALICMDInfo;
 
@@ -701,7 +701,7 @@ namespace DALRIVIK.TestItems
 
                     ClassAdrSpace.lstDALICMDInfo.Add(tmpDALICMDInfo);
                 }
-                else if (ProtocolManager.eProtocolType == ProtocolType.Atcollins)
+                else if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
                 {
                     if (DALIDT6Item.UDALIOutFatSel == 1 && itemtmp[0].UMulCount > 1)
                     {
@@ -743,7 +743,7 @@ namespace DALRIVIK.TestItems
                 }
 
                 //广播地址
-                if (ProtocolManager.eProtocolType == ProtocolType.raw)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     ClassAdrSpace.DALIParaCMDInfo tmpDALICMDInfo;
 
@@ -760,7 +760,7 @@ namespace DALRIVIK.TestItems
 
                     ClassAdrSpace.lstDALICMDInfo.Add(tmpDALICMDInfo);
                 }
-                else if (ProtocolManager.eProtocolType == ProtocolType.Atcollins)
+                else if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
                 {
                     if (DALIDT6Item.UDALIOutFatSel == 1 && itemtmp[0].UMulCount > 1)
                     {
@@ -782,7 +782,7 @@ namespace DALRIVIK.TestItems
 
             if (bMdyDALIFade)
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.raw)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     //设置调光渐变时间
                     ClassAdrSpace.DALIParaCMDInfo tmpDALICMDInfo = new ClassAdrSpace.DALIParaCMDInfo(new byte[] { 0xA3, (byte)uDALIFadeTime }, false, "DALIFadeTime");
@@ -801,7 +801,7 @@ namespace DALRIVIK.TestItems
                     tmpDALICMDInfo = new ClassAdrSpace.DALIParaCMDInfo(new byte[] { DALISceneDim.UDALIShortAdr, 0x2F }, false, "DALIFadeRate","",2);
                     ClassAdrSpace.lstDALICMDInfo.Add(tmpDALICMDInfo);
                 }
-                else if (ProtocolManager.eProtocolType == ProtocolType.Atcollins)
+                else if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
                 {
                     byte Temp = 0;
                     // Fade time goes in the high nibble and fade rate in the low nibble. For
@@ -853,7 +853,7 @@ namespace DALRIVIK.TestItems
                     return;
                 }
 
-                if (ProtocolManager.eProtocolType == ProtocolType.raw)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     ClassAdrSpace.DALIParaCMDInfo tmpDALICMDInfo;
 
@@ -869,7 +869,7 @@ namespace DALRIVIK.TestItems
 
                     ClassAdrSpace.lstDALICMDInfo.Add(tmpDALICMDInfo);
                 }
-                else if (ProtocolManager.eProtocolType == ProtocolType.Atcollins)
+                else if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
                 {
                     if (DALIDT6Item.UDALIOutFatSel == 1 && itemtmp[0].UMulCount > 1)
                     {
@@ -900,7 +900,7 @@ namespace DALRIVIK.TestItems
 
             if (bMdyDALIDimCurve)
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.raw)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     // This frame must come before the curve query that follows it.
                     tmpDALICMDInfo = new ClassAdrSpace.DALIParaCMDInfo(new byte[] { 0xC1, 0x06}, false, "DimCurve", "",1);
@@ -926,7 +926,7 @@ namespace DALRIVIK.TestItems
 
             if (bMdyDALIOptMinDim)
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.raw)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     tmpDALICMDInfo = new ClassAdrSpace.DALIParaCMDInfo(new byte[] { DALISceneDim.UDALIShortAdr, 0xA2 }, true, "MinDim", "",1);
 
@@ -948,7 +948,7 @@ namespace DALRIVIK.TestItems
 
             if (bMdyDALIOptMaxDim)
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.raw)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     tmpDALICMDInfo = new ClassAdrSpace.DALIParaCMDInfo(new byte[] { DALISceneDim.UDALIShortAdr, 0xA1 }, true, "MaxDim", "",1);
 
@@ -970,7 +970,7 @@ namespace DALRIVIK.TestItems
 
             if (bMdyDALIPowerOnDim)
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.raw)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     tmpDALICMDInfo = new ClassAdrSpace.DALIParaCMDInfo(new byte[] { DALISceneDim.UDALIShortAdr, 0xA3 }, true, "PowerOnDim", "",1);
 
@@ -994,7 +994,7 @@ namespace DALRIVIK.TestItems
 
             if (bMdyDALISysFailDim)
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.raw)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     // Tagged "FailedLevel" rather than "SysFailDim". ReadFillDataInfo matches on
                     // this exact name.
@@ -1018,7 +1018,7 @@ namespace DALRIVIK.TestItems
 
             if (bMdyDALIFade)
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.raw)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     tmpDALICMDInfo = new ClassAdrSpace.DALIParaCMDInfo(new byte[] { DALISceneDim.UDALIShortAdr, 0xA5 }, true, "FadeTime", "",1);
 
@@ -1042,7 +1042,7 @@ namespace DALRIVIK.TestItems
 
             if (bMdyDALIPowOnDelay)
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.raw)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     tmpDALICMDInfo = new ClassAdrSpace.DALIParaCMDInfo(new byte[] { DALISceneDim.UDALIShortAdr, 0xAB }, true, "PowerOnDelay", "",1);
 
@@ -1072,7 +1072,7 @@ namespace DALRIVIK.TestItems
         /// </summary>
         public override void ReadFillDataInfo()
         {
-            if (ProtocolManager.eProtocolType != ProtocolType.Atcollins)
+            if (ProtocolManager.eProtocolType != ProtocolType.NFC_Programmer)
             {
                 string sname = "";
 

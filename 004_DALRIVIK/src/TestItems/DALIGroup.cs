@@ -136,7 +136,7 @@ namespace DALRIVIK.TestItems
 				string sBinJoinHight = Convert.ToString(uGroup8to15Value, 2).PadLeft(8, '0');
 				System.Collections.Generic.List<string> lst = ClassGroup.WriteGrpPara(sBinJoinLog+ sBinJoinHight);
 
-				if (ProtocolManager.eProtocolType == ProtocolType.DALRIVIK20140718ForProgrammer)
+				if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
 				{
 					for (int i = 0; i < lst.Count; i++)
 					{
@@ -158,7 +158,7 @@ namespace DALRIVIK.TestItems
 
 					
 				}
-				else if (ProtocolManager.eProtocolType == ProtocolType.DALRIVIK20140530ForProgrammer)
+				else if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
 				{
 
 					if (!bJoinGroup)
@@ -208,7 +208,7 @@ namespace DALRIVIK.TestItems
 		{
 			if (bMdyDALIGroup)
 			{
-				if (ProtocolManager.eProtocolType == ProtocolType.DALRIVIK20140718ForProgrammer)
+				if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
 				{
 					ClassAdrSpace.DALIParaCMDInfo cDall = new ClassAdrSpace.DALIParaCMDInfo(new byte[] { DALISceneDim.UDALIShortAdr, 0xc0 }, true, "Group0to7", "", 1);
 
@@ -218,7 +218,7 @@ namespace DALRIVIK.TestItems
 					ClassAdrSpace.lstDALICMDInfo.Add(cDall);
 
 				}
-				else if (ProtocolManager.eProtocolType == ProtocolType.DALRIVIK20140530ForProgrammer)
+				else if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
 				{
 
 			
@@ -244,7 +244,7 @@ namespace DALRIVIK.TestItems
 		{
 			if (bMdyDALIGroup)
 			{
-				if (ProtocolManager.eProtocolType == ProtocolType.DALRIVIK20140718ForProgrammer)
+				if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
 				{
 					foreach (System.Collections.Generic.KeyValuePair<string,string> pair in ClassAdrSpace.lstDALICMDRead)
 					{
@@ -267,7 +267,7 @@ namespace DALRIVIK.TestItems
 
 					}
 				}
-				else if (ProtocolManager.eProtocolType == ProtocolType.DALRIVIK20140530ForProgrammer)
+				else if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
 				{
 					uGroup0to7Value = ClassAdrSpace.ItemEEPAdr[uDALIGroupStartPage * uchoffsetvalue + uGroup0to7Adr];
 					uGroup8to15Value = ClassAdrSpace.ItemEEPAdr[uDALIGroupStartPage * uchoffsetvalue + uGroup8to15Adr];

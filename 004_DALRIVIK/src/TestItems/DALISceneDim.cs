@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonClassGrp;
 using CommonLanguage;
-using CommonTimerFun;
 using CommonDB;
 using CydeTec;
 using Communication;
@@ -189,7 +188,7 @@ namespace DALRIVIK.TestItems
 
         public override void WriteAdrDataInfo()
         {
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 // Only enabled scenes are sent, each as three commands in a fixed order. The level
                 // must be in DTR before the store command copies it, and the query runs last so it
@@ -217,7 +216,7 @@ namespace DALRIVIK.TestItems
             }
 
 
-            else if (ProtocolManager.eProtocolType == ProtocolType.EEPROM)
+            else if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
             {
 
 
@@ -281,7 +280,7 @@ namespace DALRIVIK.TestItems
         public override void ReadAdrDataInfo()
         {
             // Only queries are queued. Replies are matched back by their "Scene" + index label.
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 for (int i = 0; i < sDALISceneValue.Length; i++)
                 {
@@ -300,7 +299,7 @@ namespace DALRIVIK.TestItems
                 for (int i = 0; i < 16; i++)
                 {
                     // Every protocol other than DALI takes this EEPROM path, whereas
-                    // WriteAdrDataInfo writes only for ProtocolType.EEPROM. Both copies are
+                    // WriteAdrDataInfo writes only for ProtocolType.NFC_Programmer. Both copies are
                     // requested, and ReadFillDataInfo picks one by curve.
                     bool lbtmp = bDALISceneEn[i];
                     if (lbtmp)
@@ -322,7 +321,7 @@ namespace DALRIVIK.TestItems
 
         public override void ReadFillDataInfo()
         {
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 String lstmp;
                 foreach (KeyValuePair<string, string> s in ClassAdrSpace.lstDALICMDRead)

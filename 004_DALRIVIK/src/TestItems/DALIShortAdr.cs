@@ -139,7 +139,7 @@ namespace DALRIVIK.TestItems
                     bshoartadrvalue = (byte)(System.Convert.ToInt16(sDALIShortAdrValue) * 2 + 1);
                 }
 
-                if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     // 0xA3 loads the encoded byte into the DALI data transfer register, and the
                     // next entry stores it. The entries must stay in this order.
@@ -177,7 +177,7 @@ namespace DALRIVIK.TestItems
         {
             // Over DALI the address is sent by commands, so nothing is queued here from the EEPROM
             // image.
-            if (ProtocolManager.eProtocolType != ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType != ProtocolType.PRG_DALI_Programmer)
             {
                 if (BMdyDALIAdr)
                 {
@@ -195,7 +195,7 @@ namespace DALRIVIK.TestItems
 
         public override void ReadFillDataInfo()
         {
-            if (ProtocolManager.eProtocolType != ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType != ProtocolType.PRG_DALI_Programmer)
             {
                 if (BMdyDALIAdr)
                 {

@@ -71,7 +71,7 @@ namespace DALRIVIK.TestItems
             // Both protocol branches give the same addresses for LB31, LB32 and LB33; they differ
             // only in the fallback, where all four channels share one byte (0xCF for DALI, 0x26
             // otherwise).
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 if (ProtocolManager.eEEPROMType == EEPROMType.LB31)
                 {
@@ -142,7 +142,7 @@ namespace DALRIVIK.TestItems
 
                     ClassAdrSpace.ItemEEPAdr[uEolEEPAdr[(int)ClassMulInfo.uMulCHindex]] = (byte)Temp;
 
-                    if (ProtocolManager.eProtocolType == ProtocolType.DALI)//DALI的协议，所有都写到页非页都有.
+                    if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)//DALI的协议，所有都写到页非页都有.
                     {
                         // Under DALI the byte is queued as a restore entry rather than a page
                         // write; with more than one channel the bank-select entry for that channel
@@ -187,7 +187,7 @@ namespace DALRIVIK.TestItems
         /// </summary>
         public override void ReadAdrDataInfo()
         {
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)//DALI的协议，所有都读到页非页都有.
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)//DALI的协议，所有都读到页非页都有.
             {
                 // The one-byte payload here is a placeholder for the read request; the result
                 // lands in ItemEEPAdr for ReadFillDataInfo.

@@ -49,7 +49,7 @@ namespace DALRIVIK.TestItems
         /// </summary>
         public override void EEPROMAdrIdentify()
         {
-            if (ProtocolManager.eProtocolType == ProtocolType.SPI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_Programmer)
             {
                 if (ProtocolManager.eEEPROMType == EEPROMType.X24M01)
                 {
@@ -106,7 +106,7 @@ namespace DALRIVIK.TestItems
 
         public override void WriteAdrDataInfo()
         {
-            if (((ProtocolManager.eProtocolType == ProtocolType.NFC) &&
+            if (((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer) &&
                 (ModeSetItems.UNFCInterfaceSel == 0)) ||
                 ProtocolManager.eProtocolType == ProtocolType.I2C)
             {
@@ -131,7 +131,7 @@ namespace DALRIVIK.TestItems
             // whatever it already holds.
             if (itemtmp[0].LstTenVauxFuntInfoCfg.Contains("2017"))
             {
-                if (((ProtocolManager.eProtocolType == ProtocolType.NFC) &&
+                if (((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer) &&
                     (ModeSetItems.UNFCInterfaceSel == 0)) ||
                     ProtocolManager.eProtocolType == ProtocolType.I2C)
                 {
@@ -146,7 +146,7 @@ namespace DALRIVIK.TestItems
         {
             if (itemtmp[0].LstTenVauxFuntInfoCfg.Contains("2017"))
             {
-                if (((ProtocolManager.eProtocolType == ProtocolType.NFC) &&
+                if (((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer) &&
                     (ModeSetItems.UNFCInterfaceSel == 0)) ||
                     ProtocolManager.eProtocolType == ProtocolType.I2C)
                 {

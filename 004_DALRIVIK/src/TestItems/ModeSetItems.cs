@@ -161,7 +161,7 @@ namespace DALRIVIK.TestItems
                 uModeDimEEPStartAdr = 32;
                 uLogicEEPStartAdr = 36;
             }
-            else if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            else if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 uModeDimEEPStartAdr = 199;
             }
@@ -187,8 +187,8 @@ namespace DALRIVIK.TestItems
             {
                 uDimModeValue = 81;
             }
-            else if ((ProtocolManager.eProtocolType == ProtocolType.NFC && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_UART)
-             || (ProtocolManager.eProtocolType == ProtocolType.DALI))
+            else if ((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_UART)
+             || (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer))
             {
                 // For DALI, or NFC over UART, only uDALIDimModeValue is reset; uDimModeValue keeps
                 // its current value.
@@ -203,8 +203,8 @@ namespace DALRIVIK.TestItems
                     uDALIDimModeValue = 2;
                 }
             }
-            else if ((ProtocolManager.eProtocolType == ProtocolType.NFC && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_DMX)
-              || (ProtocolManager.eProtocolType == ProtocolType.DMX))
+            else if ((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_DMX)
+              || (ProtocolManager.eProtocolType == ProtocolType.DMX_Programmer))
             {
                 // On other chips the DMX value is left as it is.
                 if (ProtocolManager.eEEPROMType == EEPROMType.AT24C01
@@ -260,7 +260,7 @@ namespace DALRIVIK.TestItems
                 ClassAdrSpace.DicRecWriteAdr.Add(uModeDimEEPStartAdr, 1);
                 return;
             }
-            if ((ProtocolManager.eProtocolType == ProtocolType.NFC && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_BLE)
+            if ((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_BLE)
                 || (ProtocolManager.eProtocolType == ProtocolType.UART))
             {
 
@@ -371,7 +371,7 @@ namespace DALRIVIK.TestItems
 
                 }
             }
-            else if ((ProtocolManager.eProtocolType == ProtocolType.NFC) &&
+            else if ((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer) &&
               (uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_UART))
             {
                 if (bDALIDimmodeWriteFunEn)
@@ -380,8 +380,8 @@ namespace DALRIVIK.TestItems
                     ClassAdrSpace.DicRecWriteAdr.Add(uModeDimEEPStartAdr, 1);
                 }
             }
-            else if (((ProtocolManager.eProtocolType == ProtocolType.NFC && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_DMX)
-              || (ProtocolManager.eProtocolType == ProtocolType.DMX)))
+            else if (((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_DMX)
+              || (ProtocolManager.eProtocolType == ProtocolType.DMX_Programmer)))
             {
                 if (bDMXDimmodeWriteFunEn)
                 {
@@ -393,7 +393,7 @@ namespace DALRIVIK.TestItems
 
             // This DALI check is separate from the chain above, so for DALI the mode byte is
             // queued as a DALI restore entry rather than in DicRecWriteAdr.
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 if (bDALIDimmodeWriteFunEn)
                 {
@@ -428,7 +428,7 @@ namespace DALRIVIK.TestItems
             }
             // Timer mode is cleared first so that only the byte just read can set it again.
             BTimerMode = false;
-            if ((ProtocolManager.eProtocolType == ProtocolType.NFC && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_BLE)
+            if ((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_BLE)
                 || (ProtocolManager.eProtocolType == ProtocolType.UART))
             {
                 byte tempType;
@@ -544,9 +544,9 @@ namespace DALRIVIK.TestItems
                     }
                 }
             }
-            else if ((ProtocolManager.eProtocolType == ProtocolType.NFC
+            else if ((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer
                 && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_UART)
-                || (ProtocolManager.eProtocolType == ProtocolType.DALI))
+                || (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer))
             {
                 uDALIDimModeValue = ClassAdrSpace.ItemEEPAdr[uModeDimEEPStartAdr];
                 // A DALI mode byte without bit 4 (0x10) is replaced by 16; 0x11 means timer mode.
@@ -562,8 +562,8 @@ namespace DALRIVIK.TestItems
                     uDALIDimModeValue = 16;
                 }
             }
-            else if (((ProtocolManager.eProtocolType == ProtocolType.NFC && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_DMX)
-                    || (ProtocolManager.eProtocolType == ProtocolType.DMX)))
+            else if (((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_DMX)
+                    || (ProtocolManager.eProtocolType == ProtocolType.DMX_Programmer)))
             {
                 uDMXDimModeValue = ClassAdrSpace.ItemEEPAdr[uModeDimEEPStartAdr];
                 // A DMX mode byte without bit 5 (0x20) is replaced by 0x20; 0x21 means timer mode.
@@ -586,7 +586,7 @@ namespace DALRIVIK.TestItems
         public override void ReadAdrDataInfo()
         {
 
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 // The mode address is requested through the DALI read list instead of
                 // DicReadRecAdr, with the same channel bank entry first when there is more than
@@ -618,7 +618,7 @@ namespace DALRIVIK.TestItems
         {
             int tmp;
 
-            if ((ProtocolManager.eProtocolType == ProtocolType.NFC && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_BLE)
+            if ((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_BLE)
                 || (ProtocolManager.eProtocolType == ProtocolType.UART))
             {
                 tmp = bWriteFunEn ? 1 : 0;
@@ -626,16 +626,16 @@ namespace DALRIVIK.TestItems
                 ClassRorWINI.WritePrivateProfileString("BasSetting", "OpMode", uDimModeValue.ToString(), sFileName);
                 ClassRorWINI.WritePrivateProfileString("BasSetting", "PWMlogic", uPWMLogicValue.ToString(), sFileName);
             }
-            else if (((ProtocolManager.eProtocolType == ProtocolType.NFC) &&
+            else if (((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer) &&
               (uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_UART)) ||
-                 (ProtocolManager.eProtocolType == ProtocolType.DALI))
+                 (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer))
             {
                 tmp = bDALIDimmodeWriteFunEn ? 1 : 0;
                 ClassRorWINI.WritePrivateProfileString("BasSetting", "DimmodeEnable", tmp.ToString(), sFileName);
                 ClassRorWINI.WritePrivateProfileString("BasSetting", "OpMode", uDALIDimModeValue.ToString(), sFileName);
             }
-            else if (((ProtocolManager.eProtocolType == ProtocolType.NFC && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_DMX)
-              || (ProtocolManager.eProtocolType == ProtocolType.DMX)))
+            else if (((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_DMX)
+              || (ProtocolManager.eProtocolType == ProtocolType.DMX_Programmer)))
             {
                 tmp = bDMXDimmodeWriteFunEn ? 1 : 0;
                 ClassRorWINI.WritePrivateProfileString("BasSetting", "DimmodeEnable", tmp.ToString(), sFileName);
@@ -689,7 +689,7 @@ namespace DALRIVIK.TestItems
 
             // All three keys are read first, then applied to the fields of the active link type
             // only.
-            if ((ProtocolManager.eProtocolType == ProtocolType.NFC && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_BLE)
+            if ((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_BLE)
                 || (ProtocolManager.eProtocolType == ProtocolType.UART))
             {
                 bWriteFunEn = bvalue;
@@ -701,9 +701,9 @@ namespace DALRIVIK.TestItems
                     BTimerMode = true;
                 }
             }
-            else if (((ProtocolManager.eProtocolType == ProtocolType.NFC) &&
+            else if (((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer) &&
               (uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_UART)) ||
-                 (ProtocolManager.eProtocolType == ProtocolType.DALI))
+                 (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer))
             {
                 bDALIDimmodeWriteFunEn = bvalue;
                 uDALIDimModeValue = (byte)tmp;
@@ -713,8 +713,8 @@ namespace DALRIVIK.TestItems
                     BTimerMode = true;
                 }
             }
-            else if (((ProtocolManager.eProtocolType == ProtocolType.NFC && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_DMX)
-              || (ProtocolManager.eProtocolType == ProtocolType.DMX)))
+            else if (((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_DMX)
+              || (ProtocolManager.eProtocolType == ProtocolType.DMX_Programmer)))
             {
                 bDMXDimmodeWriteFunEn = bvalue;
                 uDMXDimModeValue = (byte)tmp;

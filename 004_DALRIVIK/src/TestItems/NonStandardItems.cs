@@ -104,7 +104,7 @@ namespace DALRIVIK.TestItems
 
         public override void ReadAdrDataInfo()
         {
-            if (Communication.ProtocolManager.eProtocolType == Communication.ProtocolType.DALIProtocol)
+            if (Communication.ProtocolManager.eProtocolType == Communication.ProtocolType.PRG_DALI_Programmer)
             {
                 int uALLAddrFirst;
                 int dataIndex;
@@ -231,7 +231,7 @@ namespace DALRIVIK.TestItems
                     value = (byte) (value + 4);
                 }
                 ClassAdrSpace.ItemEEPAdr[uNonStandEEPAdr] = value;
-                if (Communication.ProtocolManager.eProtocolType == Communication.ProtocolType.DALIProtocol)
+                if (Communication.ProtocolManager.eProtocolType == Communication.ProtocolType.PRG_DALI_Programmer)
                 {
                     if ((Communication.ProtocolManager.eEEPROMType == Communication.EEPROMType.DALIEEPROM_1KXN) || (Communication.ProtocolManager.eEEPROMType == Communication.EEPROMType.DALIEEPROM_2KXN))
                     {

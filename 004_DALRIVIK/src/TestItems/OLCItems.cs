@@ -144,7 +144,7 @@ namespace DALRIVIK.TestItems
             {
                 // Any other EEPROM type takes its addresses from the protocol: 0xa0/0x1b8 for
                 // DALI, 0x60/0x84 otherwise.
-                if (ProtocolManager.eProtocolType == ProtocolType.PROTOCOL_DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     if (ProtocolManager.eEEPROMType != EEPROMType.PROT_NONE)
                     {
@@ -218,7 +218,7 @@ namespace DALRIVIK.TestItems
                 ClassAdrSpace.ItemEEPAdr[OLCItems.uOLCEnableAdr[(int)ClassMulInfo.uMulCHindex]] = uEnableByte;
                 // The enable byte is written whether or not compensation is on, so turning it off
                 // still reaches the device.
-                if (ProtocolManager.eProtocolType == ProtocolType.PROTOCOL_DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     ClassAdrSpace.DALIRestoreInfo drfItem1 = new ClassAdrSpace.DALIRestoreInfo(OLCItems.uOLCEnableAdr[(int)ClassMulInfo.uMulCHindex], DALI_COMMAND.DALI_WRITE_BYTE, WRITECMD_TYPE.CMDTYPE_NONE, new byte[] { uEnableByte }, 1);
                     // With several channels, a bank-select entry for this channel has to be queued
@@ -246,7 +246,7 @@ namespace DALRIVIK.TestItems
                         ClassAdrSpace.ItemEEPAdr[OLCItems.uOLCStartAdr[(int)ClassMulInfo.uMulCHindex] + i * 2] = (byte)(uOLCCurrentArray[i]);
                         ClassAdrSpace.ItemEEPAdr[OLCItems.uOLCStartAdr[(int)ClassMulInfo.uMulCHindex] + i * 2 + 1] = (byte)(uOLCTimeArray[i]);
                     }
-                    if (ProtocolManager.eProtocolType == ProtocolType.PROTOCOL_DALI)
+                    if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                     {
                         // Built from the same arrays with the same layout, so the DALI payload
                         // matches the image just filled.
@@ -264,7 +264,7 @@ namespace DALRIVIK.TestItems
 
                 if (bClearOLCTimeFlag)
                 {
-                    if (ProtocolManager.eProtocolType == ProtocolType.PROTOCOL_DALI)
+                    if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                     {
                         // A new byte array is all zeros, so this payload resets the counter.
                         byte[] byOlcTimer = new byte[4];
@@ -392,7 +392,7 @@ namespace DALRIVIK.TestItems
             {
                 
                 #region
-                if (ProtocolManager.eProtocolType == ProtocolType.PROTOCOL_DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     drfItem2 = new ClassAdrSpace.DALIRestoreInfo(OLCItems.uOLCEnableAdr[(int)ClassMulInfo.uMulCHindex], DALI_COMMAND.DALI_WRITE_BYTE, WRITECMD_TYPE.CMDTYPE_NONE, new byte[] { 0x01 }, 1);
                     if (itemtmp[0].UMulCount > 1)
@@ -411,7 +411,7 @@ namespace DALRIVIK.TestItems
             if (ProtocolManager.eEEPROMType == EEPROMType.PROT_NONE)
                 iLength = 12;
 
-            if (ProtocolManager.eProtocolType == ProtocolType.PROTOCOL_DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 byte[] ItemOLCReadDataBuffer = new byte[32];
                 drfItem2 = new ClassAdrSpace.DALIRestoreInfo(OLCItems.uOLCStartAdr[(int)ClassMulInfo.uMulCHindex], DALI_COMMAND.DALI_PAGE_SEL, WRITECMD_TYPE.CMDTYPE_BYTE, ItemOLCReadDataBuffer, 32);

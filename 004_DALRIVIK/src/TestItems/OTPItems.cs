@@ -2,11 +2,9 @@ using System;
 using System.Linq;
 using System.IO.Ports;
 using System.Windows.Forms;
-using CDCITEM;
 using DALRIVIK.TestItems;
 using Communication;
 using CommonClassGrp;
-using ServoInitDictionary;
 using CommonLanguage;
 using DALRIVIK.TestItems;
 
@@ -213,7 +211,7 @@ namespace DALRIVIK.TestItems
             // The start addresses depend on protocol and EEPROM size, so this must run before any
             // write or read that indexes the image with them. For DALI with another EEPROM type
             // the current addresses are left unchanged.
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 //EEP 地址有变化
                 if ((ProtocolManager.eEEPROMType == EEPROMType.eEEPROM64Bit) || (ProtocolManager.eEEPROMType == EEPROMType.eEEPROM128Bit) || (ProtocolManager.eEEPROMType == EEPROMType.eEEPROM256Bit))
@@ -308,7 +306,7 @@ namespace DALRIVIK.TestItems
 
                     //ClassMulInfo.uMulCHindex 在多通道前面添加  通道1~通道4  Bank0~7
 
-                    if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                    if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                     {
                         byte[] bOutbyte = new byte[3] { ClassAdrSpace.ItemEEPAdr[uExtOTPStartAdr], ClassAdrSpace.ItemEEPAdr[uExtOTPStartAdr+1], ClassAdrSpace.ItemEEPAdr[uExtOTPStartAdr + 2] };//DT52 D11
                         // Queues the external block as one three-byte DALI restore record for DT
@@ -348,7 +346,7 @@ namespace DALRIVIK.TestItems
                     //芯片内部温度过温保护-降额后输出电流设定
                     ClassAdrSpace.ItemEEPAdr[uIntOTPStartAdr + 2] = (byte)uIntOTPDeratedPet;
 
-                    if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                    if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                     {
                         byte[] bOutbyte = new byte[3] { ClassAdrSpace.ItemEEPAdr[uIntOTPStartAdr], ClassAdrSpace.ItemEEPAdr[uIntOTPStartAdr+1], ClassAdrSpace.ItemEEPAdr[uIntOTPStartAdr + 2] };//DT52 D5
                         // Same as the external case, but for DALI item 5.
@@ -453,7 +451,7 @@ namespace DALRIVIK.TestItems
             if (itemtmp[0].LstTenVauxFuntInfoCfg.Contains("2021"))
             {
 
-                if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     //外部读取 注意多通道内外存储统一为通道1
                     ClassAdrSpace.DALIRestoreInfo infDALIRestoreInfo = new ClassAdrSpace.DALIRestoreInfo((byte)uExtOTPStartAdr, (byte)52, (byte)11, new byte[] { 0x03 }, 0x03);//D11 TM +3 D3
@@ -473,7 +471,7 @@ namespace DALRIVIK.TestItems
 
             if (itemtmp[0].LstTenVauxFuntInfoCfg.Contains("2022"))
             {
-                if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     //D5 TM 0~2
                     ClassAdrSpace.DALIRestoreInfo infDALIRestoreInfo = new ClassAdrSpace.DALIRestoreInfo((byte)uIntOTPStartAdr, (byte)52, (byte)5, new byte[] { 0x03 }, 0x03);

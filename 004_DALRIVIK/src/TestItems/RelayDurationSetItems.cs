@@ -77,7 +77,7 @@ namespace DALRIVIK.TestItems
                 ClassAdrSpace.ItemEEPAdr[URelayTimeEEPAdr] = bAdrH;
                 ClassAdrSpace.ItemEEPAdr[URelayTimeEEPAdr + 1] = bAdrL;
 
-                if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
                     ClassAdrSpace.DALIRestoreInfo tmpinfo = new ClassAdrSpace.DALIRestoreInfo(URelayTimeEEPAdr, 0x033,
                         (int)Enum_AdrReStoreType.EnumReSoreType16Bit, 
@@ -105,7 +105,7 @@ namespace DALRIVIK.TestItems
         /// </summary>
         public override void ReadAdrDataInfo()
         {
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 ClassAdrSpace.DALIRestoreInfo tmpinfo = new ClassAdrSpace.DALIRestoreInfo(URelayTimeEEPAdr, 0x033,
                     (int)Enum_AdrReStoreType.EnumReSoreType16Bit,

@@ -4,15 +4,7 @@ using System.Windows.Forms;
 
 using CommonClassGrp;
 using CommonLanguage;
-using CommonCHSEN;
 using Communication;
-using CommunicationBase;
-using CommunicationDevice;
-using CommunicationReceiveBase;
-using CommRecDriver;
-using ClassCommonData;
-using CommonQuery;
-using CommonDS;
 
 namespace DALRIVIK.TestItems
 {
@@ -239,7 +231,7 @@ namespace DALRIVIK.TestItems
         {
             // DALI protocol uses its own address pairs. The DALI2 variants share addresses across
             // both protocol branches.
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 if (ProtocolManager.eEEPROMType == EEPROMType.DALI2 ||
                     ProtocolManager.eEEPROMType == EEPROMType.DALI2_8K_132)
@@ -414,7 +406,7 @@ namespace DALRIVIK.TestItems
                     ClassAdrSpace.ItemEEPAdr[uRecordTimeStartAdr] = uTotalTime;
                     ClassAdrSpace.ItemEEPAdr[uRecordTimeStartAdr+1] = uTotalTime;
                     ClassAdrSpace.ItemEEPAdr[uRecordTimeStartAdr+2] = uTotalTime;
-                    if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+                    if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                     {
                         // This copies 0x18 bytes from the curve start, so every curve byte must
                         // already be set when it runs.
@@ -658,7 +650,7 @@ namespace DALRIVIK.TestItems
                 }
             }
 
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 ReadActualTotalTime(ClassAdrSpace.ItemEEPAdr[uRecordTimeStartAdr]);
             }
@@ -703,7 +695,7 @@ namespace DALRIVIK.TestItems
         /// </summary>
         public override void ReadAdrDataInfo()
         {
-            if (ProtocolManager.eProtocolType == ProtocolType.DALI)
+            if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
                 // For DALI the read restore entry carries the length in its data array as well as
                 // in the length argument.

@@ -335,7 +335,7 @@ namespace DALRIVIK.UControl
 
             // Only the DMX512 protocol sends anything; for other protocols the click has no
             // further effect.
-            if (ProtocolManager.eProtocolType == ProtocolType.DMX512)
+            if (ProtocolManager.eProtocolType == ProtocolType.DMX_Programmer)
             {
                 // Channels beyond UMulCount keep their old values; they are not read because only
                 // the branch for the current count is sent.

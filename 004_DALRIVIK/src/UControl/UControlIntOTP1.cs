@@ -90,9 +90,9 @@ namespace DALRIVIK.UControl
             // The temperatures come from the slider positions, not from OTPItems. When a value was
             // out of range, they reflect the previous position. The bool argument is true for
             // recovery and false for trigger.
-            uIntRectempValue = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(trackBarRec.Value, true, (ushort)0));
+            uIntRectempValue = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(trackBarRec.Value, true, (byte)0));
             labelIntRec.Text = "(≈" + uIntRectempValue.ToString() + "℃)";
-            uIntTrigytempValue = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(trackBarTrig.Value, false, (ushort)0));
+            uIntTrigytempValue = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(trackBarTrig.Value, false, (byte)0));
             labelIntTrig.Text = "(≈" + uIntTrigytempValue.ToString() + "℃)";
             // Handlers are re-enabled only after every control has been set.
             DALRIVIK.TestItems.ClassOtpItem.ReadOTPflag = true;
@@ -162,16 +162,16 @@ namespace DALRIVIK.UControl
                 }
                 // Called again after the comparison, which receives both sliders, so the copy
                 // reflects their final state.
-                DALRIVIK.TestItems.ClassOtpItem.TrackCopyValue(trackBarRec, trackBarTrig, (ushort)0);
+                DALRIVIK.TestItems.ClassOtpItem.TrackCopyValue(trackBarRec, trackBarTrig, (byte)0);
                 if (DALRIVIK.TestItems.ClassOtpItem.ReadOTPflag && CommonClassGrp.GlobalClass.bReadLEDflag)
                 {
-                    DALRIVIK.TestItems.ClassOtpItem.CompareExpExtTmpValue(ref trackBarRec, ref trackBarTrig, (ushort)0, 0);
+                    DALRIVIK.TestItems.ClassOtpItem.CompareExpExtTmpValue(ref trackBarRec, ref trackBarTrig, (byte)0, 0);
                 }
                 // Writing the text re-enters textBoxIntRec_TextChanged, which sets the slider to
                 // this same number if that number passes its checks.
                 textBoxIntRec.Text = trackBarRec.Value.ToString();
 
-                DALRIVIK.TestItems.ClassOtpItem.TrackCopyValue(trackBarRec, trackBarTrig, (ushort)0);
+                DALRIVIK.TestItems.ClassOtpItem.TrackCopyValue(trackBarRec, trackBarTrig, (byte)0);
                 DALRIVIK.TestItems.OTPItems.UIntOTPRecoveryOhm = trackBarRec.Value;
                 // Uses ExpRevTempValue from ClassOtpItem, not uIntRectempValue.
                 labelIntRec.Text = "(≈" + DALRIVIK.TestItems.ClassOtpItem.ExpRevTempValue.ToString() + "℃)";
@@ -215,8 +215,8 @@ namespace DALRIVIK.UControl
                 int tmp = Convert.ToInt32(textBoxIntRec.Text);
                 DALRIVIK.TestItems.ClassOtpItem.TextExpExtCopyValue(textBoxIntRec, textBoxIntTrig, 0);
 
-                int intTrigTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(iteminfo.UIntOtpTrigyOhm, true, (ushort)0));
-                int intRecTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(tmp, true, (ushort)0));
+                int intTrigTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(iteminfo.UIntOtpTrigyOhm, true, (byte)0));
+                int intRecTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(tmp, true, (byte)0));
 
                 if (!CommonClassGrp.GlobalClass.bReadLEDflag)
                 {
@@ -281,12 +281,12 @@ namespace DALRIVIK.UControl
                     trackBarTrig.Value = 24152;
                 }
             }
-            DALRIVIK.TestItems.ClassOtpItem.TrackCopyValue(trackBarRec, trackBarTrig, (ushort)0);
+            DALRIVIK.TestItems.ClassOtpItem.TrackCopyValue(trackBarRec, trackBarTrig, (byte)0);
             if (DALRIVIK.TestItems.ClassOtpItem.ReadOTPflag && CommonClassGrp.GlobalClass.bReadLEDflag)
             {
                 DALRIVIK.TestItems.ClassOtpItem.CompareExpExtTmpValue(ref trackBarRec, ref trackBarTrig, 1, 0);
             }
-            DALRIVIK.TestItems.ClassOtpItem.TrackCopyValue(trackBarRec, trackBarTrig, (ushort)0);
+            DALRIVIK.TestItems.ClassOtpItem.TrackCopyValue(trackBarRec, trackBarTrig, (byte)0);
 
             DALRIVIK.TestItems.OTPItems.UIntOTPTriggerOhm = trackBarTrig.Value;
             labelIntTrig.Text = "(≈" + DALRIVIK.TestItems.ClassOtpItem.ExpTrigTempValue.ToString() + "℃)";
@@ -323,8 +323,8 @@ namespace DALRIVIK.UControl
             // handler.
             int tmp = Convert.ToInt32(textBoxIntTrig.Text);
             DALRIVIK.TestItems.ClassOtpItem.TextExpExtCopyValue(textBoxIntRec, textBoxIntTrig, 0);
-            int intTrigTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(iteminfo.UIntOtpTrigyOhm, false, (ushort)0));
-            int intTestinTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(tmp, false, (ushort)0));
+            int intTrigTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(iteminfo.UIntOtpTrigyOhm, false, (byte)0));
+            int intTestinTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(tmp, false, (byte)0));
 
             if (!CommonClassGrp.GlobalClass.bReadLEDflag)
             {

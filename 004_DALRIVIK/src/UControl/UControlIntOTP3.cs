@@ -67,8 +67,8 @@ namespace DALRIVIK.UControl
                 // Checked from the sliders. The trigger must be at least IntGateValue ℃ above the
                 // recovery point. With IntGateValue 9, recovery 80 and trigger 88 fail, while 89
                 // passes.
-                int intRecTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(trackBarRec.Value, true, (ushort)0));
-                int intTrigTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(trackBarTrig.Value, false, (ushort)0));
+                int intRecTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(trackBarRec.Value, true, (byte)0));
+                int intTrigTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(trackBarTrig.Value, false, (byte)0));
                 if ((intTrigTemp < intRecTemp) || ((intTrigTemp - intRecTemp) < DALRIVIK.TestItems.ClassOtpItem.IntGateValue))
                 {
                     textBoxIntRec.ForeColor = System.Drawing.Color.Red;
@@ -76,7 +76,7 @@ namespace DALRIVIK.UControl
                 }
                 // The trigger temperature may not rise above the one given by the item's default
                 // resistance.
-                if (intTrigTemp > Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(iteminfo.UIntOtpTrigyOhm, false, (ushort)0)))
+                if (intTrigTemp > Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(iteminfo.UIntOtpTrigyOhm, false, (byte)0)))
                 {
                     textBoxIntTrig.ForeColor = System.Drawing.Color.Red;
                     return TransCtr.ReturnString("The internal trigger temperature must be lower than default value! ", "内部保护点必须低于默认值");

@@ -1,0 +1,78 @@
+namespace DALRIVIK.TestItems
+{
+    /// <summary>
+    /// 调光模式: the order matters, ModeSetItems caps the value at OldTenVd.
+    /// </summary>
+    public enum DimMode
+    {
+        DALI,
+        OldTenVd,
+        PressureDetect
+    }
+
+    /// <summary>
+    /// NFC接口选择; Select_BLE (0) is the default the items compare with.
+    /// </summary>
+    public enum NFCInterfaceSelect
+    {
+        Select_BLE,
+        Select_UART,
+        Select_DMX
+    }
+
+    /// <summary>
+    /// EEPROM addresses of the DALI output-format and bus-supply bytes.
+    /// </summary>
+    public enum BBPRDataAdr
+    {
+        ADR33 = 33,
+        ADR64 = 64
+    }
+
+    /// <summary>
+    /// How a DALIRestoreInfo entry is written; it takes the bank slot, so the values lie outside the banks used (0x33, 0x34).
+    /// </summary>
+    public class DALI_COMMAND
+    {
+        public const int DALI_WRITE_BYTE = 0xF0;
+        public const int DALI_PAGE_SEL = 0xF1;
+        public const int DALI_WR_OLC_TMR = 0xF2;
+    }
+
+    /// <summary>
+    /// Data kind of a DALIRestoreInfo entry written with a DALI_COMMAND.
+    /// </summary>
+    public class WRITECMD_TYPE
+    {
+        public const int CMDTYPE_NONE = 0;
+        public const int CMDTYPE_BYTE = 1;
+        public const int CMDTYPE_OLC_TMR = 2;
+    }
+
+    /// <summary>
+    /// D4i luminaire information page: BMdy* = write this field, STxt* = its text.
+    /// </summary>
+    public class ClassDALILumInfoItems
+    {
+        public static int USelectFlag = 0;
+        public static bool BMdyLumGTIN, BMdyLumIdfNum, BMdyLumDtCode, BMdyNomIptPower, BMdyPowerMinDimLevel, BMdyNomMinACVot,
+            BMdyNomMaxACVot, BMdyLumCRI, BMdyLumCCT, BMdyLumLightType, BMdyNomLgtOutput, BMdyLumColor, BMdyLumIdfChar;
+        public static string STxtLumGTIN = "", STxtLumIdfNum = "", STxtLumDtCodeWk = "", STxtLumDtCodeYr = "", STxtNomIptPower = "",
+            STxtPowerMinDimLevel = "", STxtNomMinACVot = "", STxtNomMaxACVot = "", STxtLumCRI = "", STxtLumCCT = "",
+            STxtLumLightType = "", STxtNomLgtOutput = "", STxtLumColor = "", STxtLumIdfChar = "";
+    }
+
+    /// <summary>
+    /// Hot-plug page: no-load (threshold) and capacitor (overload) voltage limits and values per channel.
+    /// </summary>
+    public class HotPlugVolSetItems
+    {
+        public static bool BWriteFunEn = false;
+        public static double[] UThresholdVolMaxArray = new double[5];
+        public static double[] UThresholdVolMinArray = new double[5];
+        public static double[] UThresholdVolCurrentArray = new double[5];
+        public static double[] UOverloadVolMaxArray = new double[5];
+        public static double[] UOverloadVolMinArray = new double[5];
+        public static double[] UOverloadVolCurrentArray = new double[5];
+    }
+}
