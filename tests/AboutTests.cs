@@ -14,7 +14,8 @@ namespace Tests
     /// <summary>
     /// Opens FormAbout (non-modally) with UpdateSet.xml pointing at a free 127.0.0.1 port, where
     /// python3 http.server serves stubs/update or nothing listens. The code reads UpdateSet.xml from
-    /// Application.StartupPath; the file found there is put back afterwards.
+    /// Application.StartupPath, which under xunit.console is the runner's folder (not this dll's, where
+    /// the shipped UpdateSet.xml lies); whatever was there is put back afterwards.
     /// </summary>
     public class AboutTests : IDisposable
     {
@@ -27,6 +28,8 @@ namespace Tests
 
         public AboutTests()
         {
+            // Without it the code misses StartupPath + "\\UpdateSet.xml" and asks its placeholder host.
+            Assert.True(Environment.GetEnvironmentVariable("MONO_IOMAP") == "all", "run the tests with MONO_IOMAP=all");
             oldSet = File.Exists(sSetFile) ? File.ReadAllBytes(sSetFile) : null;
             Directory.CreateDirectory(sDesktop);
             Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", sDesktop);
