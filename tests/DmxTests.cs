@@ -19,6 +19,7 @@ namespace Tests
     {
         public string PortName;
         public string StateFile;
+        public string LogFile;
         private string sRunDir;
         private string sScript;
 
@@ -37,6 +38,7 @@ namespace Tests
             sRunDir = Path.Combine(Path.GetTempPath(), "DmxTests_" + Path.GetRandomFileName());
             PortName = Path.Combine(sRunDir, "COM3");
             StateFile = Path.Combine(sRunDir, "dmxsim_state.json");
+            LogFile = Path.Combine(sRunDir, "dmxsim.log");
             Run("start");
         }
 
@@ -67,6 +69,19 @@ namespace Tests
             string sList = Regex.Match(sJson, "\"dmx_levels\":\\s*\\[([^\\]]*)\\]").Groups[1].Value;
             levels = sList.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => byte.Parse(s.Trim())).ToArray();
             return int.Parse(Regex.Match(sJson, "\"dmx_packets\":\\s*(\\d+)").Groups[1].Value);
+        }
+
+        /// <summary>One field of each channel in the state's "channels" or "stored_channels" list.</summary>
+        public int[] ChannelField(string sList, string sField)
+        {
+            string sSection = Regex.Match(File.ReadAllText(StateFile), "\"" + sList + "\":\\s*\\[(.*?)\\]", RegexOptions.Singleline).Groups[1].Value;
+            return Regex.Matches(sSection, "\"" + sField + "\":\\s*(\\d+)").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)).ToArray();
+        }
+
+        /// <summary>A string field of the state ("uid", "eeprom").</summary>
+        public string StringField(string sField)
+        {
+            return Regex.Match(File.ReadAllText(StateFile), "\"" + sField + "\":\\s*\"([^\"]*)\"").Groups[1].Value;
         }
 
         public void Dispose()

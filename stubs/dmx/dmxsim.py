@@ -20,7 +20,7 @@ A programmer frame is answered with 3A CMD+1 ADR LEN DATA CS 0D 0A (no echo, no 
 Parameter offsets (selected channel; the write offset differs from the read offset):
   start address (2 bytes, high first) write 00 / read 40;  loss time write 82 / read 07;
   curve 02/41; power-on flag 03/43, level 04/44; loss flag 05/45, level 06/46; min 07/47;
-  max 08/48; read 80 = start addresses of channels 0,1,.. (2 bytes each); read 03 = UID (6 bytes).
+  max 08/48; read 50 = start addresses of channels 0,1,.. (2 bytes each); read 03 = UID (6 bytes).
 Frames with a bad checksum and unknown commands or offsets get no reply.
 
 Settings: --port / DMX_PORT (link path, default ./COM3), --state / DMX_SIM_STATE (JSON state file,
@@ -147,7 +147,7 @@ class Simulator:
             n = data[0]
             if adr == 0x03:
                 value = bytes.fromhex(st["uid"])
-            elif adr == 0x80:
+            elif adr == 0x50:
                 value = b"".join(c["start_address"].to_bytes(2, "big") for c in st["channels"])
             elif adr in READ_MAP and self.channel() is not None:
                 field, size = READ_MAP[adr]
