@@ -17,6 +17,8 @@
 //   D8 DTR2 := ESZ[DTR1], D9 (config) ESZ[DTR1] := DTR2.
 //   Memory bank 50 (open while the operating mode is 88): location 0 = last location,
 //   1 = 00, 2 = lock byte, location o >= 3 = EEPROM[o-3]. Reads and writes step DTR0.
+//   Any other bank but 0 (the maker's feature banks, e.g. 33/34) opens the same way and keeps
+//   its locations o >= 3 in its own memory (SimDevice.Bank), locations 0-2 as bank 50.
 namespace FTD2XX_NET
 {
     internal static class SimDali
@@ -213,7 +215,7 @@ namespace FTD2XX_NET
 
         private static bool BankOpen(SimDevice d)
         {
-            return d.Gear.Dtr1 == 0x50 && d.Gear.OpMode == 0x88;
+            return d.Gear.Dtr1 != 0 && d.Gear.OpMode == 0x88;
         }
 
         private static byte? ReadMemory(SimDevice d)
@@ -230,6 +232,8 @@ namespace FTD2XX_NET
                 return 0x00;
             if (loc == 2)
                 return g.Lock;
+            if (g.Dtr1 != 0x50)
+                return d.Bank(g.Dtr1)[loc];
             return d.Eeprom[loc - 3];
         }
 
@@ -245,6 +249,8 @@ namespace FTD2XX_NET
                 return null;
             if (loc == 2)
                 g.Lock = v;
+            else if (g.Dtr1 != 0x50)
+                d.Bank(g.Dtr1)[loc] = v;
             else
                 d.Eeprom[loc - 3] = v;
             return v;

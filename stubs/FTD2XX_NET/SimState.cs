@@ -15,6 +15,7 @@
 //   com COM5 / echo 0 / mode 3 / page 0 / offpage 0
 //   eeprom AAAA b0 b1 .. b15    driver EEPROM, 16 bytes per line, lines of all 00 left out
 //   esz AA b0 .. b15            the maker's ESZ bytes (opcodes D8/D9)
+//   bank NN AA b0 .. b15        memory bank NN (other than 50), locations AA.. (see SimDali.cs)
 //   gear NAME value...          DALI gear: short actual max min poweron failure fadetime
 //                               faderate opmode curve powerondelay groups lock dtr0 dtr1 dtr2
 //                               dt pending writeenable, and scenes (16 bytes)
@@ -73,6 +74,15 @@ namespace FTD2XX_NET
         public byte OffPage;
         public byte[] Eeprom = new byte[EepromSize];
         public byte[] Esz = new byte[256];
+        // Memory banks other than 50, by bank number: 256 locations each (0-2 are not stored here).
+        public SortedDictionary<int, byte[]> Banks = new SortedDictionary<int, byte[]>();
+
+        public byte[] Bank(int n)
+        {
+            if (!Banks.ContainsKey(n))
+                Banks[n] = new byte[256];
+            return Banks[n];
+        }
         public SimGear Gear = new SimGear();
 
         public SimDevice(string serial, string com)
@@ -210,6 +220,11 @@ namespace FTD2XX_NET
                     case "offpage": d.OffPage = Hex(f[1]); break;
                     case "eeprom": ParseBytes(d.Eeprom, f); break;
                     case "esz": ParseBytes(d.Esz, f); break;
+                    case "bank":
+                        string[] fb = new string[f.Length - 1];
+                        Array.Copy(f, 1, fb, 0, fb.Length);
+                        ParseBytes(d.Bank(Hex(f[1])), fb);
+                        break;
                     case "gear": ParseGear(d.Gear, f); break;
                 }
             }
@@ -268,6 +283,8 @@ namespace FTD2XX_NET
                 sb.AppendLine("offpage " + d.OffPage.ToString("X2"));
                 AppendBytes(sb, "eeprom", d.Eeprom, "X4");
                 AppendBytes(sb, "esz", d.Esz, "X2");
+                foreach (KeyValuePair<int, byte[]> b in d.Banks)
+                    AppendBytes(sb, "bank " + b.Key.ToString("X2"), b.Value, "X2");
                 sb.AppendLine("gear short " + g.ShortAdr.ToString("X2"));
                 sb.AppendLine("gear actual " + g.Actual.ToString("X2"));
                 sb.AppendLine("gear max " + g.Max.ToString("X2"));
