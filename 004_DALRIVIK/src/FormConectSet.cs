@@ -47,7 +47,9 @@ namespace DALRIVIK
                 {
                     tabControlSelectInter.TabPages.Remove(TabNFC);
                 }
-                // After the insert, index 0 is the PRG page.
+                // After the insert, index 0 is the PRG page. Going through -1 makes Mono show the
+                // page, which it skips when the index stays the same across an insert or remove.
+                tabControlSelectInter.SelectedIndex = -1;
                 tabControlSelectInter.SelectedIndex = 0;
             }
         }
@@ -317,6 +319,7 @@ namespace DALRIVIK
                 {
                     tabControlSelectInter.TabPages.Remove(TabNFC);
                 }
+                tabControlSelectInter.SelectedIndex = -1;
                 tabControlSelectInter.SelectedIndex = 0;
             }
         }
@@ -333,7 +336,8 @@ namespace DALRIVIK
                 {
                     tabControlSelectInter.TabPages.Remove(TabPRG);
                 }
-                tabControlSelectInter.SelectedIndex = 1;
+                tabControlSelectInter.SelectedIndex = -1;
+                tabControlSelectInter.SelectedIndex = 0;
             }
         }
 
@@ -349,6 +353,7 @@ namespace DALRIVIK
                 {
                     tabControlSelectInter.TabPages.Remove(TabNFC);
                 }
+                tabControlSelectInter.SelectedIndex = -1;
                 tabControlSelectInter.SelectedIndex = 0;
             }
         }

@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Communication;
+using DALRIVIK;
+using DALRIVIK.TestItems;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The windowed program: FormConectSet against the stand-ins, then FrmDALRIVIK driven through
+    /// its controls and the methods its buttons call (which return the result text the buttons
+    /// show in their dialogs). Each test has its own FTDI and FEIG state files.
+    /// </summary>
+    [Collection("FTDI programmer")]
+    public class MainWindowTests : IDisposable
+    {
+        private readonly string sDir;
+        private readonly string sFtdiState;
+        private FrmDALRIVIK frm;
+
+        public MainWindowTests()
+        {
+            sDir = Path.Combine(Path.GetTempPath(), "MainWindowTests_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(sDir);
+            sFtdiState = Path.Combine(sDir, "ftdi.txt");
+            Environment.SetEnvironmentVariable("FTDI_SIM_STATE", sFtdiState);
+            Environment.SetEnvironmentVariable("FTDI_SIM_DEVICES", null);
+            Environment.SetEnvironmentVariable("FEIG_SIM_STATE", Path.Combine(sDir, "tag.txt"));
+            Environment.SetEnvironmentVariable("FEIG_SIM_NO_READER", null);
+        }
+
+        public void Dispose()
+        {
+            if (frm != null)
+            {
+                frm.Close();
+            }
+            Directory.Delete(sDir, true);
+        }
+
+        private static T C<T>(Control parent, string sName) where T : Control
+        {
+            return (T)parent.Controls.Find(sName, true)[0];
+        }
+
+        /// <summary>The main window for the 0-10V programmer "FT000001", as FormConectSet leaves it.</summary>
+        private FrmDALRIVIK OpenTenVolt(string sSeries, string sModel)
+        {
+            ProtocolManager.eProtocolType = ProtocolType.PRG_Programmer;
+            ProtocolManager.sProgrammeName = "COM5";
+            ProtocolManager.sProgrammeID = "FT000001";
+            frm = new FrmDALRIVIK();
+            frm.Show();
+            C<ComboBox>(frm, "comboBoxSeries").SelectedItem = sSeries;
+            C<ComboBox>(frm, "comboBoxModel").SelectedItem = sModel;
+            ProtocolManager.SetProtocolParameters();
+            return frm;
+        }
+
+        private List<string> Tabs()
+        {
+            return C<TabcontrolTF>(frm, "tabMain").TabPages.Cast<TabPage>().Select(t => t.Text).ToList();
+        }
+
+        /// <summary>A byte of the simulated driver's EEPROM, from the stand-in's state file.</summary>
+        private byte Eeprom(int adr)
+        {
+            string sLine = File.ReadAllLines(sFtdiState).FirstOrDefault(l => l.StartsWith("eeprom " + (adr & ~0xF).ToString("X4") + " "));
+            return sLine == null ? (byte)0 : Convert.ToByte(sLine.Split(' ')[2 + (adr & 0xF)], 16);
+        }
+
+        private void SetEol(bool bOn, int uValue)
+        {
+            C<CheckBox>(frm, "checkBoxEolEn").Checked = true;
+            C<RadioButton>(frm, bOn ? "radioButtonOn" : "radioButtonOff").Checked = true;
+            C<TextBox>(frm, "textBoxEOL").Text = uValue.ToString();
+        }
+
+        [Theory]
+        [InlineData("RadioBtnVaux", ProtocolType.PRG_Programmer, "COM5", "Current", "EOL")]
+        [InlineData("RadioBtnDALI", ProtocolType.PRG_DALI_Programmer, "COM5", "DALI Test", "DALI Dimming")]
+        [InlineData("RadioBtnNFC", ProtocolType.NFC_Programmer, "ID ISC.PRH101-U", "NFC", "Current")]
+        [InlineData("RadioBtnDMX", ProtocolType.DMX_Programmer, "COM3", "DMX Test", "Dimming Mode")]
+        public void ConnectionDialogListsStandIns_MainWindowShowsThatInterfacesPages(string sRadio, ProtocolType eType, string sName, string sPage1, string sPage2)
+        {
+            // The DMX port comes from Mono's registry, as the DMX stand-in's start.sh writes it.
+            string sReg = Path.Combine(sDir, "registry", "LocalMachine", "hardware", "devicemap", "serialcomm");
+            Directory.CreateDirectory(sReg);
+            File.WriteAllText(Path.Combine(sReg, "values.xml"), "<values><value name=\"\\Device\\VCom0\" type=\"string\">COM3</value></values>");
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(sDir, "registry"));
+
+            // As at start-up: the dialog opens on the 0-10V interface.
+            ProtocolManager.eProtocolType = ProtocolType.PRG_Programmer;
+            FormConectSet set = new FormConectSet();
+            set.Show();
+            ComboBox port = C<ComboBox>(set, "ComboBxPort");
+            Assert.Equal(new[] { "COM5", "COM3" }, port.Items.Cast<string>());
+            C<RadioButton>(set, "RadioBtnNFC").Checked = true;
+            Assert.Equal(new[] { "ID ISC.PRH101-U" }, C<ComboBox>(set, "ComboBxNFCType").Items.Cast<string>());
+            Assert.Equal(new[] { "26161929" }, C<ComboBox>(set, "ComboBxNFCDrvID").Items.Cast<string>());
+            C<RadioButton>(set, sRadio).Checked = true;
+            port.SelectedItem = eType == ProtocolType.DMX_Programmer ? "COM3" : "COM5";
+            C<Button>(set, "butOk").PerformClick();
+            set.Close();
+            Assert.Equal(eType, ProtocolManager.eProtocolType);
+            Assert.Equal(sName, ProtocolManager.sProgrammeName);
+
+            frm = new FrmDALRIVIK();
+            frm.Show();
+            Assert.Equal("SYN-556", C<ComboBox>(frm, "comboBoxSeries").Text);
+            Assert.Equal(sPage1, Tabs()[0]);
+            Assert.Contains(sPage2, Tabs());
+        }
+
+        [Fact]
+        public void SeriesChoiceShowsItsFunctions_TwoChannelSeriesOffersChannel()
+        {
+            OpenTenVolt("SYN-556", "700mA");
+            Assert.Equal(new[] { "Current", "Dimming Mode", "Power On Level", "OLC", "External OTP", "Internal OTP", "EOL", "UV", "Relay" }, Tabs());
+            Assert.False(C<ComboBox>(frm, "comboBoxChannel").Visible);
+
+            C<ComboBox>(frm, "comboBoxSeries").SelectedItem = "SYN-300-2CH";
+            Assert.Equal("500mA", C<ComboBox>(frm, "comboBoxModel").Text);
+            Assert.DoesNotContain("UV", Tabs());
+            ComboBox channel = C<ComboBox>(frm, "comboBoxChannel");
+            Assert.True(channel.Visible);
+            Assert.Equal(new[] { "CH1", "CH2" }, channel.Items.Cast<string>());
+            channel.SelectedIndex = 1;
+            Assert.Equal(1, ClassMulInfo.uMulCHindex);
+        }
+
+        [Fact]
+        public void WriteStoresTwoSettings_DefaultThenReadBringsThemBack()
+        {
+            OpenTenVolt("SYN-556", "700mA");
+            SetEol(true, 80);
+            Assert.Equal("", frm.CheckWrite());
+
+            Assert.Equal("", frm.WriteDriver(null));
+            // EOL byte 0x26: bit 7 = on, low bits = the value.
+            Assert.Equal(0x80 + 80, Eeprom(0x26));
+
+            frm.RestoreDefault();
+            Assert.True(C<RadioButton>(frm, "radioButtonOff").Checked);
+            Assert.Equal("64", C<TextBox>(frm, "textBoxEOL").Text);
+            Assert.Equal("", frm.ReadDriver(null));
+            Assert.True(C<RadioButton>(frm, "radioButtonOn").Checked);
+            Assert.Equal("80", C<TextBox>(frm, "textBoxEOL").Text);
+        }
+
+        [Fact]
+        public void SavedFeatureFileOpensOntoThePage()
+        {
+            OpenTenVolt("SYN-556", "700mA");
+            string sFile = Path.Combine(sDir, "feature.ini");
+            SetEol(true, 80);
+            frm.SaveFeatureFile(sFile);
+
+            SetEol(false, 30);
+            Assert.Equal("", frm.OpenFeatureFile(sFile));
+            Assert.True(C<CheckBox>(frm, "checkBoxEolEn").Checked);
+            Assert.True(C<RadioButton>(frm, "radioButtonOn").Checked);
+            Assert.Equal("80", C<TextBox>(frm, "textBoxEOL").Text);
+        }
+
+        [Fact]
+        public void WriteRefusedByPageLimit_ShowsItsMessageAndWritesNothing()
+        {
+            OpenTenVolt("SYN-556", "700mA");
+            SetEol(true, 80);
+            C<CheckBox>(frm, "checkBxCH1Mdy").Checked = true;
+            C<ComboBox>(frm, "combCh1MaxCur").Text = "";
+            Assert.Equal("The 'Set Current' of channel 1 setting is error!", frm.CheckWrite());
+
+            // The Write button shows that message in a box (closed here) and starts no transfer.
+            List<string> lstShown = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible).ToList())
+                {
+                    lstShown.Add(f.GetType().Name);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            C<Button>(frm, "butWrite").PerformClick();
+            timer.Stop();
+            Assert.Equal(new[] { "MessageBoxForm" }, lstShown);
+            Assert.DoesNotContain("CommunicationTip", lstShown);
+            Assert.False(File.Exists(sFtdiState) && Eeprom(0x26) != 0);
+        }
+    }
+}
