@@ -284,10 +284,12 @@ namespace DALRIVIK
 				checkBoxDimOpt.Text = TransCtr.Translate("Select All(Read/Write)");
 			}
 			// Only entry 0 has translatable text. The other entries stay in place, so each index
-			// still equals its time code.
+			// still equals its time code. The stored code is kept first: on Mono, removing entry 0
+			// moves the selection and SelectedIndexChanged stores the moved index.
+			int uFadeTime = TestItems.DALIDimSetting.UDALIFadeTime;
 			FadeTimeCbox.Items.RemoveAt(0);
 			FadeTimeCbox.Items.Insert(0, TransCtr.Translate("00 -No fade"));
-			FadeTimeCbox.SelectedIndex = TestItems.DALIDimSetting.UDALIFadeTime;
+			FadeTimeCbox.SelectedIndex = uFadeTime;
 			string text = TransCtr.Translate("steps / s");
 			FadeRateCbox.Items.Clear();
 			FadeRateCbox.Items.Add("01 - 358 " + text);

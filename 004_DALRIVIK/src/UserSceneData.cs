@@ -131,8 +131,8 @@ namespace DALRIVIK
             //文件为6101时，均为读写按钮
             if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
             {
-                // Read and write buttons are shown only for Protocol2007. The click handlers also
-                // send nothing under other protocols.
+                // Read and write buttons are shown only for the DALI programmer. The click handlers
+                // also send nothing under other protocols.
                 butReadPara.Visible = true;
                 butSend.Visible = true;
             }
