@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Threading;
 using System.Linq;
 using System.Windows.Forms;
 using CommonLanguage;
 using CommonClassGrp;
+using Communication;
 
 namespace DALRIVIK
 {
@@ -297,6 +300,58 @@ namespace DALRIVIK
         {
             IsClose = ValueFlag;
         }
+
+        #region 自动编程
+        /// <summary>
+        /// Automatic NFC programming until Stop: waits for a tag, writes the items to it through
+        /// the engine, shows the result and the counters, then waits for the next tag. A tag is
+        /// written once while it stays in the field.
+        /// </summary>
+        public void AutoWrite(List<TestItems.ItemBase> items)
+        {
+            string sLastUID = "";
+            bool bNoReader = false;
+            Come();
+            while (!ReturnStopFlag())
+            {
+                IProgrammeWapper InterWrapper = ProtocolManager.nowProgrammeWapper;
+                string sUID = "";
+                int uMemsize, uIcRef;
+                if (InterWrapper.FEIG_Scan() != 0)
+                {
+                    SetResultInfo("No NFC Reader is Connected", 3);
+                    bNoReader = true;
+                    sLastUID = "";
+                }
+                else
+                {
+                    if (bNoReader)
+                    {
+                        SetResultInfo("NFC Reader detection......", 2);
+                        bNoReader = false;
+                    }
+                    if (InterWrapper.FrontConnect() != 0 || InterWrapper.GetSystemInformation(out sUID, out uMemsize, out uIcRef) != 0)
+                    {
+                        sLastUID = "";
+                    }
+                    else if (sUID != sLastUID)
+                    {
+                        sLastUID = sUID;
+                        SetUpdateProBar(110, true);
+                        string sErr = UserControlCommand.WriteItems(items, p => SetUpdateProBar(p - updateProBar.Value, false));
+                        SetResultInfo(sErr, 0);
+                    }
+                    InterWrapper.FrontDisConnect();
+                }
+                for (int i = 0; i < 20 && !ReturnStopFlag(); i++)
+                {
+                    Thread.Sleep(10);
+                    Application.DoEvents();
+                }
+                CloseAutoForm();
+            }
+        }
+        #endregion
 
     }
 }

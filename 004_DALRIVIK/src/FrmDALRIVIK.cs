@@ -152,6 +152,7 @@ namespace DALRIVIK
             else if (eType == ProtocolType.NFC_Programmer)
             {
                 UserSceneData ucScene = new UserSceneData(this, clsShortAdr);
+                AddPage(new UCDALI2Bus(), "DALI-2 Bus", "4002");
                 AddPage(new UserGroup(this, clsShortAdr), "Group", "4000");
                 AddPage(ucScene, "Scene", "4000");
                 AddPage(new DALIDimControl(this, clsShortAdr, ucScene), "DALI Dimming", "4000");
@@ -289,6 +290,7 @@ namespace DALRIVIK
                     case UControlDimSet p: sTip = p.LimitXYDdim(ref btipflag); break;
                     case UControlOLC p: sTip = p.LimitOLCValue(); break;
                     case UControlIntOTP p: sTip = p.LimitIntOTP(); break;
+                    case UControlD4ILumenInfo p: sTip = p.LimitD4i(); break;
                     case UserSceneData p: p.SceneLimit(ref sTip); break;
                     case DALIDimControl p: p.DALIDimLimit(ref sTip); if (sTip == "") { sTip = p.MaxMinLevelLimit(); } break;
                 }

@@ -688,7 +688,8 @@ namespace DALRIVIK
             }
             else if (ProtocolManager.eEEPROMType == EEPROMType.FOURTYPE)
             {
-                TestItems.ClassAdrSpace.DicReadRecAdr.Add(606, 1);
+                TestItems.ClassAdrSpace.ItemEEPAdr[606] = uwriteCurve;
+                TestItems.ClassAdrSpace.DicRecWriteAdr.Add(606, 1);
             }
         }
         byte uwriteCurve;
