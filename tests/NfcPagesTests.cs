@@ -201,8 +201,13 @@ namespace Tests
         {
             FrmDALRIVIK frmMain = new FrmDALRIVIK();
             frmMain.Show();
-            Button butAuto = (Button)frmMain.Controls.Find("butAuto", true)[0];
+            Func<string, Control> c = sName => frmMain.Controls.Find(sName, true)[0];
+            Button butAuto = (Button)c("butAuto");
             Assert.True(butAuto.Visible);
+            ((ComboBox)c("comboBoxSeries")).SelectedItem = "SYN-556";
+            ((CheckBox)c("checkBoxEolEn")).Checked = true;
+            ((RadioButton)c("radioButtonOn")).Checked = true;
+            c("textBoxEOL").Text = "80";
             long uSuc = GlobalClass.RecAutoNfcSucCut, uFld = GlobalClass.RecAutoNfcFldCut;
             FormNFCAuto frm = null;
             DateTime end = DateTime.Now.AddSeconds(60);
@@ -231,12 +236,9 @@ namespace Tests
             frmMain.Close();
             Assert.Equal(uSuc + 2, GlobalClass.RecAutoNfcSucCut);
             Assert.Equal(uFld, GlobalClass.RecAutoNfcFldCut);
-            // Both tags got the features, e.g. the current byte.
-            int adr = CurrentItems.UMaxCurEEPAdr;
-            Assert.NotEqual(0, ClassAdrSpace.ItemEEPAdr[adr]);
-            byte[] first = Tag(), second = Tag(sStateFile + ".2");
-            Assert.Equal(ClassAdrSpace.ItemEEPAdr[adr], first[adr]);
-            Assert.Equal(ClassAdrSpace.ItemEEPAdr[adr], second[adr]);
+            // Both tags got the features, e.g. EOL on/80 at byte 0x26.
+            Assert.Equal(0x80 + 80, Tag()[0x26]);
+            Assert.Equal(0x80 + 80, Tag(sStateFile + ".2")[0x26]);
         }
 
         [Fact]
