@@ -1,7 +1,10 @@
 -- Synthetic rows for DALRIVIKAxNzConfig.db (schema.sql). No real product data.
--- Two series, both on every interface (INTERFACECFG 15):
+-- Three series, all on every interface (INTERFACECFG 15):
 --   SYN-556     model bytes 04 0A 2C 02 BC -> model 700mA  (04 0A 2C 04 1A -> 1050mA), one channel
 --   SYN-300-2CH model bytes 05 11 2C 01 F4 -> model 500mA, two channels (ChannelPara CH1, CH2)
+--   SYN-150-NCU model bytes 06 18 96 05 78 -> model 1400mA, one channel; its current page is the NCU page
+--               (NCUQ) with the auxiliary CH1 current (TWOCH1, byte 0x40E), so its NFC record list starts
+--               at 1280, clear of that byte
 -- Model bytes: byte0 = SUFFIX_IDENTIFY, byte1 & F8 = SERIESFLAG, (byte1 & 7) * 256 + byte2 = DEVPOWER,
 -- bytes 3-4 = CURRENT_VALUE.
 
@@ -9,30 +12,35 @@ INSERT INTO InventDriver (ID, SERIESNAME, ENABLE, INTERFACECFG, DEVPOWER, SERIES
     TIMERDIMEN, TIMERDIMMIN, INTOTPCHIP, INTOTPCFG, CPUCHIP, TENDIMUI, CONTRAINOTHER, OTPSET, EXTOTPCFG, EXTOLCIDF,
     MULCOUNT, NFCCHIPSPACE, StartNFCAdr, AUXCURPLOT, ISOFFLINE, InputPowerMax, OutPowerDefault, InPowerDefault) VALUES
     (1, 'SYN-556',     1, 15, 556, '08', '04', 1, 1, 10, 0, 0, '4S', 1, 0, 1, 1, 0, 1, 2048, 1024, NULL, 0, NULL, NULL, NULL),
-    (2, 'SYN-300-2CH', 1, 15, 300, '10', '05', 3, 1, 10, 0, 0, '4S', 1, 0, 1, 1, 0, 2, 2048, 1024, NULL, 0, NULL, NULL, NULL);
+    (2, 'SYN-300-2CH', 1, 15, 300, '10', '05', 3, 1, 10, 0, 0, '4S', 1, 0, 1, 1, 0, 2, 2048, 1024, NULL, 0, NULL, NULL, NULL),
+    (3, 'SYN-150-NCU', 1, 15, 150, '18', '06', 1, 1, 10, 0, 0, '4S', 1, 0, 1, 1, 0, 1, 2048, 1280, NULL, 0, NULL, NULL, NULL);
 
 INSERT INTO InventModel (ID, SERIESNAME, SUFFIX_NAME, ENABLE, CURRENT_VALUE, MAXCURRENT, SMALLPCT, LARGEPCT, DROPPCT,
     OFFSETPCT, NEARYPCT, INFECTPCT, DROPINFECT, LIMITCURPCT, MAXVOLTAGE, DEFAULTCUR, NOLOADVOLMIN, NOLOADMAX,
     VOLCAPMIN, VOLCAPMAX, NOLOADDEFAULT, VOLCAPDEFAULT, PowerTransferMaxCurA, PowerTransferLargePct) VALUES
-    (1, 'SYN-556',     '700mA',  1, 700,  1.05, 1.0, 5.0, 5.0, 2.0, 3.0, 10.0, 5.0, 10, 54.0, 0.7,  NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL),
-    (2, 'SYN-556',     '1050mA', 1, 1050, 1.4,  1.0, 5.0, 5.0, 2.0, 3.0, 10.0, 5.0, 10, 54.0, 1.05, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL),
-    (3, 'SYN-300-2CH', '500mA',  1, 500,  1.0,  1.0, 5.0, 5.0, 2.0, 3.0, 10.0, 5.0, 10, 48.0, 0.5,  40, 60, 45, 65, 54, 58, NULL, NULL);
+    (1, 'SYN-556',     '700mA',  1, 700,  1.05, 10.0, 60.0, 50.0, 2.0, 5.0, 0.0, 100.0, 10, 54.0, 0.7,  NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL),
+    (2, 'SYN-556',     '1050mA', 1, 1050, 1.4,  10.0, 60.0, 50.0, 2.0, 5.0, 0.0, 100.0, 10, 54.0, 1.05, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL),
+    (3, 'SYN-300-2CH', '500mA',  1, 500,  1.0,  10.0, 60.0, 50.0, 2.0, 5.0, 0.0, 100.0, 10, 48.0, 0.5,  40, 60, 45, 65, 54, 58, NULL, NULL),
+    (4, 'SYN-150-NCU', '1400mA', 1, 1400, 2.1,  10.0, 60.0, 50.0, 2.0, 5.0, 0.0, 100.0, 10, 54.0, 1.4,  NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL);
 
 INSERT INTO ChannelPara (ID, SERIESNAME, CHVALUE, CHPOWER, MAXCURA, SMALLPCT, LARGEPCT, DROPPCT, OFFSETPCT, NEARYPCT,
     INFECTPCT, LIMITCURPCT, MAXVOLTAGE, DEFAULTCUR, NOLOADVOLMIN, NOLOADMAX, VOLCAPMIN, VOLCAPMAX, NOLOADDEFAULT,
     VOLCAPDEFAULT, PowerTransferMaxCurA, PowerTransferLargePct) VALUES
-    (1, 'SYN-300-2CH', 1, 150, 1.0, 1.0, 5.0, 5.0, 2.0, 3.0, 10.0, 10, 48.0, 0.5, 40, 60, 45, 65, 54, 58, NULL, NULL),
-    (2, 'SYN-300-2CH', 2, 150, 0.8, 1.0, 5.0, 5.0, 2.0, 3.0, 10.0, 10, 48.0, 0.4, 40, 60, 45, 65, 54, 58, NULL, NULL);
+    (1, 'SYN-300-2CH', 1, 150, 1.0, 10.0, 60.0, 50.0, 2.0, 5.0, 0.0, 10, 48.0, 0.5, 40, 60, 45, 65, 54, 58, NULL, NULL),
+    (2, 'SYN-300-2CH', 2, 150, 0.8, 10.0, 60.0, 50.0, 2.0, 5.0, 0.0, 10, 48.0, 0.4, 40, 60, 45, 65, 54, 58, NULL, NULL);
 
 INSERT INTO LEDFun (SERIESNAME, SUPPORTFUN, NOSUPPORTFUN) VALUES
-    ('SYN-556',     'PWM;DigDim;OLC;TenOrNine;MinDim;StFadeTime;ExtOTP;IntOTP;EOL;UV;OnOff;DigPow;PowTfer;InputPowTfer;TWOCH1;RelaySet;SftHold', NULL),
-    ('SYN-300-2CH', 'PWM;OLC;MinDim;ExtOTP;IntOTP;EOL;CH2;CHPt;DigPow;DigPowCH2;TWOCH1;RelaySet', NULL);
+    ('SYN-556',     'XYDim;TradTenDim;PWM;DigDim;OLC;TenOrNine;MinDim;StFadeTime;ExtOTP;IntOTP;EOL;UV;OnOff;DigPow;PowTfer;InputPowTfer;RelaySet;SftHold', NULL),
+    ('SYN-300-2CH', 'PWM;OLC;MinDim;ExtOTP;IntOTP;EOL;CH2;CHPt;DigPow;DigPowCH2;HangVot;RelaySet', NULL),
+    ('SYN-150-NCU', 'NCUQ;PowTfer;TWOCH1;EOL', NULL);
 INSERT INTO DALILedFun (SERIESNAME, SUPPORTFUN, NOSUPPORTFUN) VALUES
     ('SYN-556',     'DALIDim;DALIBus;DALI2Lum;DT6', NULL),
-    ('SYN-300-2CH', 'DALIDim;DALIBus;DALI2Lum;DT6', NULL);
+    ('SYN-300-2CH', 'DALIDim;DALIBus;DALI2Lum;DT6', NULL),
+    ('SYN-150-NCU', 'DALIDim', NULL);
 INSERT INTO DMXLEDFun (SERIESNAME, SUPPORTFUN, NOSUPPORTFUN) VALUES
     ('SYN-556',     'DMXDim;1*DMX', NULL),
-    ('SYN-300-2CH', 'DMXDim;1*DMX', NULL);
+    ('SYN-300-2CH', 'DMXDim;1*DMX', NULL),
+    ('SYN-150-NCU', 'DMXDim', NULL);
 
 INSERT INTO OTPSetting (OTPSetting, ExtRecoryText, ExtTriggerText, ExtDeratedText, IntRecoryText, IntTriggerText, IntDeratedText) VALUES
     (1, '5.6K', '4.7K', 50, '3.6K', '3.188K', 15);

@@ -485,7 +485,8 @@ namespace DALRIVIK
                 new DALIShortAdr(info), new EolItems(info), new InitialBootSetItems(info),
                 new MinDimValueItems(info), new ModeSetItems(info), new NonStandardItems(info),
                 new OLCItems(info), new OTPItems(info), new PowerOnLevelItems(info),
-                new RelayDurationSetItems(info), new TimerModeItemscs(info), new XYDimModeItems(info)
+                new RelayDurationSetItems(info), new TimerModeItemscs(info), new XYDimModeItems(info),
+                new HotPlugVolSetItems(info), new ClassDALILumInfoItems(info)
             };
             foreach (ItemBase item in lstItems)
             {
@@ -1092,9 +1093,15 @@ namespace DALRIVIK
             return "";
         }
 
-        private static bool IsDALICommand(int uBank)
+        /// <summary>
+        /// Entries for the maker's byte access: a DALI_COMMAND in the bank slot, or the 16-bit
+        /// store type in the index slot (location 0 of a bank is never written).
+        /// </summary>
+        private static bool IsDALICommand(ClassAdrSpace.DALIRestoreInfo info)
         {
-            return uBank == DALI_COMMAND.DALI_WRITE_BYTE || uBank == DALI_COMMAND.DALI_PAGE_SEL || uBank == DALI_COMMAND.DALI_WR_OLC_TMR;
+            int uBank = info.UBankAdr;
+            return uBank == DALI_COMMAND.DALI_WRITE_BYTE || uBank == DALI_COMMAND.DALI_PAGE_SEL || uBank == DALI_COMMAND.DALI_WR_OLC_TMR
+                || info.UIndex == (int)Main.Enum_AdrReStoreType.EnumReSoreType16Bit;
         }
 
         /// <summary>
@@ -1114,8 +1121,8 @@ namespace DALRIVIK
         /// <summary>
         /// Executes lstDALIRetInfo: each entry writes its bytes into memory bank UBankAdr from
         /// location UIndex on (DALI-2 banks through ClassDALI2Opt, else ClassDALIOpt by EEPROM
-        /// address). Entries whose bank slot holds a DALI_COMMAND write their bytes at EEPROM
-        /// UEEPAdr through the maker's byte access, the page set in ESZ byte 0.
+        /// address). Entries for the maker's byte access (IsDALICommand) write their bytes at
+        /// EEPROM UEEPAdr, the page set in ESZ byte 0.
         /// </summary>
         private static string WriteDALIBanks(IProgrammeWapper InterWrapper)
         {
@@ -1128,7 +1135,7 @@ namespace DALRIVIK
                 {
                     string sData = info.UWriteData[j < info.UWriteData.Length ? j : info.UWriteData.Length - 1].ToString("X2");
                     bool bOK;
-                    if (IsDALICommand(info.UBankAdr))
+                    if (IsDALICommand(info))
                     {
                         int uAdr = info.UEEPAdr + j;
                         programByte.WriteMulCHESZbyte(0x00, sendadr, 0, (uAdr >> 8).ToString("X2"), InterWrapper);
@@ -1194,7 +1201,7 @@ namespace DALRIVIK
                 {
                     bool falg = false;
                     string ReadStr;
-                    if (IsDALICommand(info.UBankAdr))
+                    if (IsDALICommand(info))
                     {
                         int uAdr = info.UEEPAdr + j;
                         programByte.WriteMulCHESZbyte(0x00, sendadr, 0, (uAdr >> 8).ToString("X2"), InterWrapper);

@@ -53,11 +53,11 @@ namespace DALRIVIK.TestItems
 
         public override void WriteAdrDataInfo()
         {
-            // Only IR_Interface with UNFCInterfaceSel 0, or BluetoothLE, writes this byte. Other
+            // Only NFC with UNFCInterfaceSel 0, or the 0-10V programmer, writes this byte. Other
             // protocols leave it untouched.
-            if ((ProtocolManager.eProtocolType == ProtocolType.IR_Interface &&
+            if ((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer &&
                 ModeSetItems.UNFCInterfaceSel == 0) ||
-                ProtocolManager.eProtocolType == ProtocolType.BluetoothLE)
+                ProtocolManager.eProtocolType == ProtocolType.PRG_Programmer)
             {
                 // Gated by the mode item's write flag and dim mode, not by a flag of this item.
                 if (ModeSetItems.BWriteFunEn)
@@ -86,9 +86,9 @@ namespace DALRIVIK.TestItems
                 return;
             }
 
-            if ((ProtocolManager.eProtocolType == ProtocolType.IR_Interface &&
+            if ((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer &&
                 ModeSetItems.UNFCInterfaceSel == 0) ||
-                ProtocolManager.eProtocolType == ProtocolType.BluetoothLE)
+                ProtocolManager.eProtocolType == ProtocolType.PRG_Programmer)
             {
                 // Any nonzero byte clears BSelectNine, not only 0x01.
                 if (ClassAdrSpace.ItemEEPAdr[uDimSelAdr] == 0)
@@ -109,9 +109,9 @@ namespace DALRIVIK.TestItems
                 return;
             }
 
-            if ((ProtocolManager.eProtocolType == ProtocolType.IR_Interface &&
+            if ((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer &&
                 ModeSetItems.UNFCInterfaceSel == 0) ||
-                ProtocolManager.eProtocolType == ProtocolType.BluetoothLE)
+                ProtocolManager.eProtocolType == ProtocolType.PRG_Programmer)
             {
                 ClassAdrSpace.DicReadRecAdr.Add(uDimSelAdr, 1);
             }

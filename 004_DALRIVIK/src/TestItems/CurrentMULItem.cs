@@ -172,12 +172,9 @@ namespace DALRIVIK.TestItems
                 uMaxCurAuxEEPAdr = 0x40E;
                   return;    
             }
-            // Only DEF sets the four-address layout. For any other type that is not listed, both
-            // arrays stay as they were before.
-            if (Communication.ProtocolManager.eEEPROMType == EEPROMType.DEF)
-            { 
-                uMaxCurEEPAdrMul = new int[4] { 0x20, 0x14, 0x17, 0xeb };                        
-            }
+            // Any other type (DEF included) takes the default layout, so a DALI layout from an
+            // earlier identification does not carry over; the aux address stays as it was.
+            uMaxCurEEPAdrMul = new int[5] { 0x20, 0x14, 0x17, 0xeb, 0xeb };
         }
 
         /// <summary>

@@ -48,31 +48,4 @@ namespace DALRIVIK.TestItems
         public const int CMDTYPE_BYTE = 1;
         public const int CMDTYPE_OLC_TMR = 2;
     }
-
-    /// <summary>
-    /// D4i luminaire information page: BMdy* = write this field, STxt* = its text.
-    /// </summary>
-    public class ClassDALILumInfoItems
-    {
-        public static int USelectFlag = 0;
-        public static bool BMdyLumGTIN, BMdyLumIdfNum, BMdyLumDtCode, BMdyNomIptPower, BMdyPowerMinDimLevel, BMdyNomMinACVot,
-            BMdyNomMaxACVot, BMdyLumCRI, BMdyLumCCT, BMdyLumLightType, BMdyNomLgtOutput, BMdyLumColor, BMdyLumIdfChar;
-        public static string STxtLumGTIN = "", STxtLumIdfNum = "", STxtLumDtCodeWk = "", STxtLumDtCodeYr = "", STxtNomIptPower = "",
-            STxtPowerMinDimLevel = "", STxtNomMinACVot = "", STxtNomMaxACVot = "", STxtLumCRI = "", STxtLumCCT = "",
-            STxtLumLightType = "", STxtNomLgtOutput = "", STxtLumColor = "", STxtLumIdfChar = "";
-    }
-
-    /// <summary>
-    /// Hot-plug page: no-load (threshold) and capacitor (overload) voltage limits and values per channel.
-    /// </summary>
-    public class HotPlugVolSetItems
-    {
-        public static bool BWriteFunEn = false;
-        public static double[] UThresholdVolMaxArray = new double[5];
-        public static double[] UThresholdVolMinArray = new double[5];
-        public static double[] UThresholdVolCurrentArray = new double[5];
-        public static double[] UOverloadVolMaxArray = new double[5];
-        public static double[] UOverloadVolMinArray = new double[5];
-        public static double[] UOverloadVolCurrentArray = new double[5];
-    }
 }

@@ -108,7 +108,7 @@ namespace DALRIVIK.TestItems
         {
             if (((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer) &&
                 (ModeSetItems.UNFCInterfaceSel == 0)) ||
-                ProtocolManager.eProtocolType == ProtocolType.I2C)
+                ProtocolManager.eProtocolType == ProtocolType.PRG_Programmer)
             {
                 if ((ModeSetItems.BWriteFunEn) 
                     && (ModeSetItems.UDimModeValue != 5) 
@@ -133,7 +133,7 @@ namespace DALRIVIK.TestItems
             {
                 if (((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer) &&
                     (ModeSetItems.UNFCInterfaceSel == 0)) ||
-                    ProtocolManager.eProtocolType == ProtocolType.I2C)
+                    ProtocolManager.eProtocolType == ProtocolType.PRG_Programmer)
                 {
                     // Picks the address of the current channel; the index must be 0 to 3 to stay
                     // inside the four-entry table.
@@ -148,7 +148,7 @@ namespace DALRIVIK.TestItems
             {
                 if (((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer) &&
                     (ModeSetItems.UNFCInterfaceSel == 0)) ||
-                    ProtocolManager.eProtocolType == ProtocolType.I2C)
+                    ProtocolManager.eProtocolType == ProtocolType.PRG_Programmer)
                 {
                     // Registers one byte to read; Add throws on a duplicate address, so this runs
                     // once per read pass, before ReadFillDataInfo takes the byte.

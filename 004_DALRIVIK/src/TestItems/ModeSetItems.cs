@@ -261,7 +261,7 @@ namespace DALRIVIK.TestItems
                 return;
             }
             if ((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_BLE)
-                || (ProtocolManager.eProtocolType == ProtocolType.UART))
+                || (ProtocolManager.eProtocolType == ProtocolType.PRG_Programmer))
             {
 
                 if (bWriteFunEn)
@@ -429,7 +429,7 @@ namespace DALRIVIK.TestItems
             // Timer mode is cleared first so that only the byte just read can set it again.
             BTimerMode = false;
             if ((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_BLE)
-                || (ProtocolManager.eProtocolType == ProtocolType.UART))
+                || (ProtocolManager.eProtocolType == ProtocolType.PRG_Programmer))
             {
                 byte tempType;
                 tempType = ClassAdrSpace.ItemEEPAdr[uModeDimEEPStartAdr];
@@ -611,7 +611,7 @@ namespace DALRIVIK.TestItems
         #region 保存、载入
 
         /// <summary>
-        /// Only the keys of the active link type are written; PWMlogic is saved only for UART or
+        /// Only the keys of the active link type are written; PWMlogic is saved only for the 0-10V programmer or
         /// NFC over BLE.
         /// </summary>
         public override void SaveCFGFile(string sFileName)
@@ -619,7 +619,7 @@ namespace DALRIVIK.TestItems
             int tmp;
 
             if ((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_BLE)
-                || (ProtocolManager.eProtocolType == ProtocolType.UART))
+                || (ProtocolManager.eProtocolType == ProtocolType.PRG_Programmer))
             {
                 tmp = bWriteFunEn ? 1 : 0;
                 ClassRorWINI.WritePrivateProfileString("BasSetting", "DimmodeEnable", tmp.ToString(), sFileName);
@@ -690,7 +690,7 @@ namespace DALRIVIK.TestItems
             // All three keys are read first, then applied to the fields of the active link type
             // only.
             if ((ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer && uNFCInterfaceSel == (int)NFCInterfaceSelect.Select_BLE)
-                || (ProtocolManager.eProtocolType == ProtocolType.UART))
+                || (ProtocolManager.eProtocolType == ProtocolType.PRG_Programmer))
             {
                 bWriteFunEn = bvalue;
                 uDimModeValue = tmp;

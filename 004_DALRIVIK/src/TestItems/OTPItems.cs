@@ -167,7 +167,7 @@ namespace DALRIVIK.TestItems
             set { OTPItems.uIntOTPDeratedPet = value; }
         }
 
-        static private string sIntOTPDeratedPet;
+        static private string sIntOTPDeratedPet = "";
         /// <summary>
         /// 内部降额后输出电流设定
         /// </summary>

@@ -317,7 +317,7 @@ namespace DALRIVIK.UControl
         public void setItemConditions(CommonClassGrp.ItemSeriesInfo tmpInfo)
         {
             iteminfo = tmpInfo;
-            PaseOTPDataToUI();
+            InitIntotpPara();
         }
         private System.Windows.Forms.GroupBox groupBoxIntOTP;
         private System.Windows.Forms.Button buttonINTOTPDeafult;
