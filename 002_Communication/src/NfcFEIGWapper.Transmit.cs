@@ -17,47 +17,29 @@ namespace Communication
         /// </summary>
         public uint ProgrammTransmit(string CodeID, uint EepromAdr, byte[] data, ref string Errflag, int uRepflag = 1)
         {
-            uint Res = 0xFF;
-            Errflag = "";
-            try
+            return TagTransmit(delegate (TH_ISO15693 tag, ref string sErr)
             {
                 uint uOffset = EepromAdr % 4;
                 uint uBlocklen = (uOffset + (uint)data.Length + 3) / 4;
                 byte[] uBlockData = new byte[uBlocklen * 4];
-                foreach (TH_Base tag in this.listTagHandler)
+                if (uOffset != 0 || (data.Length % 4) != 0)
                 {
-                    if (uOffset != 0 || (data.Length % 4) != 0)
+                    byte[] uReadByte;
+                    if (ReadMultipleBlocks(tag, EepromAdr / 4, uBlocklen, out uReadByte) != 0)
                     {
-                        byte[] uReadByte;
-                        if (ReadMultipleBlocks((TH_ISO15693)tag, EepromAdr / 4, uBlocklen, out uReadByte) != 0)
-                        {
-                            Errflag = "No response!";
-                            break;
-                        }
-                        if (uReadByte.Length < uBlockData.Length)
-                        {
-                            Errflag = "Response Error!";
-                            break;
-                        }
-                        Array.Copy(uReadByte, uBlockData, uBlockData.Length);
+                        sErr = "No response!";
+                        return 0xFF;
                     }
-                    Array.Copy(data, 0, uBlockData, uOffset, data.Length);
-                    if (WriteMultipleBlocks((TH_ISO15693)tag, uBlockData, EepromAdr / 4, uBlocklen) == 0)
+                    if (uReadByte.Length < uBlockData.Length)
                     {
-                        Res = 0;
+                        sErr = "Response Error!";
+                        return 0xFF;
                     }
-                    break;
+                    Array.Copy(uReadByte, uBlockData, uBlockData.Length);
                 }
-            }
-            catch
-            {
-                Errflag = "Exception error!";
-            }
-            if (Res != 0 && Errflag == "")
-            {
-                Errflag = "No response!";
-            }
-            return Res;
+                Array.Copy(data, 0, uBlockData, uOffset, data.Length);
+                return WriteMultipleBlocks(tag, uBlockData, EepromAdr / 4, uBlocklen) == 0 ? 0u : 0xFF;
+            }, out Errflag);
         }
 
         /// <summary>
@@ -67,30 +49,46 @@ namespace Communication
         public uint ReadfromTransmit(string CodeID, uint EepromAdr, uint Length, string wdata,
             out uint BlockSize, out byte[] ReadData, out string Errflag)
         {
-            uint Res = 0xFF;
             BlockSize = 4;
-            ReadData = new byte[0];
+            byte[] uData = new byte[0];
+            uint Res = TagTransmit(delegate (TH_ISO15693 tag, ref string sErr)
+            {
+                uint uOffset = EepromAdr % 4;
+                byte[] uReadByte;
+                if (ReadMultipleBlocks(tag, EepromAdr / 4, (uOffset + Length + 3) / 4, out uReadByte) != 0)
+                {
+                    sErr = "No response!";
+                    return 0xFF;
+                }
+                if (uReadByte.Length < uOffset + Length)
+                {
+                    sErr = "Response Error!";
+                    return 0xFF;
+                }
+                uData = new byte[Length];
+                Array.Copy(uReadByte, uOffset, uData, 0, Length);
+                return 0;
+            }, out Errflag);
+            ReadData = uData;
+            return Res;
+        }
+
+        private delegate uint TagAccess(TH_ISO15693 tag, ref string Errflag);
+
+        /// <summary>
+        /// 标签访问: runs one access on the first tag of the inventory. An exception gives
+        /// "Exception error!", a failure without a message (also: no tag) "No response!". Returns
+        /// the access's result, 0 on success, else 0xFF.
+        /// </summary>
+        private uint TagTransmit(TagAccess access, out string Errflag)
+        {
+            uint Res = 0xFF;
             Errflag = "";
             try
             {
-                uint uOffset = EepromAdr % 4;
                 foreach (TH_Base tag in this.listTagHandler)
                 {
-                    byte[] uReadByte;
-                    if (ReadMultipleBlocks((TH_ISO15693)tag, EepromAdr / 4, (uOffset + Length + 3) / 4, out uReadByte) != 0)
-                    {
-                        Errflag = "No response!";
-                    }
-                    else if (uReadByte.Length < uOffset + Length)
-                    {
-                        Errflag = "Response Error!";
-                    }
-                    else
-                    {
-                        ReadData = new byte[Length];
-                        Array.Copy(uReadByte, uOffset, ReadData, 0, Length);
-                        Res = 0;
-                    }
+                    Res = access((TH_ISO15693)tag, ref Errflag);
                     break;
                 }
             }

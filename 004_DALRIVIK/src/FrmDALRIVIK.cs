@@ -422,17 +422,29 @@ namespace DALRIVIK
 
         private void butWrite_Click(object sender, EventArgs e)
         {
+            if (WriteReady())
+            {
+                RunTask(IntelligentProgrammerResult.Write);
+            }
+        }
+
+        /// <summary>
+        /// Before Write and Auto: items, an interface and CheckWrite passing (its tip is shown
+        /// otherwise).
+        /// </summary>
+        private bool WriteReady()
+        {
             if (lstItems.Count == 0 || !InterfaceReady())
             {
-                return;
+                return false;
             }
             string sTip = CheckWrite();
             if (sTip != "")
             {
                 MessageBox.Show(sTip);
-                return;
+                return false;
             }
-            RunTask(IntelligentProgrammerResult.Write);
+            return true;
         }
 
         /// <summary>
@@ -440,14 +452,8 @@ namespace DALRIVIK
         /// </summary>
         private void butAuto_Click(object sender, EventArgs e)
         {
-            if (lstItems.Count == 0 || !InterfaceReady())
+            if (!WriteReady())
             {
-                return;
-            }
-            string sTip = CheckWrite();
-            if (sTip != "")
-            {
-                MessageBox.Show(sTip);
                 return;
             }
             Enabled = false;

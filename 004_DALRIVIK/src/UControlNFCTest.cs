@@ -445,51 +445,16 @@ namespace DALRIVIK
                     this.Invoke(myAutoProDelegate, new object[] { 3, false });
                 }
 
-                foreach (KeyValuePair<int, int> item in TestItems.ClassAdrSpace.DicReadRecAdr)
+                // Chunks of at most 8 bytes into the mirror, each byte at its own EEPROM address,
+                // so SetModelValue can look values up by absolute address.
+                sCommErrorInfo = UserControlCommand.ReadPages(InterfaceCurrent, iRead, ieveryNum, delegate (int uStep)
                 {
-                    int readadrtmp = item.Key;
-                    int readbittmp = item.Value;
-                    // The value is a byte count, split into chunks of at most 8. A value of 20
-                    // gives reads of 8, 8 and 4 at Key, Key+8 and Key+16. A value of 1 gives a
-                    // single 1-byte read.
-                    int bytecounttmp = readbittmp / 8;
-                    int bitcounttmp = readbittmp % 8;
-                    int alltimes = bytecounttmp;
-                    if (bitcounttmp > 0)
-                    {
-                        alltimes++;
-                    }
-
-                    for (int i = 0; i < alltimes; i++)
-                    {
-                        int bitreadtmp = bitcounttmp;
-                        if (alltimes > 0)
-                        {
-                            if (bitcounttmp == 0 || i != alltimes - 1)
-                            {
-                                bitreadtmp = 8;
-                            }
-                        }
-
-                        uIcref = InterfaceCurrent.ReadfromTransmit(iRead, (uint)readadrtmp, (uint)bitreadtmp, bitreadtmp.ToString("X2"), out ublocksize, out uResponseData, out sCommErrorInfo);
-                        if (uIcref != 0)
-                        {
-                            sCommErrorInfo = ClassFuncation.GetErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver, uResponseData.Length, bitreadtmp, ubyteCount, out ubyteCount);
-                            goto Run_End;
-                        }
-
-                        for (int j = 0; j < bitreadtmp; j++)
-                        {
-                            // Each byte is stored at its own EEPROM address in the mirror, so
-                            // SetModelValue can look values up by absolute address.
-                            TestItems.ClassAdrSpace.ItemEEPAdr[readadrtmp + j] = uResponseData[j];
-                        }
-
-                        readadrtmp = readadrtmp + bitreadtmp;
-
-                        Application.DoEvents();
-                        this.Invoke(myAutoProDelegate, new object[] { ieveryNum, false });
-                    }
+                    Application.DoEvents();
+                    this.Invoke(myAutoProDelegate, new object[] { uStep, false });
+                });
+                if (sCommErrorInfo != "")
+                {
+                    goto Run_End;
                 }
 
                 try
@@ -733,37 +698,18 @@ namespace DALRIVIK
             string strNoResponseDriver = "002;" + TransCtr.Translate("No Response(Driver)");
             string strResponseErrorDriver = "102;" + TransCtr.Translate("Data is error!");
 
-            string iwrite = "37";
-            string iRead = "37";
-
             sCommErrorInfo = string.Empty;
-
-            List<string> lastRecordlst = new List<string>();
 
             string strCurve = "W";
             uint uIcref = 255;
 
-            string uReadherStatus = "BB";
-
-            bool isCombin = false;
-
             // Replaced by the series start address once the model is known.
             uint uAdrtmp = (uint)ProtocolManager.uComNFCchipEndSpace / 2;
-            uint uNextAdr = 0;
-
-            uint uAdrClear =0;
-
-            uint byteCount = 0;
 
             int ieveryNum = 1;
 
-            uint blockadr = 0;
-            bool bProductSeriesRight = true;
-
-            byte mEncrypt =0;
-
-            byte[] uResponseData1 = new byte[1];
-            byte[] uResponseData;
+            // The shared write steps hand their progress shares to the progress window.
+            Action<int> myStepPro = delegate (int uStep) { this.Invoke(myAutoProDelegate, new object[] { uStep, false }); };
 
             this.Invoke(myAutoProDelegate, new object[] { 110, true });
             // Cleared for the same reason: WriteAdrDataInfo uses Add.
@@ -781,46 +727,14 @@ namespace DALRIVIK
                     {
                         goto Run_End;
                     }
-                    ProtocolManager.uComNFCchipEndSpace = iteminfo.UNFCChipspace;
                     uAdrtmp = (uint)iteminfo.UNFCChipSatAdr;
 
                     /********************机型检查****************************************/
-                    uIcref = InterfaceCurrent.ReadfromTransmit(iRead, 18, 2, "02", out ublocksize, out uResponseData, out sCommErrorInfo);
-                    if (uIcref != 0)
+                    // EndSpace from the series, then the EEPROM type from the 2 bytes at 18.
+                    sCommErrorInfo = UserControlCommand.NFCChipType(InterfaceCurrent, iteminfo, strCurve);
+                    if (sCommErrorInfo != "")
                     {
-                        sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
                         goto Run_End;
-                    }
-                    else
-                    {
-                        if ((uResponseData[0] == 0x4E && uResponseData[1] == 0x56) || (uResponseData[0] == 0x32 && uResponseData[1] == 0x53))
-                        {
-                            if (iteminfo.UMulCount > 1)
-                            {
-                                ProtocolManager.eEEPROMType = EEPROMType.FOURTYPE;
-                            }
-                            else
-                            {
-                                ProtocolManager.eEEPROMType = EEPROMType.THREEType;
-                            }                                                          
-                        }
-                        else if (uResponseData[0] == 0x34 && uResponseData[1] == 0x53)
-                        {
-                            ProtocolManager.eEEPROMType = EEPROMType.FOURTYPE;
-                        }
-                        else if (uResponseData[0] == 0x35 && uResponseData[1] == 0x53)
-                        {
-                            ProtocolManager.eEEPROMType = EEPROMType.FIVETYPE;
-                        }
-                        else if (uResponseData[0] == 0x36 && uResponseData[1] == 0x53)
-                        {
-                            ProtocolManager.eEEPROMType = EEPROMType.SIXTYPE;
-                        }
-                        else
-                        {
-                            sCommErrorInfo = "W001;" + TransCtr.Translate("The product is not supported");
-                            goto Run_End;
-                        }
                     }
                 }
                 else
@@ -851,289 +765,22 @@ namespace DALRIVIK
                     {
                         ieveryNum = 1;
                     }
-                    #region NFC检查
-                    // mEncrypt is set only here. It decides whether each data chunk also gets a
-                    // change record and whether the count and status blocks are updated at the
-                    // end.
-                    if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
-                    {
-                        mEncrypt = 1;
-                        strNoResponseDriver = "001;" + TransCtr.Translate("No Response(NFC Reader)");
-                        strResponseErrorDriver = "101;" + TransCtr.Translate("Response error(NFC Reader)");
-
-                        // Readers reporting 56 or 57 skip all change-record upkeep. Only the curve
-                        // data itself is written for them.
-                        if (InterfaceCurrent.UReaderIcRef != 56 && InterfaceCurrent.UReaderIcRef != 57)
-                        {
-                            string stremp = "";
-                            // These two reads cover 12 contiguous bytes, from EndSpace-76 to
-                            // EndSpace-65. 24 hex characters means both reads returned their full
-                            // length.
-                            uIcref = InterfaceCurrent.ReadfromTransmit("35", (uint)(ProtocolManager.uComNFCchipEndSpace - 76), 8, "08", out ublocksize, out uResponseData, out sCommErrorInfo);
-                            if (uIcref == 0)
-                            {
-                                sCommErrorInfo = "";
-                                stremp = ClassFuncation.GetStringHexBytes(uResponseData).ToUpper();
-                            }
-                            else
-                            {
-                                sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
-                                goto Run_End;
-                            }
-
-                            uIcref = InterfaceCurrent.ReadfromTransmit("35", (uint)(ProtocolManager.uComNFCchipEndSpace - 68), 4, "04", out ublocksize, out uResponseData, out sCommErrorInfo);
-                            if (uIcref == 0)
-                            {
-                                sCommErrorInfo = "";
-                                stremp = stremp + ClassFuncation.GetStringHexBytes(uResponseData).ToUpper();
-                            }
-                            else
-                            {
-                                sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
-                                goto Run_End;
-                            }
-
-                            if (stremp.Length != 24)
-                            {
-                                sCommErrorInfo = strNoResponseDriver;
-    
-                                goto Run_End;
-                            }
-
-                            uint startadr = 0;
-                            string strData = "";
-                            // When BackDataCheck returns true, its data is written at the address
-                            // it gives before anything else in the NFC area is touched.
-                            if(ClassFuncation.BackDataCheck(stremp,ref startadr,ref strData))
-                            {
-                                uIcref = InterfaceCurrent.ProgrammTransmit(iwrite,startadr, ClassFuncation.GetHexStringBytes(strData), ref sCommErrorInfo, 1);
-                                if (uIcref != 0)
-                                {
-                                    sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
-                                    goto Run_End;
-                                }
-                            }
-        
-                            uReadherStatus = "BB";
-                            uIcref = InterfaceCurrent.ReadfromTransmit("35", (uint)(ProtocolManager.uComNFCchipEndSpace - 50), 1, "01", out ublocksize, out uResponseData, out sCommErrorInfo);         
-                            if (uIcref == 0)
-                            {
-                                sCommErrorInfo = "";
-                                uReadherStatus = ClassFuncation.GetStringHexBytes(uResponseData).ToUpper();
-    
-                            }
-                            else
-                            {
-                                sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
-                                goto Run_End;
-                            }
-   
-                            // "CC" or "00" means a record list already exists. Its records are
-                            // collected so new entries merge into it. Any other value starts a
-                            // fresh list at uAdrtmp+4.
-                            if (uReadherStatus == "CC" || uReadherStatus == "00")
-                            {
-                                isCombin = true;
-
-                                // Walks 4-byte blocks from uAdrtmp+4. The loop ends only at the
-                                // first all-zero or all-FF block, or on a read error. uAdrClear is
-                                // that first empty block.
-                                for (int i = 0; ; i++)
-                                {
-                                    string strBlockCR = "";
-                                    uIcref = InterfaceCurrent.ReadfromTransmit("35", (uint)((uAdrtmp + 4) + i * 4), 4, "04", out ublocksize, out uResponseData, out sCommErrorInfo);
-                                    if (uIcref == 0)
-                                    {
-                                        sCommErrorInfo = "";
-                                        strBlockCR = ClassFuncation.GetStringHexBytes(uResponseData);
-                                    }
-                                    else
-                                    {
-                                        sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
-                                        goto Run_End;
-                                    }
-
-                                    // The block text is not upper-cased when read, so the FF test
-                                    // upper-cases it here.
-                                    if (strBlockCR == "00000000" || strBlockCR.ToUpper() == "FFFFFFFF")
-                                    {
-                                        uAdrClear = (uint)((uAdrtmp + 4) + i * 4);
-
-                                        break;
-                                    }
-                                    else
-                                    {
-                                        lastRecordlst.Add(strBlockCR);
-                                    }
-
-                                    this.Invoke(myAutoProDelegate, new object[] { 1, false });
-                                }
-
-                            }
-                            else
-                            {
-                                isCombin = false;
-                            }
-
-                            //开关写数据使能位
-                            uIcref = InterfaceCurrent.ProgrammTransmit(iwrite, (uint)(ProtocolManager.uComNFCchipEndSpace - 50), new byte[] { 0xCC }, ref sCommErrorInfo, 1);
-                            if (uIcref != 0)
-                            {
-                                sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
-                                goto Run_End;
-                            }
-
-
-                            // Fresh mode: uNextAdr is the first record slot. Combine mode:
-                            // uNextAdr is the block just before the first empty one.
-                            if (!isCombin)
-                            {
-                                uNextAdr = uAdrtmp + 4;
-
-                            }
-                            else
-                            {
-                                uNextAdr = uAdrClear - 4;
-                            }
-
-
-                            byte[] uBlockNumtmp = new byte[4];
-                            // Zeroes three blocks starting at uNextAdr+4. With uAdrtmp 0x100 in
-                            // fresh mode these are 0x108, 0x10C and 0x110. In combine mode they
-                            // are uAdrClear and the two blocks after it.
-                            for (int i = 0; i < 3; i++)
-                            {
-                                uBlockNumtmp = new byte[4];
-                                uIcref = InterfaceCurrent.ProgrammTransmit(iwrite, (uint)((uNextAdr + 4) + i * 4), uBlockNumtmp, ref sCommErrorInfo, 1);
-                                if (uIcref != 0)
-                                {
-                                    sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
-                                    goto Run_End;
-                                }
-
-                                this.Invoke(myAutoProDelegate, new object[] { 2, false });
-                            }
-
-                            this.Invoke(myAutoProDelegate, new object[] { 7, false });
-      
-                        }
-                    }
-                    #endregion
                 }
                 /*****************写曲线值********************/
-                foreach (KeyValuePair<int, int> item in TestItems.ClassAdrSpace.DicRecWriteAdr)
+                // On the NFC reader each chunk also gets its change record and the record list is
+                // kept up around the data (UserControlCommand.WriteNFCPages); off it only the curve
+                // data is written.
+                if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
                 {
-                    bProductSeriesRight = true;
-                    int readadrtmp = item.Key;
-                    int readbittmp = item.Value;
-
-                    int bytecounttmp = readbittmp / 8;
-                    int bitcounttmp = readbittmp % 8;
-                    int alltimes = bytecounttmp;
-                    if (bitcounttmp > 0)
-                    {
-                        alltimes++;
-                    }
-
-                    for (int i = 0; i < alltimes; i++)
-                    {
-                        int bitreadtmp = bitcounttmp;
-                        if (alltimes > 0)
-                        {
-                            if (bitcounttmp == 0 || i != alltimes - 1)
-                            {
-                                bitreadtmp = 8;
-                            }
-                        }
-
-                        // A new buffer for each chunk, sized to that chunk's length.
-                        uResponseData1 = new byte[bitreadtmp];
-                        for (int j = 0; j < bitreadtmp; j++)
-                        {
-                            uResponseData1[j] = TestItems.ClassAdrSpace.ItemEEPAdr[readadrtmp + j];
-                        }
-
-                        /*******************NFC地址检测*****************************/
-                        if (mEncrypt == 1)
-                        {
-                            if (bProductSeriesRight)
-                            {
-                                // Record layout: the address as 4 hex digits, the length as 2,
-                                // then the GetCSNFC text. Address 1374 with length 1 starts
-                                // "055E01". The whole string is sent as bytes into one 4-byte
-                                // block.
-                                string fullString = readadrtmp.ToString("X4") + bitreadtmp.ToString("X2") + ClassFuncation.GetCSNFC(readadrtmp, bitreadtmp, uResponseData1);
-                                bool isSuc = ClearBank(fullString, isCombin, uAdrtmp, ref blockadr, ref byteCount, ref uNextAdr, ref lastRecordlst, ref sCommErrorInfo);
-                                if (!isSuc)
-                                {
-                                    sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
-                                    goto Run_End;
-                                }
-                            }
-                        }
-
-                        // The record for a chunk goes out before the chunk's own data is
-                        // programmed.
-                        uIcref = InterfaceCurrent.ProgrammTransmit(iwrite, (uint)readadrtmp, uResponseData1, ref sCommErrorInfo, 1);
-                        if (uIcref != 0)
-                        {
-                            sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
-                            goto Run_End;
-                        }
-
-                        readadrtmp = readadrtmp + bitreadtmp;
-
-                        this.Invoke(myAutoProDelegate, new object[] { ieveryNum, false });
-                    }
+                    sCommErrorInfo = UserControlCommand.WriteNFCPages(InterfaceCurrent, uAdrtmp, ieveryNum, myStepPro);
                 }
-
-                /*********************更新NFC实际校验区域**************************/
-                if (mEncrypt == 1)
+                else
                 {
-                    if (InterfaceCurrent.UReaderIcRef != 56 && InterfaceCurrent.UReaderIcRef != 57)
-                    {
-                        byte byteCount1;
-
-                        // The count byte is the number of records placed in this run in fresh
-                        // mode. In combine mode it is the list size after QueryLocation, which
-                        // receives the list by ref. The byte cast keeps only the low 8 bits, so
-                        // 256 becomes 0.
-                        if (!isCombin)
-                        {
-                            byteCount1 = (byte)byteCount;
-                        }
-                        else
-                        {
-                            byteCount1 = (byte)lastRecordlst.Count;
-                        }
-
-                        // The same count is repeated in all four bytes of the block at uAdrtmp.
-                        uResponseData1 = new byte[] { byteCount1, byteCount1, byteCount1, byteCount1 };
-                        uIcref = InterfaceCurrent.ProgrammTransmit(iwrite, (uint)uAdrtmp, uResponseData1, ref sCommErrorInfo, 1);
-                        if (uIcref != 0)
-                        {
-                            sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
-                            goto Run_End;
-                        }
-
-                        // These closing writes come only after every record and data chunk has
-                        // been written. They clear the byte after the status byte and overwrite
-                        // the first 4 of the 12 bytes checked at the start with FF.
-                        uIcref = InterfaceCurrent.ProgrammTransmit(iwrite, (uint)(ProtocolManager.uComNFCchipEndSpace - 49), new byte[] { 0x00 }, ref sCommErrorInfo, 1);
-                        if (uIcref != 0)
-                        {
-                            sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
-                            goto Run_End;
-                        }
-
-                        uResponseData1 = new byte[] { 0xFF, 0xFF, 0xFF, 0xFF };
-                        uIcref = InterfaceCurrent.ProgrammTransmit(iwrite, (uint)(ProtocolManager.uComNFCchipEndSpace - 76), uResponseData1, ref sCommErrorInfo, 1);
-                        if (uIcref != 0)
-                        {
-                            sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);
-                            goto Run_End;
-                        }
-                    }
+                    sCommErrorInfo = UserControlCommand.WritePages(InterfaceCurrent, "37", ieveryNum, myStepPro);
+                }
+                if (sCommErrorInfo != "")
+                {
+                    goto Run_End;
                 }
 
                 this.Invoke(myAutoProDelegate, new object[] { 100, false });
@@ -1175,53 +822,6 @@ namespace DALRIVIK
                 FormResult formResult = new FormResult(sCommErrorInfo, 0, uCommDisplayFlag);
                 formResult.ShowDialog();
             }));
-        }
-
-        /// <summary>
-        /// Puts one change record in a 4-byte block after the count block at uAdrtmp. In combine
-        /// mode QueryLocation picks the slot from the scanned list. Otherwise slots are handed out
-        /// in turn: ucount 0, 1, 2 give uAdrtmp+4, +8, +12. uAdrClear is passed in as uNextAdr and
-        /// works as a high-water mark.
-        /// </summary>
-        private bool ClearBank(string sPrentsendstr, bool bIsCombin,uint uAdrtmp, ref uint ublockadr, ref uint ucount, ref uint uAdrClear, ref List<string> lastRecordlst, ref string sErrStr)
-        {
-            uint uIcref = 0;
-            if (bIsCombin)
-            {
-                ublockadr = ClassFuncation.QueryLocation(sPrentsendstr, ref lastRecordlst, uAdrtmp + 4);
-            }
-            else
-            {
-                ublockadr = uAdrtmp + 4 + ucount * 4;
-                ucount++;
-            }
-
-            // A slot at or past the high-water mark first zeroes the block three slots ahead, then
-            // raises the mark. This keeps an all-zero block after the newest record, which is
-            // where the scan in the write task stops. With uAdrtmp 0x100 in fresh mode, slot 0x104
-            // zeroes 0x110 and slot 0x108 zeroes 0x114.
-            if (ublockadr >= uAdrClear)
-            {
-                uIcref = InterfaceCurrent.ProgrammTransmit("37", ublockadr + 12, new byte[] { 0x00, 0x00, 0x00, 0x00 }, ref sErrStr, 1);
-                if (uIcref != 0)
-                {
-                    sErrStr = ClassFuncation.GetWriteErrStr("W", sErrStr, "", "");
-                    return false;
-                }
-
-                uAdrClear = ublockadr;
-            }
-
-            // The record is written only after its terminator block, so a record never ends up
-            // last in an unterminated list.
-            uIcref = InterfaceCurrent.ProgrammTransmit("37", ublockadr, ClassFuncation.GetHexStringBytes(sPrentsendstr), ref sErrStr, 1);
-            if (uIcref != 0)
-            {
-                sErrStr = ClassFuncation.GetWriteErrStr("W", sErrStr, "", "");
-                return false;
-            }
-
-            return true;
         }
 
         #endregion

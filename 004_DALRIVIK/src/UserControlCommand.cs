@@ -540,64 +540,41 @@ namespace DALRIVIK
         /// </summary>
         public static string WriteItems(List<ItemBase> items, Action<int> progress)
         {
-            IProgrammeWapper InterWrapper = ProtocolManager.nowProgrammeWapper;
-            string sErr = "";
-            int uProgress = 0;
-            try
+            return TransferItems(items, "W", progress, delegate (IProgrammeWapper InterWrapper, Action<int> step)
             {
-                string sModelHex = "";
-                sErr = InterfaceConnect(InterWrapper, "W", ref sModelHex);
-                if (sErr == "" && ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
+                string sErr = "";
+                ClassAdrSpace.DicRecWriteAdr.Clear();
+                ClassAdrSpace.lstDALIRetInfo.Clear();
+                ClassAdrSpace.lstDALICMDInfo.Clear();
+                CollectAdr(items, ClassAdrSpace.DicRecWriteAdr, item => item.WriteAdrDataInfo());
+                step(5);
+                int ieveryNum = FrameStep(ClassAdrSpace.DicRecWriteAdr);
+                if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
                 {
-                    sErr = NFCChipType(InterWrapper, "W");
+                    sErr = WriteNFCPages(InterWrapper, (uint)itemInfoNow[0].UNFCChipSatAdr, ieveryNum, step);
                 }
-                if (sErr == "")
+                else if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
                 {
-                    ClassAdrSpace.DicRecWriteAdr.Clear();
-                    ClassAdrSpace.lstDALIRetInfo.Clear();
-                    ClassAdrSpace.lstDALICMDInfo.Clear();
-                    foreach (ItemBase item in items)
+                    sErr = WriteDALIFrames(InterWrapper, step);
+                    if (sErr == "")
                     {
-                        item.EEPROMAdrIdentify();
-                    }
-                    CollectAdr(items, ClassAdrSpace.DicRecWriteAdr, item => item.WriteAdrDataInfo());
-                    SetProgress(progress, ref uProgress, 5);
-                    if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
-                    {
-                        sErr = WriteNFCPages(InterWrapper, progress, ref uProgress);
-                    }
-                    else if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
-                    {
-                        sErr = WriteDALIFrames(InterWrapper, progress, ref uProgress);
-                        if (sErr == "")
-                        {
-                            sErr = WriteDALIBanks(InterWrapper);
-                        }
-                    }
-                    else if (ProtocolManager.eProtocolType == ProtocolType.DMX_Programmer)
-                    {
-                        sErr = WritePages(InterWrapper, "97", progress, ref uProgress);
-                        if (sErr == "" && items.Exists(i => i is ClassDMXTestItem))
-                        {
-                            sErr = WriteDMXPara(InterWrapper);
-                        }
-                    }
-                    else
-                    {
-                        sErr = WritePages(InterWrapper, "37", progress, ref uProgress);
+                        sErr = WriteDALIBanks(InterWrapper);
                     }
                 }
-            }
-            catch
-            {
-                sErr = TransCtr.Translate("Exception error!");
-            }
-            EndInterface(InterWrapper, sErr);
-            if (sErr == "")
-            {
-                SetProgress(progress, ref uProgress, 100);
-            }
-            return sErr;
+                else if (ProtocolManager.eProtocolType == ProtocolType.DMX_Programmer)
+                {
+                    sErr = WritePages(InterWrapper, "97", ieveryNum, step);
+                    if (sErr == "" && items.Exists(i => i is ClassDMXTestItem))
+                    {
+                        sErr = WriteDMXPara(InterWrapper);
+                    }
+                }
+                else
+                {
+                    sErr = WritePages(InterWrapper, "37", ieveryNum, step);
+                }
+                return sErr;
+            });
         }
 
         /// <summary>
@@ -607,48 +584,67 @@ namespace DALRIVIK
         /// </summary>
         public static string ReadItems(List<ItemBase> items, Action<int> progress)
         {
+            return TransferItems(items, "R", progress, delegate (IProgrammeWapper InterWrapper, Action<int> step)
+            {
+                string sErr = "";
+                if (ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
+                {
+                    sErr = NFCPendingRecord(InterWrapper, "R");
+                    if (sErr != "")
+                    {
+                        return sErr;
+                    }
+                }
+                ClassAdrSpace.DicReadRecAdr.Clear();
+                ClassAdrSpace.lstDALIReadInfo.Clear();
+                ClassAdrSpace.lstDALICMDInfo.Clear();
+                ClassAdrSpace.lstDALICMDRead.Clear();
+                CollectAdr(items, ClassAdrSpace.DicReadRecAdr, item => item.ReadAdrDataInfo());
+                step(5);
+                if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
+                {
+                    sErr = ReadDALI(InterWrapper);
+                }
+                else
+                {
+                    sErr = ReadPages(InterWrapper, ProtocolManager.eProtocolType == ProtocolType.DMX_Programmer ? "99" : "35", FrameStep(ClassAdrSpace.DicReadRecAdr), step);
+                }
+                if (sErr == "")
+                {
+                    foreach (ItemBase item in items)
+                    {
+                        item.ReadFillDataInfo();
+                    }
+                }
+                return sErr;
+            });
+        }
+
+        /// <summary>
+        /// The frame of WriteItems and ReadItems: connects (sCode "W" or "R"), reads the NFC chip
+        /// type, sets every item's addresses for the chip found and runs the transfer, whose step
+        /// adds to the progress; then ends the link. Returns "" or the error line.
+        /// </summary>
+        private static string TransferItems(List<ItemBase> items, string sCode, Action<int> progress, Func<IProgrammeWapper, Action<int>, string> transfer)
+        {
             IProgrammeWapper InterWrapper = ProtocolManager.nowProgrammeWapper;
             string sErr = "";
             int uProgress = 0;
             try
             {
                 string sModelHex = "";
-                sErr = InterfaceConnect(InterWrapper, "R", ref sModelHex);
+                sErr = InterfaceConnect(InterWrapper, sCode, ref sModelHex);
                 if (sErr == "" && ProtocolManager.eProtocolType == ProtocolType.NFC_Programmer)
                 {
-                    sErr = NFCChipType(InterWrapper, "R");
-                    if (sErr == "")
-                    {
-                        sErr = NFCPendingRecord(InterWrapper, "R");
-                    }
+                    sErr = NFCChipType(InterWrapper, itemInfoNow[0], sCode);
                 }
                 if (sErr == "")
                 {
-                    ClassAdrSpace.DicReadRecAdr.Clear();
-                    ClassAdrSpace.lstDALIReadInfo.Clear();
-                    ClassAdrSpace.lstDALICMDInfo.Clear();
-                    ClassAdrSpace.lstDALICMDRead.Clear();
                     foreach (ItemBase item in items)
                     {
                         item.EEPROMAdrIdentify();
                     }
-                    CollectAdr(items, ClassAdrSpace.DicReadRecAdr, item => item.ReadAdrDataInfo());
-                    SetProgress(progress, ref uProgress, 5);
-                    if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
-                    {
-                        sErr = ReadDALI(InterWrapper);
-                    }
-                    else
-                    {
-                        sErr = ReadPages(InterWrapper, ProtocolManager.eProtocolType == ProtocolType.DMX_Programmer ? "99" : "35", progress, ref uProgress);
-                    }
-                    if (sErr == "")
-                    {
-                        foreach (ItemBase item in items)
-                        {
-                            item.ReadFillDataInfo();
-                        }
-                    }
+                    sErr = transfer(InterWrapper, uAdd => SetProgress(progress, ref uProgress, uAdd));
                 }
             }
             catch
@@ -700,6 +696,30 @@ namespace DALRIVIK
         }
 
         /// <summary>
+        /// Progress per frame of at most 8 bytes: 95 shared out over the frames, at least 1.
+        /// </summary>
+        private static int FrameStep(Dictionary<int, int> dicAdr)
+        {
+            return Math.Max(1, 95 / Math.Max(1, ClassFuncation.CalculateFrameNumbers(dicAdr)));
+        }
+
+        /// <summary>
+        /// The entries {address, byte count} as frames {address, length} of at most 8 bytes: a
+        /// count of 20 at 100 gives 8 at 100, 8 at 108 and 4 at 116.
+        /// </summary>
+        private static IEnumerable<KeyValuePair<int, int>> Frames(Dictionary<int, int> dicAdr)
+        {
+            foreach (KeyValuePair<int, int> item in dicAdr)
+            {
+                int alltimes = (item.Value + 7) / 8;
+                for (int i = 0; i < alltimes; i++)
+                {
+                    yield return new KeyValuePair<int, int>(item.Key + i * 8, (i != alltimes - 1 || item.Value % 8 == 0) ? 8 : item.Value % 8);
+                }
+            }
+        }
+
+        /// <summary>
         /// InterfaceTest with the answers the pages give to its results: 254 is a product mismatch,
         /// 253 carries on, anything else non-zero is no response.
         /// </summary>
@@ -740,14 +760,15 @@ namespace DALRIVIK
         }
 
         /// <summary>
-        /// The tag's chip type from the 2 bytes at 18, as UControlNFCTest's tasks read it.
+        /// The tag's chip type from the 2 bytes at 18, as UControlNFCTest's write task reads it (the
+        /// task calls this); EndSpace is set from the series first.
         /// </summary>
-        private static string NFCChipType(IProgrammeWapper InterWrapper, string sCode)
+        internal static string NFCChipType(IProgrammeWapper InterWrapper, ItemSeriesInfo info, string sCode)
         {
             uint ublocksize = 4;
             byte[] uResponseData;
             string sErr = "";
-            ProtocolManager.uComNFCchipEndSpace = itemInfoNow[0].UNFCChipspace;
+            ProtocolManager.uComNFCchipEndSpace = info.UNFCChipspace;
             uint uIcref = InterWrapper.ReadfromTransmit("35", 18, 2, "02", out ublocksize, out uResponseData, out sErr);
             if (uIcref != 0)
             {
@@ -755,7 +776,7 @@ namespace DALRIVIK
             }
             if ((uResponseData[0] == 0x4E && uResponseData[1] == 0x56) || (uResponseData[0] == 0x32 && uResponseData[1] == 0x53))
             {
-                ProtocolManager.eEEPROMType = itemInfoNow[0].UMulCount > 1 ? EEPROMType.FOURTYPE : EEPROMType.THREEType;
+                ProtocolManager.eEEPROMType = info.UMulCount > 1 ? EEPROMType.FOURTYPE : EEPROMType.THREEType;
             }
             else if (uResponseData[0] == 0x34 && uResponseData[1] == 0x53)
             {
@@ -822,11 +843,13 @@ namespace DALRIVIK
         }
 
         /// <summary>
-        /// The write part of UControlNFCTest.WriteDALICurveState_Task over DicRecWriteAdr: pending
-        /// record, status byte, record list, a change record per chunk (ClearBank) before its data,
-        /// then the record count and the closing status bytes.
+        /// The write part of UControlNFCTest.WriteDALICurveState_Task over DicRecWriteAdr, shared
+        /// by that task and WriteItems: pending record, status byte, record list, a change record
+        /// per chunk (ClearBank) before its data, then the record count and the closing status
+        /// bytes. uAdrtmp is the record count block; step gets each progress share, ieveryNum per
+        /// chunk.
         /// </summary>
-        private static string WriteNFCPages(IProgrammeWapper InterWrapper, Action<int> progress, ref int uProgress)
+        internal static string WriteNFCPages(IProgrammeWapper InterWrapper, uint uAdrtmp, int ieveryNum, Action<int> step)
         {
             string iwrite = "37";
             string sErr = "";
@@ -834,7 +857,6 @@ namespace DALRIVIK
             string sRespErr = "101;" + TransCtr.Translate("Response error(NFC Reader)");
             List<string> lastRecordlst = new List<string>();
             bool isCombin = false;
-            uint uAdrtmp = (uint)itemInfoNow[0].UNFCChipSatAdr;
             uint uNextAdr = 0;
             uint uAdrClear = 0;
             uint byteCount = 0;
@@ -842,13 +864,10 @@ namespace DALRIVIK
             uint ublocksize = 4;
             byte[] uResponseData;
             uint uIcref;
+            // Readers reporting 56 or 57 skip the record list upkeep before and after the data;
+            // each chunk still gets its change record.
             bool bRecord = InterWrapper.UReaderIcRef != 56 && InterWrapper.UReaderIcRef != 57;
 
-            int ieveryNum = 95 / Math.Max(1, ClassFuncation.CalculateFrameNumbers(ClassAdrSpace.DicRecWriteAdr));
-            if (ieveryNum < 1)
-            {
-                ieveryNum = 1;
-            }
             if (bRecord)
             {
                 sErr = NFCPendingRecord(InterWrapper, "W");
@@ -881,6 +900,7 @@ namespace DALRIVIK
                             break;
                         }
                         lastRecordlst.Add(strBlockCR);
+                        step(1);
                     }
                 }
                 uIcref = InterWrapper.ProgrammTransmit(iwrite, (uint)(ProtocolManager.uComNFCchipEndSpace - 50), new byte[] { 0xCC }, ref sErr, 1);
@@ -896,40 +916,35 @@ namespace DALRIVIK
                     {
                         return ClassFuncation.GetWriteErrStr("W", sErr, sNoResp, sRespErr);
                     }
+                    step(2);
                 }
+                step(7);
             }
 
-            foreach (KeyValuePair<int, int> item in ClassAdrSpace.DicRecWriteAdr)
+            foreach (KeyValuePair<int, int> frame in Frames(ClassAdrSpace.DicRecWriteAdr))
             {
-                int readadrtmp = item.Key;
-                int alltimes = (item.Value + 7) / 8;
-                for (int i = 0; i < alltimes; i++)
+                byte[] uResponseData1 = new byte[frame.Value];
+                Array.Copy(ClassAdrSpace.ItemEEPAdr, frame.Key, uResponseData1, 0, frame.Value);
+                // Record: address (4 hex digits), length (2), checksum; it goes out before the
+                // chunk's own data.
+                string fullString = frame.Key.ToString("X4") + frame.Value.ToString("X2") + ClassFuncation.GetCSNFC(frame.Key, frame.Value, uResponseData1);
+                if (!ClearBank(InterWrapper, fullString, isCombin, uAdrtmp, ref blockadr, ref byteCount, ref uNextAdr, ref lastRecordlst, ref sErr))
                 {
-                    int bitreadtmp = (i != alltimes - 1 || item.Value % 8 == 0) ? 8 : item.Value % 8;
-                    byte[] uResponseData1 = new byte[bitreadtmp];
-                    Array.Copy(ClassAdrSpace.ItemEEPAdr, readadrtmp, uResponseData1, 0, bitreadtmp);
-                    if (bRecord)
-                    {
-                        // Record: address (4 hex digits), length (2), checksum; it goes out
-                        // before the chunk's own data.
-                        string fullString = readadrtmp.ToString("X4") + bitreadtmp.ToString("X2") + ClassFuncation.GetCSNFC(readadrtmp, bitreadtmp, uResponseData1);
-                        if (!ClearBank(InterWrapper, fullString, isCombin, uAdrtmp, ref blockadr, ref byteCount, ref uNextAdr, ref lastRecordlst, ref sErr))
-                        {
-                            return ClassFuncation.GetWriteErrStr("W", sErr, sNoResp, sRespErr);
-                        }
-                    }
-                    uIcref = InterWrapper.ProgrammTransmit(iwrite, (uint)readadrtmp, uResponseData1, ref sErr, 1);
-                    if (uIcref != 0)
-                    {
-                        return ClassFuncation.GetWriteErrStr("W", sErr, sNoResp, sRespErr);
-                    }
-                    readadrtmp = readadrtmp + bitreadtmp;
-                    SetProgress(progress, ref uProgress, ieveryNum);
+                    return ClassFuncation.GetWriteErrStr("W", sErr, sNoResp, sRespErr);
                 }
+                uIcref = InterWrapper.ProgrammTransmit(iwrite, (uint)frame.Key, uResponseData1, ref sErr, 1);
+                if (uIcref != 0)
+                {
+                    return ClassFuncation.GetWriteErrStr("W", sErr, sNoResp, sRespErr);
+                }
+                step(ieveryNum);
             }
 
             if (bRecord)
             {
+                // The count byte is the number of records placed in this run in fresh mode. In
+                // combine mode it is the list size after QueryLocation, which receives the list by
+                // ref. The byte cast keeps only the low 8 bits, so 256 becomes 0.
                 byte byteCount1 = isCombin ? (byte)lastRecordlst.Count : (byte)byteCount;
                 uIcref = InterWrapper.ProgrammTransmit(iwrite, uAdrtmp, new byte[] { byteCount1, byteCount1, byteCount1, byteCount1 }, ref sErr, 1);
                 if (uIcref == 0)
@@ -949,11 +964,14 @@ namespace DALRIVIK
         }
 
         /// <summary>
-        /// UControlNFCTest.ClearBank: puts one change record in its 4-byte slot after the count
-        /// block, zeroing the block three slots ahead first when the slot passes the high-water mark.
+        /// Puts one change record in a 4-byte block after the count block at uAdrtmp. In combine
+        /// mode QueryLocation picks the slot from the scanned list. Otherwise slots are handed out
+        /// in turn: ucount 0, 1, 2 give uAdrtmp+4, +8, +12. uAdrClear is passed in as uNextAdr and
+        /// works as a high-water mark.
         /// </summary>
         private static bool ClearBank(IProgrammeWapper InterWrapper, string sPrentsendstr, bool bIsCombin, uint uAdrtmp, ref uint ublockadr, ref uint ucount, ref uint uAdrClear, ref List<string> lastRecordlst, ref string sErrStr)
         {
+            uint uIcref = 0;
             if (bIsCombin)
             {
                 ublockadr = ClassFuncation.QueryLocation(sPrentsendstr, ref lastRecordlst, uAdrtmp + 4);
@@ -963,71 +981,75 @@ namespace DALRIVIK
                 ublockadr = uAdrtmp + 4 + ucount * 4;
                 ucount++;
             }
+
+            // A slot at or past the high-water mark first zeroes the block three slots ahead, then
+            // raises the mark. This keeps an all-zero block after the newest record, which is
+            // where the scan in the write task stops. With uAdrtmp 0x100 in fresh mode, slot 0x104
+            // zeroes 0x110 and slot 0x108 zeroes 0x114.
             if (ublockadr >= uAdrClear)
             {
-                if (InterWrapper.ProgrammTransmit("37", ublockadr + 12, new byte[] { 0x00, 0x00, 0x00, 0x00 }, ref sErrStr, 1) != 0)
+                uIcref = InterWrapper.ProgrammTransmit("37", ublockadr + 12, new byte[] { 0x00, 0x00, 0x00, 0x00 }, ref sErrStr, 1);
+                if (uIcref != 0)
                 {
+                    sErrStr = ClassFuncation.GetWriteErrStr("W", sErrStr, "", "");
                     return false;
                 }
+
                 uAdrClear = ublockadr;
             }
-            return InterWrapper.ProgrammTransmit("37", ublockadr, ClassFuncation.GetHexStringBytes(sPrentsendstr), ref sErrStr, 1) == 0;
+
+            // The record is written only after its terminator block, so a record never ends up
+            // last in an unterminated list.
+            uIcref = InterWrapper.ProgrammTransmit("37", ublockadr, ClassFuncation.GetHexStringBytes(sPrentsendstr), ref sErrStr, 1);
+            if (uIcref != 0)
+            {
+                sErrStr = ClassFuncation.GetWriteErrStr("W", sErrStr, "", "");
+                return false;
+            }
+
+            return true;
         }
 
         /// <summary>
         /// DicRecWriteAdr in chunks of at most 8 bytes: 0-10V EEPROM pages with "37" (the wrapper
-        /// pages the address), DMX driver EEPROM with "97".
+        /// pages the address), DMX driver EEPROM with "97"; UControlNFCTest's write task uses it
+        /// off the NFC reader. step gets ieveryNum per chunk.
         /// </summary>
-        private static string WritePages(IProgrammeWapper InterWrapper, string sWriteCode, Action<int> progress, ref int uProgress)
+        internal static string WritePages(IProgrammeWapper InterWrapper, string sWriteCode, int ieveryNum, Action<int> step)
         {
             string sErr = "";
-            int ieveryNum = Math.Max(1, 95 / Math.Max(1, ClassFuncation.CalculateFrameNumbers(ClassAdrSpace.DicRecWriteAdr)));
-            foreach (KeyValuePair<int, int> item in ClassAdrSpace.DicRecWriteAdr)
+            foreach (KeyValuePair<int, int> frame in Frames(ClassAdrSpace.DicRecWriteAdr))
             {
-                int readadrtmp = item.Key;
-                int alltimes = (item.Value + 7) / 8;
-                for (int i = 0; i < alltimes; i++)
+                byte[] uResponseData1 = new byte[frame.Value];
+                Array.Copy(ClassAdrSpace.ItemEEPAdr, frame.Key, uResponseData1, 0, frame.Value);
+                if (InterWrapper.ProgrammTransmit(sWriteCode, (uint)frame.Key, uResponseData1, ref sErr, 1) != 0)
                 {
-                    int bitreadtmp = (i != alltimes - 1 || item.Value % 8 == 0) ? 8 : item.Value % 8;
-                    byte[] uResponseData1 = new byte[bitreadtmp];
-                    Array.Copy(ClassAdrSpace.ItemEEPAdr, readadrtmp, uResponseData1, 0, bitreadtmp);
-                    if (InterWrapper.ProgrammTransmit(sWriteCode, (uint)readadrtmp, uResponseData1, ref sErr, 1) != 0)
-                    {
-                        return ClassFuncation.GetWriteErrStr("W", sErr, strNoResponseDriver, strResponseErrorDriver);
-                    }
-                    readadrtmp = readadrtmp + bitreadtmp;
-                    SetProgress(progress, ref uProgress, ieveryNum);
+                    return ClassFuncation.GetWriteErrStr("W", sErr, strNoResponseDriver, strResponseErrorDriver);
                 }
+                step(ieveryNum);
             }
             return "";
         }
 
         /// <summary>
-        /// DicReadRecAdr in chunks of at most 8 bytes into ClassAdrSpace.ItemEEPAdr.
+        /// DicReadRecAdr in chunks of at most 8 bytes into ClassAdrSpace.ItemEEPAdr, for the items
+        /// and UControlNFCTest's read task. step gets ieveryNum per chunk.
         /// </summary>
-        private static string ReadPages(IProgrammeWapper InterWrapper, string sReadCode, Action<int> progress, ref int uProgress)
+        internal static string ReadPages(IProgrammeWapper InterWrapper, string sReadCode, int ieveryNum, Action<int> step)
         {
             string sErr = "";
             uint ublocksize = 4;
             byte[] uResponseData;
             int ubyteCount = 0;
-            int ieveryNum = Math.Max(1, 95 / Math.Max(1, ClassFuncation.CalculateFrameNumbers(ClassAdrSpace.DicReadRecAdr)));
-            foreach (KeyValuePair<int, int> item in ClassAdrSpace.DicReadRecAdr)
+            foreach (KeyValuePair<int, int> frame in Frames(ClassAdrSpace.DicReadRecAdr))
             {
-                int readadrtmp = item.Key;
-                int alltimes = (item.Value + 7) / 8;
-                for (int i = 0; i < alltimes; i++)
+                uint uIcref = InterWrapper.ReadfromTransmit(sReadCode, (uint)frame.Key, (uint)frame.Value, frame.Value.ToString("X2"), out ublocksize, out uResponseData, out sErr);
+                if (uIcref != 0 || uResponseData.Length < frame.Value)
                 {
-                    int bitreadtmp = (i != alltimes - 1 || item.Value % 8 == 0) ? 8 : item.Value % 8;
-                    uint uIcref = InterWrapper.ReadfromTransmit(sReadCode, (uint)readadrtmp, (uint)bitreadtmp, bitreadtmp.ToString("X2"), out ublocksize, out uResponseData, out sErr);
-                    if (uIcref != 0 || uResponseData.Length < bitreadtmp)
-                    {
-                        return ClassFuncation.GetErrStr("R", sErr, strNoResponseDriver, "102;" + TransCtr.Translate("Response error(Driver)"), uResponseData == null ? 0 : uResponseData.Length, bitreadtmp, ubyteCount, out ubyteCount);
-                    }
-                    Array.Copy(uResponseData, 0, ClassAdrSpace.ItemEEPAdr, readadrtmp, bitreadtmp);
-                    readadrtmp = readadrtmp + bitreadtmp;
-                    SetProgress(progress, ref uProgress, ieveryNum);
+                    return ClassFuncation.GetErrStr("R", sErr, strNoResponseDriver, "102;" + TransCtr.Translate("Response error(Driver)"), uResponseData == null ? 0 : uResponseData.Length, frame.Value, ubyteCount, out ubyteCount);
                 }
+                Array.Copy(uResponseData, 0, ClassAdrSpace.ItemEEPAdr, frame.Key, frame.Value);
+                step(ieveryNum);
             }
             return "";
         }
@@ -1037,7 +1059,7 @@ namespace DALRIVIK
         /// power-on delay needs version 12), then each frame its send count of times; frames that
         /// expect an answer are checked against their compare data.
         /// </summary>
-        private static string WriteDALIFrames(IProgrammeWapper InterWrapper, Action<int> progress, ref int uProgress)
+        private static string WriteDALIFrames(IProgrammeWapper InterWrapper, Action<int> step)
         {
             if (ClassAdrSpace.lstDALICMDInfo.Count == 0)
             {
@@ -1088,7 +1110,7 @@ namespace DALRIVIK
                     }
                 }
                 InterWrapper.Comflag = 0;
-                SetProgress(progress, ref uProgress, Math.Max(1, 45 / ClassAdrSpace.lstDALICMDInfo.Count));
+                step(Math.Max(1, 45 / ClassAdrSpace.lstDALICMDInfo.Count));
             }
             return "";
         }
