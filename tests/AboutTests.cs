@@ -19,7 +19,7 @@ namespace Tests
     /// </summary>
     public class AboutTests : IDisposable
     {
-        private static readonly string UpdateDir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/update"));
+        private static readonly string UpdateDir = Path.Combine(TestBench.Root, "stubs", "update");
         private readonly string sSetFile = Path.Combine(Application.StartupPath, "UpdateSet.xml");
         private readonly byte[] oldSet;
         private readonly string sDesktop = Path.Combine(Path.GetTempPath(), "dalrivik-desk-" + Guid.NewGuid().ToString("N"));

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.Globalization;
 using System.IO;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Tests
@@ -12,129 +9,48 @@ namespace Tests
     /// The command-line jobs: runs the built DALRIVIK.exe (copied beside tests.dll) as a process
     /// against the stand-ins and checks its output, exit code and the stand-in's stored state.
     /// Every test has its own folder with its own FTDI, FEIG and DMX state files. The process needs
-    /// a display (run the tests under xvfb-run); the DMX tests start stubs/dmx/start.sh and give the
-    /// process LD_PRELOAD=libptyshim.so themselves.
+    /// a display (run the tests under xvfb-run); the DMX tests start their own DmxStandIn and give
+    /// the process LD_PRELOAD=libptyshim.so themselves.
     /// </summary>
     public class CliTests : IDisposable
     {
-        private readonly string sDir;
-        private readonly string sRoot;
-        private readonly string sFeature;
-        private readonly string sFtdiState;
-        private readonly string sTagState;
-        private string sDmxPort = null;
-
-        public CliTests()
-        {
-            sDir = Path.Combine(Path.GetTempPath(), "CliTests_" + Path.GetRandomFileName());
-            Directory.CreateDirectory(sDir);
-            sRoot = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(sRoot, "stubs", "dmx", "start.sh")))
-            {
-                sRoot = Path.GetDirectoryName(sRoot.TrimEnd('/'));
-            }
-            sFeature = Path.Combine(sRoot, "tests", "cli", "feature.ini");
-            sFtdiState = Path.Combine(sDir, "ftdi.txt");
-            sTagState = Path.Combine(sDir, "tag.txt");
-        }
+        private static readonly string sFeature = Path.Combine(TestBench.Root, "tests", "cli", "feature.ini");
+        private readonly TestBench bench = new TestBench();
+        private DmxStandIn dmx = null;
 
         public void Dispose()
         {
-            if (sDmxPort != null)
+            if (dmx != null)
             {
-                DmxScript("stop");
+                dmx.Dispose();
             }
-            Directory.Delete(sDir, true);
+            bench.Dispose();
         }
 
         /// <summary>Runs DALRIVIK.exe with the switches; returns the exit code and the output.</summary>
         private int Run(string sArgs, out string sOut)
         {
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DALRIVIK.exe") + "\" " + sArgs);
-            psi.UseShellExecute = false;
-            psi.RedirectStandardOutput = true;
-            psi.WorkingDirectory = sDir;
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            psi.EnvironmentVariables["FTDI_SIM_STATE"] = sFtdiState;
-            psi.EnvironmentVariables["FEIG_SIM_STATE"] = sTagState;
-            psi.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(sDir, "registry");
-            psi.EnvironmentVariables.Remove("FTDI_SIM_DEVICES");
-            if (sDmxPort != null)
+            Dictionary<string, string> env = new Dictionary<string, string>
             {
-                psi.EnvironmentVariables["LD_PRELOAD"] = Path.Combine(sRoot, "stubs", "dmx", "libptyshim.so");
-            }
-            using (Process p = Process.Start(psi))
+                { "FTDI_SIM_STATE", bench.FtdiState }, { "FEIG_SIM_STATE", bench.TagState }, { "MONO_REGISTRY_PATH", Path.Combine(bench.Dir, "registry") }
+            };
+            if (dmx != null)
             {
-                sOut = p.StandardOutput.ReadToEnd();
-                Assert.True(p.WaitForExit(180000), "DALRIVIK.exe " + sArgs + " did not end");
-                return p.ExitCode;
+                env["LD_PRELOAD"] = Path.Combine(TestBench.Root, "stubs", "dmx", "libptyshim.so");
             }
+            return TestBench.Run(sArgs, bench.Dir, out sOut, env);
         }
 
-        private void DmxScript(string sArg)
-        {
-            ProcessStartInfo psi = new ProcessStartInfo("bash", "\"" + Path.Combine(sRoot, "stubs", "dmx", "start.sh") + "\" " + sArg);
-            psi.UseShellExecute = false;
-            psi.RedirectStandardOutput = true;
-            psi.EnvironmentVariables["DMX_PORT"] = Path.Combine(sDir, "COM3");
-            psi.EnvironmentVariables["DMX_RUN_DIR"] = Path.Combine(sDir, "dmx");
-            psi.EnvironmentVariables["DMX_SIM_STATE"] = Path.Combine(sDir, "dmx", "state.json");
-            psi.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(sDir, "registry");
-            using (Process p = Process.Start(psi))
-            {
-                string sOut = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                Assert.True(p.ExitCode == 0, "start.sh " + sArg + ": " + sOut);
-            }
-        }
-
-        /// <summary>Starts the DMX programmer stand-in on this test's COM3; returns the port name.</summary>
+        /// <summary>Starts the DMX programmer stand-in; returns its port name.</summary>
         private string StartDmx()
         {
-            sDmxPort = Path.Combine(sDir, "COM3");
-            DmxScript("start");
-            return sDmxPort;
-        }
-
-        /// <summary>The FTDI stand-in's driver EEPROM ("eeprom" lines) or bank memory ("bank NN").</summary>
-        private byte[] FtdiMemory(string sKey)
-        {
-            byte[] mem = new byte[0x2000];
-            foreach (string sLine in File.ReadAllLines(sFtdiState))
-            {
-                if (!sLine.StartsWith(sKey + " "))
-                {
-                    continue;
-                }
-                string[] f = sLine.Substring(sKey.Length + 1).Split(' ');
-                int adr = int.Parse(f[0], NumberStyles.HexNumber);
-                for (int i = 1; i < f.Length; i++)
-                {
-                    mem[adr + i - 1] = byte.Parse(f[i], NumberStyles.HexNumber);
-                }
-            }
-            return mem;
-        }
-
-        private byte[] TagMemory()
-        {
-            string sMem = Regex.Match(File.ReadAllText(sTagState), "mem=([0-9A-Fa-f]*)").Groups[1].Value;
-            byte[] mem = new byte[sMem.Length / 2];
-            for (int i = 0; i < mem.Length; i++)
-            {
-                mem[i] = byte.Parse(sMem.Substring(i * 2, 2), NumberStyles.HexNumber);
-            }
-            return mem;
-        }
-
-        private string DmxState()
-        {
-            return File.ReadAllText(Path.Combine(sDir, "dmx", "state.json"));
+            dmx = new DmxStandIn();
+            return dmx.PortName;
         }
 
         private string Feature(string sFrom, string sTo)
         {
-            string sFile = Path.Combine(sDir, "feature.ini");
+            string sFile = Path.Combine(bench.Dir, "feature.ini");
             File.WriteAllText(sFile, File.ReadAllText(sFeature).Replace(sFrom, sTo));
             return sFile;
         }
@@ -142,7 +58,7 @@ namespace Tests
         [Fact]
         public void Scan_ListsProgrammerPortRegistryPortsAndReader()
         {
-            string sReg = Path.Combine(sDir, "registry", "LocalMachine", "hardware", "devicemap", "serialcomm");
+            string sReg = Path.Combine(bench.Dir, "registry", "LocalMachine", "hardware", "devicemap", "serialcomm");
             Directory.CreateDirectory(sReg);
             File.WriteAllText(Path.Combine(sReg, "values.xml"), "<values><value name=\"\\Device\\A\" type=\"string\">COM1</value>" +
                 "<value name=\"\\Device\\B\" type=\"string\">COM7</value><value name=\"\\Device\\C\" type=\"string\">COM5</value></values>");
@@ -163,7 +79,7 @@ namespace Tests
         [Fact]
         public void Drv_DaliProgrammer_ReadsModelFromBank50()
         {
-            File.WriteAllText(sFtdiState, "[FT000001]\ncom COM5\neeprom 0000 00 00 00 00 00 00 00 00 00 00 00 05 11 2C 01 F4\neeprom 0010 00 00 34 53\n");
+            File.WriteAllText(bench.FtdiState, "[FT000001]\ncom COM5\neeprom 0000 00 00 00 00 00 00 00 00 00 00 00 05 11 2C 01 F4\neeprom 0010 00 00 34 53\n");
             string sOut;
             Assert.Equal(0, Run("-drv -DALICOM COM5", out sOut));
             Assert.Contains("SYN-300-2CH 500mA", sOut);
@@ -212,7 +128,7 @@ namespace Tests
         [Fact]
         public void Ver_PrintsProgrammerAndDriverVersion()
         {
-            File.WriteAllText(sFtdiState, "[FT000001]\ncom COM5\neeprom 0000 00 00 00 00 00 00 00 00 00 00 00 04 0A 2C 02 BC\neeprom 0010 00 00 34 53\neeprom 0040 00 21\n");
+            File.WriteAllText(bench.FtdiState, "[FT000001]\ncom COM5\neeprom 0000 00 00 00 00 00 00 00 00 00 00 00 04 0A 2C 02 BC\neeprom 0010 00 00 34 53\neeprom 0040 00 21\n");
             string sOut;
             Assert.Equal(0, Run("-ver -OTOTEN COM5", out sOut));
             Assert.Contains("Programmer: 160", sOut);
@@ -222,12 +138,12 @@ namespace Tests
         [Fact]
         public void Start_FtdiProgrammer_WritesEepromAndLogs()
         {
-            string sLog = Path.Combine(sDir, "result.txt");
+            string sLog = Path.Combine(bench.Dir, "result.txt");
             string sOut;
             Assert.Equal(0, Run("-OTOTEN COM5 -f \"" + sFeature + "\" -start -o \"" + sLog + "\"", out sOut));
             Assert.Contains("0 Programming was successful!", sOut);
             Assert.Contains("0 Programming was successful!", File.ReadAllText(sLog));
-            byte[] eep = FtdiMemory("eeprom");
+            byte[] eep = bench.Memory("eeprom");
             // 0.5 A of the 1.05 A maximum = 47 %; internal OTP trigger, recovery and derating 12 %.
             Assert.Equal(new byte[] { 0x2F }, new[] { eep[0x20] });
             Assert.Equal(new byte[] { 0x3E, 0x7F, 0x0C }, new[] { eep[0x2C], eep[0x2D], eep[0x2E] });
@@ -236,28 +152,21 @@ namespace Tests
         }
 
         [Fact]
-        public void Start_DaliProgrammer_WritesMemoryBanks()
-        {
-            string sOut;
-            Assert.Equal(0, Run("-DALICOM COM5 -f \"" + sFeature + "\" -start", out sOut));
-            Assert.Contains("0 Programming was successful!", sOut);
-            Assert.Equal(0x2F, FtdiMemory("bank 33")[0x03]);
-            byte[] bank34 = FtdiMemory("bank 34");
-            Assert.Equal(new byte[] { 0x3E, 0x7F, 0x0C }, new[] { bank34[5], bank34[6], bank34[7] });
-            Assert.Contains("gear opmode 00", File.ReadAllText(sFtdiState));
-            Assert.Equal(0, Run("-drv -DALICOM COM5", out sOut));
-            Assert.Contains("SYN-556 700mA", sOut);
-        }
-
-        [Fact]
-        public void Start_DaliProgrammer_SendsDimLevelFrames()
+        public void Start_DaliProgrammer_WritesMemoryBanksAndSendsDimLevelFrames()
         {
             string sFile = Feature("[DMXPara]", "[DALIPara]\nDimMinLevEn=1\nDimMinLev=32\nDimMaxLevEn=1\nDimMaxLev=200\n[DMXPara]");
             string sOut;
             Assert.Equal(0, Run("-DALICOM COM5 -f \"" + sFile + "\" -start", out sOut));
-            string sState = File.ReadAllText(sFtdiState);
+            Assert.Contains("0 Programming was successful!", sOut);
+            Assert.Equal(0x2F, bench.Memory("bank 33")[0x03]);
+            byte[] bank34 = bench.Memory("bank 34");
+            Assert.Equal(new byte[] { 0x3E, 0x7F, 0x0C }, new[] { bank34[5], bank34[6], bank34[7] });
+            string sState = File.ReadAllText(bench.FtdiState);
+            Assert.Contains("gear opmode 00", sState);
             Assert.Contains("gear min 20", sState);
             Assert.Contains("gear max C8", sState);
+            Assert.Equal(0, Run("-drv -DALICOM COM5", out sOut));
+            Assert.Contains("SYN-556 700mA", sOut);
         }
 
         [Fact]
@@ -266,7 +175,7 @@ namespace Tests
             string sOut;
             Assert.Equal(0, Run("-n 26161929 -f \"" + sFeature + "\" -start", out sOut));
             Assert.Contains("0 Programming was successful!", sOut);
-            byte[] mem = TagMemory();
+            byte[] mem = bench.Tag();
             Assert.Equal(0x2F, mem[0x20]);
             Assert.Equal(new byte[] { 0x3E, 0x7F, 0x0C }, new[] { mem[0x2C], mem[0x2D], mem[0x2E] });
             // Change records after the count block at 1024: address, length, 8-bit sum with the data.
@@ -287,8 +196,8 @@ namespace Tests
             string sOut;
             Assert.Equal(0, Run("-DMXCOM " + sPort + " -f \"" + sFeature + "\" -start", out sOut));
             Assert.Contains("0 Programming was successful!", sOut);
-            string sState = DmxState();
-            string sEeprom = Regex.Match(sState, "\"eeprom\":\\s*\"([0-9A-Fa-f]*)\"").Groups[1].Value;
+            string sState = File.ReadAllText(dmx.StateFile);
+            string sEeprom = dmx.StringField("eeprom");
             Assert.Equal("2F", sEeprom.Substring(0x20 * 2, 2));
             Assert.Equal("0C", sEeprom.Substring(0x2E * 2, 2));
             // Start address 17 on channel 0, kept by the store command.
@@ -301,9 +210,9 @@ namespace Tests
         public void Start_MissingFile_Answers101AndWritesNothing()
         {
             string sOut;
-            Assert.Equal(101, Run("-OTOTEN COM5 -f \"" + Path.Combine(sDir, "missing.ini") + "\" -start", out sOut));
+            Assert.Equal(101, Run("-OTOTEN COM5 -f \"" + Path.Combine(bench.Dir, "missing.ini") + "\" -start", out sOut));
             Assert.Contains("101 There are no/wrong parameters to write", sOut);
-            Assert.False(File.Exists(sFtdiState) && FtdiMemory("eeprom")[0x20] != 0);
+            Assert.False(File.Exists(bench.FtdiState) && bench.Memory("eeprom")[0x20] != 0);
         }
 
         [Fact]
@@ -313,19 +222,19 @@ namespace Tests
             string sOut;
             Assert.Equal(101, Run("-n 26161929 -f \"" + sFile + "\" -start", out sOut));
             Assert.Contains("The derated current of internal temperature must be smaller than 20% and bigger than 10%", sOut);
-            Assert.Equal(0, TagMemory()[0x20]);
+            Assert.Equal(0, bench.Tag()[0x20]);
         }
 
         [Fact]
         public void Start_UnknownModel_StopsUnlessUnmatch()
         {
-            File.WriteAllText(sFtdiState, "[FT000001]\ncom COM5\neeprom 0000 00 00 00 00 00 00 00 00 00 00 00 04 0A 2C 03 E8\neeprom 0010 00 00 34 53\n");
+            File.WriteAllText(bench.FtdiState, "[FT000001]\ncom COM5\neeprom 0000 00 00 00 00 00 00 00 00 00 00 00 04 0A 2C 03 E8\neeprom 0010 00 00 34 53\n");
             string sOut;
             Assert.Equal(203, Run("-OTOTEN COM5 -f \"" + sFeature + "\" -start", out sOut));
             Assert.Contains("R203;The Model does not find!", sOut);
-            Assert.Equal(0, FtdiMemory("eeprom")[0x20]);
+            Assert.Equal(0, bench.Memory("eeprom")[0x20]);
             Assert.Equal(0, Run("-OTOTEN COM5 -f \"" + sFeature + "\" -start -unmatch", out sOut));
-            Assert.Equal(0x2F, FtdiMemory("eeprom")[0x20]);
+            Assert.Equal(0x2F, bench.Memory("eeprom")[0x20]);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Tests
     public class CommonClassGrpTests
     {
         [Fact]
-        public void ModelBytesFindSeriesAndModelWhichLoadFromShippedDatabase()
+        public void ModelBytesFindSeriesAndModelWhichLoadWithEachChannelFromShippedDatabase()
         {
             string sSeries = "", sModel = "";
             DBHelp.GetModelINFO(3, "040A2C02BC", ref sSeries, ref sModel);
@@ -24,17 +24,13 @@ namespace Tests
             Assert.Contains("2008", info.LstTenVauxFuntInfoCfg);
             Assert.Contains("4002", info.LstDALIFuntInfoCfg);
             Assert.Contains("6001", info.LstDMXFuntInfoCfg);
-        }
 
-        [Fact]
-        public void SecondChannelLoadsItsOwnLimits()
-        {
-            string sSeries = "", sModel = "";
+            // A two-channel driver: its second channel loads its own limits.
             DBHelp.GetModelINFO(3, "05112C01F4", ref sSeries, ref sModel);
             Assert.Equal("SYN-300-2CH", sSeries);
             Assert.Equal("500mA", sModel);
 
-            ItemSeriesInfo info = DBHelp.GetSeriesInfo(sSeries, sModel, 3);
+            info = DBHelp.GetSeriesInfo(sSeries, sModel, 3);
             Assert.Equal(2, info.UMulCount);
             ItemSeriesInfo ch2 = DBHelp.GetMulCHInfo(info, 2);
             Assert.Equal(2, ch2.UCurrentCH);

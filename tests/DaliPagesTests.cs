@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Communication;
 using DALRIVIK;
 using Xunit;
+using static Tests.TestBench;
 
 namespace Tests
 {
@@ -16,104 +15,44 @@ namespace Tests
     /// The DALI pages as the main window hosts them, with the DALI programmer chosen as
     /// FormConectSet does, against the FTDI programmer stand-in (stubs/FTD2XX_NET) and its
     /// simulated gear. Each test starts from a fresh state file; each page comes from a new main
-    /// window; buttons are pressed through their click handlers, and a timer records and closes the
-    /// result dialogs and message boxes the pages show.
+    /// window; buttons are pressed through their click handlers, and TestBench.Click closes the result
+    /// dialog or message box a page ends with and returns its text.
     /// </summary>
     [Collection("FTDI programmer")]
     public class DaliPagesTests : IDisposable
     {
-        private readonly string sStateFile;
+        private readonly TestBench bench = new TestBench();
         private readonly List<Form> windows = new List<Form>();
-        private readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
-        private string sDialog;
 
         public DaliPagesTests()
         {
-            sStateFile = Path.Combine(Path.GetTempPath(), "DaliPagesTests_" + Path.GetRandomFileName() + ".txt");
-            Environment.SetEnvironmentVariable("FTDI_SIM_STATE", sStateFile);
-            Environment.SetEnvironmentVariable("FTDI_SIM_DEVICES", null);
-            Environment.SetEnvironmentVariable("FTDI_SIM_ECHO", null);
-            ProtocolManager.eProtocolType = ProtocolType.PRG_DALI_Programmer;
-            ProtocolManager.sProgrammeName = "COM5";
-            ProtocolManager.sProgrammeID = "FT000001";
-            ProtocolManager.SetProtocolParameters();
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f is FormResult && f.Visible)
-                        sDialog = f.Text + "|" + Field<TextBox>(f, "textBox1").Text;
-                    else if (f.GetType().Name == "MessageBoxForm")
-                        sDialog = Field<string>(f, "msgbox_text");
-                    else
-                        continue;
-                    f.Close();
-                }
-            };
-            closer.Start();
+            Connect(ProtocolType.PRG_DALI_Programmer);
         }
 
         public void Dispose()
         {
-            closer.Stop();
             windows.ForEach(w => w.Dispose());
-            Environment.SetEnvironmentVariable("FTDI_SIM_DEVICES", null);
-            File.Delete(sStateFile);
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static void Pump(Func<bool> until, int ms)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!until() && sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            bench.Dispose();
         }
 
         /// <summary>Opens a new main window and shows its page of type T.</summary>
         private T Page<T>() where T : Control
         {
-            FrmDALRIVIK frm = new FrmDALRIVIK();
+            FrmDALRIVIK frm = MainWindow();
             windows.Add(frm);
-            frm.Show();
-            TabControl tab = (TabControl)frm.Controls.Find("tabMain", true)[0];
-            tab.SelectedTab = tab.TabPages.Cast<TabPage>().First(t => t.Controls[0] is T);
-            Application.DoEvents();
-            return (T)tab.SelectedTab.Controls[0];
-        }
-
-        /// <summary>Presses a button through its click handler.</summary>
-        private static void Press(object page, string handler)
-        {
-            page.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>Presses a button and waits for the dialog it ends with; returns its text, or null.</summary>
-        private string Click(object page, string handler)
-        {
-            sDialog = null;
-            Press(page, handler);
-            Pump(() => sDialog != null, 60000);
-            Pump(() => false, 100);
-            return sDialog;
+            return TestBench.Page<T>(frm);
         }
 
         /// <summary>One value of the simulated gear, as the state file holds it (hex).</summary>
         private string Gear(string key)
         {
-            return File.ReadAllLines(sStateFile).First(l => l.StartsWith("gear " + key + " ")).Substring(6 + key.Length);
+            return File.ReadAllLines(bench.FtdiState).First(l => l.StartsWith("gear " + key + " ")).Substring(6 + key.Length);
         }
 
         [Fact]
         public void LiveTestCommandsChangeTheGearLevel()
         {
-            File.WriteAllText(sStateFile, "[FT000001]\ncom COM5\ngear short 05\ngear groups 0004\n");
+            File.WriteAllText(bench.FtdiState, "[FT000001]\ncom COM5\ngear short 05\ngear groups 0004\n");
             UControlDALITest p = Page<UControlDALITest>();
             TrackBar slider = Field<TrackBar>(p, "T1Sd1");
 
@@ -248,7 +187,7 @@ namespace Tests
         [Fact]
         public void PowerOnDelayOnAnOldVersionIsNotSupported()
         {
-            File.WriteAllText(sStateFile, "[FT000001]\ncom COM5\neeprom 0040 00 08\n");
+            File.WriteAllText(bench.FtdiState, "[FT000001]\ncom COM5\neeprom 0040 00 08\n");
             DALIDimControl p = Page<DALIDimControl>();
             Field<CheckBox>(p, "checkBoxPwOnDelay").Checked = true;
             Field<ComboBox>(p, "comboBoxPwOnDelaySel").SelectedIndex = 1;
@@ -267,7 +206,7 @@ namespace Tests
         [Fact]
         public void NewDimmingPageShowsAndWritesTheDefaultFadeTime()
         {
-            File.WriteAllText(sStateFile, "[FT000001]\ncom COM5\ngear fadetime 05\n");
+            File.WriteAllText(bench.FtdiState, "[FT000001]\ncom COM5\ngear fadetime 05\n");
             DALIDimControl p = Page<DALIDimControl>();
             Assert.Equal("00 -No fade", Field<ComboBox>(p, "FadeTimeCbox").Text);
             Field<CheckBox>(p, "checkMyFadeTim").Checked = true;
@@ -303,7 +242,7 @@ namespace Tests
             Field<CheckBox>(grp, "checkBoxGrp").Checked = true;
             Assert.Equal("No interface found. Please make true programmer devices connected to the computer.", Click(grp, "butSend_Click"));
 
-            Assert.False(File.Exists(sStateFile));
+            Assert.False(File.Exists(bench.FtdiState));
         }
 
         [Fact]

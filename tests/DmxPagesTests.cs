@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using CommonClassGrp;
@@ -12,13 +10,14 @@ using DALRIVIK;
 using DALRIVIK.TestItems;
 using DALRIVIK.UControl;
 using Xunit;
+using static Tests.TestBench;
 
 namespace Tests
 {
     /// <summary>
     /// The DMX pages on the DMX programmer stand-in (DmxStandIn), each in a plain host form and
-    /// driven through its own buttons. Their tasks end in a modal FormResult; a timer on the test
-    /// thread takes that dialog's text and closes it. The two-channel series SYN-300-2CH is used.
+    /// driven through its own buttons. Their tasks end in a modal FormResult; TestBench.Shown takes
+    /// that dialog's text and closes it. The two-channel series SYN-300-2CH is used.
     /// </summary>
     public class DmxPagesTests : IClassFixture<DmxStandIn>, IDisposable
     {
@@ -30,10 +29,7 @@ namespace Tests
         {
             this.standIn = standIn;
             // As FormConectSet.ConfirmPort does for DMX.
-            ProtocolManager.eProtocolType = ProtocolType.DMX_Programmer;
-            ProtocolManager.sProgrammeName = standIn.PortName;
-            ProtocolManager.sProgrammeID = standIn.PortName;
-            ProtocolManager.SetProtocolParameters();
+            Connect(ProtocolType.DMX_Programmer, standIn.PortName);
             info = DBHelp.GetSeriesInfo("SYN-300-2CH", "500mA", 1);
             new ClassDMXTestItem(new[] { info }).RestoreDefaultValue();
             host.Show();
@@ -44,11 +40,6 @@ namespace Tests
             host.Close();
         }
 
-        private static T C<T>(Control page, string sName) where T : Control
-        {
-            return (T)page.Controls.Find(sName, true)[0];
-        }
-
         private T Host<T>(T page) where T : Control
         {
             host.Controls.Clear();
@@ -57,30 +48,10 @@ namespace Tests
             return page;
         }
 
-        /// <summary>Clicks the button and pumps until the task's FormResult shows; returns its text.</summary>
+        /// <summary>Clicks the button; returns the text of the dialog the task ends with.</summary>
         private static string Run(Control page, string sButton)
         {
-            string sResult = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                FormResult frm = Application.OpenForms.OfType<FormResult>().FirstOrDefault(f => f.Visible);
-                if (frm != null)
-                {
-                    sResult = frm.Controls["textBox1"].Text;
-                    frm.Close();
-                }
-            };
-            timer.Start();
-            C<Button>(page, sButton).PerformClick();
-            Stopwatch sw = Stopwatch.StartNew();
-            while (sResult == null && sw.ElapsedMilliseconds < 20000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            timer.Stop();
-            return sResult;
+            return Shown(() => C<Button>(page, sButton).PerformClick()).LastOrDefault();
         }
 
         private void Tick(Control page, params string[] names)
@@ -105,7 +76,7 @@ namespace Tests
             C<NumericUpDown>(page, "numericUpDnMinLevValueCH2").Value = 20;
             C<ComboBox>(page, "comboBxDimCurveCH2").SelectedIndex = 1;
             C<NumericUpDown>(page, "numericUpDnPowerOnLevValueCH2").Value = 77;
-            Assert.Equal("Programming was successful!", Run(page, "butWriteDMXTest"));
+            Assert.Equal("Programming Result|Programming was successful!", Run(page, "butWriteDMXTest"));
 
             Assert.Equal(new[] { 300, 30, 200, 10, 0 }, new[] { "start_address", "loss_time", "max", "min", "curve" }.Select(f => standIn.ChannelField("stored_channels", f)[0]));
             Assert.Equal(new[] { 180, 20, 1, 77 }, new[] { "max", "min", "curve", "power_on_level" }.Select(f => standIn.ChannelField("stored_channels", f)[1]));
@@ -121,7 +92,7 @@ namespace Tests
             page.setItemConditions(info);
             Tick(page, "checkBxRWDmxAdr", "checkBxLossTime", "checkBoxSelDMXCH1", "checkBoxSelDMXCH2", "checkBxMaxLel", "checkBxMinLel", "checkBoxDimCurve", "checkBxPowerOnLel");
             Assert.Equal(255m, C<NumericUpDown>(page, "numericUpDnMaxLevValueCH2").Value);
-            Assert.Equal("Successful Data Reading!", Run(page, "butReadDMXTest"));
+            Assert.Equal("Programming Result|Successful Data Reading!", Run(page, "butReadDMXTest"));
             Assert.Equal(new decimal[] { 300, 30, 200, 180, 10, 20, 77 }, new[] { "numericUpDnDmxAdr", "numericUpDnLossTime", "numericUpDnMaxLevValueCH1", "numericUpDnMaxLevValueCH2", "numericUpDnMinLevValueCH1", "numericUpDnMinLevValueCH2", "numericUpDnPowerOnLevValueCH2" }.Select(n => C<NumericUpDown>(page, n).Value));
             Assert.Equal(0, C<ComboBox>(page, "comboBxDimCurveCH1").SelectedIndex);
             Assert.Equal(1, C<ComboBox>(page, "comboBxDimCurveCH2").SelectedIndex);
@@ -133,7 +104,7 @@ namespace Tests
             UContlDMXInfo page = Host(new UContlDMXInfo(host));
             page.setItemConditions(info);
             Tick(page, "checkBxRWDmxPara");
-            Assert.Equal("Successful Data Reading!", Run(page, "butReadDMXDim"));
+            Assert.Equal("Programming Result|Successful Data Reading!", Run(page, "butReadDMXDim"));
             Assert.Equal(standIn.StringField("uid"), C<TextBox>(page, "textBoxDriveUID").Text);
         }
 
@@ -146,7 +117,7 @@ namespace Tests
             C<CheckBox>(page, "checkBoxAllAdr").Checked = bAll;
             byte[] levels;
             int nPackets = standIn.ReadLevels(out levels);
-            Assert.Equal("Programming was successful!", Run(page, "butWriteDMXDim"));
+            Assert.Equal("Programming Result|Programming was successful!", Run(page, "butWriteDMXDim"));
             for (int i = 0; i < 100 && standIn.ReadLevels(out levels) == nPackets; i++)
             {
                 Thread.Sleep(20);
@@ -155,7 +126,7 @@ namespace Tests
         }
 
         [Fact]
-        public void LiveDimming_PutsEachChannelLevelAtItsStartAddress()
+        public void LiveDimming_PutsEachChannelLevelAtItsStartAddress_OrChannel1LevelInAllSlots()
         {
             byte[] levels = Dim(false);
             int[] starts = standIn.ChannelField("channels", "start_address");
@@ -163,11 +134,7 @@ namespace Tests
             expected[starts[0] - 1] = 40;
             expected[starts[1] - 1] = 150;
             Assert.Equal(expected, levels);
-        }
 
-        [Fact]
-        public void UnifiedDimming_PutsChannel1LevelInAllSlots()
-        {
             Assert.Equal(Enumerable.Repeat((byte)40, 512), Dim(true));
         }
 
@@ -214,7 +181,7 @@ namespace Tests
             long nLog = new FileInfo(standIn.LogFile).Length;
             // The handler is called directly: a click first validates the box, which puts the last
             // value back.
-            typeof(UControlDMXTest).GetMethod("butWriteDMXTest_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+            Press(page, "butWriteDMXTest_Click");
             Thread.Sleep(300);
             Application.DoEvents();
             Assert.Equal("", num.Text);

@@ -25,15 +25,10 @@ namespace Tests
 
         public DmxStandIn()
         {
-            string sDir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(sDir, "stubs", "dmx", "start.sh")))
-            {
-                sDir = Path.GetDirectoryName(sDir.TrimEnd('/'));
-            }
-            sScript = Path.Combine(sDir, "stubs", "dmx", "start.sh");
+            sScript = Path.Combine(TestBench.Root, "stubs", "dmx", "start.sh");
             if (!File.ReadAllText("/proc/self/maps").Contains("libptyshim.so"))
             {
-                throw new InvalidOperationException("Run mono with LD_PRELOAD=" + Path.Combine(sDir, "stubs", "dmx", "libptyshim.so") + " (build it with: bash " + sScript + " build)");
+                throw new InvalidOperationException("Run mono with LD_PRELOAD=" + Path.Combine(TestBench.Root, "stubs", "dmx", "libptyshim.so") + " (build it with: bash " + sScript + " build)");
             }
             sRunDir = Path.Combine(Path.GetTempPath(), "DmxTests_" + Path.GetRandomFileName());
             PortName = Path.Combine(sRunDir, "COM3");

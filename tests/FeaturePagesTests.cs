@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Communication;
 using DALRIVIK;
 using DALRIVIK.TestItems;
 using DALRIVIK.UControl;
 using Xunit;
+using static Tests.TestBench;
 
 namespace Tests
 {
@@ -22,32 +22,15 @@ namespace Tests
     [Collection("FTDI programmer")]
     public class FeaturePagesTests : IDisposable
     {
-        private readonly string sDir;
-        private readonly string sFtdiState;
+        private readonly TestBench bench = new TestBench();
         private FrmDALRIVIK frm;
         private ProtocolType eType;
         private string sSeries, sModel;
 
-        public FeaturePagesTests()
-        {
-            sDir = Path.Combine(Path.GetTempPath(), "FeaturePagesTests_" + Path.GetRandomFileName());
-            Directory.CreateDirectory(sDir);
-            sFtdiState = Path.Combine(sDir, "ftdi.txt");
-            Environment.SetEnvironmentVariable("FTDI_SIM_STATE", sFtdiState);
-            Environment.SetEnvironmentVariable("FTDI_SIM_DEVICES", null);
-            Environment.SetEnvironmentVariable("FTDI_SIM_ECHO", null);
-            Environment.SetEnvironmentVariable("FEIG_SIM_STATE", Path.Combine(sDir, "tag.txt"));
-        }
-
         public void Dispose()
         {
             if (frm != null) frm.Close();
-            Directory.Delete(sDir, true);
-        }
-
-        private static T C<T>(Control parent, string sName) where T : Control
-        {
-            return (T)parent.Controls.Find(sName, true)[0];
+            bench.Dispose();
         }
 
         private FrmDALRIVIK Open(ProtocolType eTypeTmp, string sSeriesTmp, string sModelTmp)
@@ -62,54 +45,25 @@ namespace Tests
             if (frm != null) frm.Close();
             // As at program start: nothing left in the items' memory image from the last transfer.
             Array.Clear(ClassAdrSpace.ItemEEPAdr, 0, ClassAdrSpace.ItemEEPAdr.Length);
-            ProtocolManager.eProtocolType = eType;
-            ProtocolManager.sProgrammeName = eType == ProtocolType.NFC_Programmer ? "ID ISC.PRH101-U" : "COM5";
-            ProtocolManager.sProgrammeID = eType == ProtocolType.NFC_Programmer ? "26161929" : "FT000001";
-            frm = new FrmDALRIVIK();
-            frm.Show();
-            C<ComboBox>(frm, "comboBoxSeries").SelectedItem = sSeries;
-            C<ComboBox>(frm, "comboBoxModel").SelectedItem = sModel;
-            ProtocolManager.SetProtocolParameters();
+            Connect(eType);
+            frm = MainWindow(sSeries, sModel);
             return frm;
         }
 
         private T Page<T>() where T : Control
         {
-            TabcontrolTF tab = C<TabcontrolTF>(frm, "tabMain");
-            TabPage tp = tab.TabPages.Cast<TabPage>().First(t => t.Controls[0] is T);
-            tab.SelectedTab = tp;
-            return (T)tp.Controls[0];
+            return TestBench.Page<T>(frm);
         }
 
-        private byte Eeprom(int adr)
-        {
-            string sLine = File.ReadAllLines(sFtdiState).FirstOrDefault(l => l.StartsWith("eeprom " + (adr & ~0xF).ToString("X4") + " "));
-            return sLine == null ? (byte)0 : Convert.ToByte(sLine.Split(' ')[2 + (adr & 0xF)], 16);
-        }
-
-        /// <summary>Bytes of memory bank n of the simulated DALI driver (locations 0-255).</summary>
         private byte[] Bank(int n)
         {
-            byte[] b = new byte[256];
-            foreach (string sLine in File.ReadAllLines(sFtdiState).Where(l => l.StartsWith("bank " + n.ToString("X2") + " ")))
-            {
-                string[] f = sLine.Split(' ');
-                for (int i = 3; i < f.Length; i++) b[Convert.ToInt32(f[2], 16) + i - 3] = Convert.ToByte(f[i], 16);
-            }
-            return b;
-        }
-
-        /// <summary>The simulated tag's memory (FEIG stand-in state file).</summary>
-        private byte[] Tag()
-        {
-            string sMem = File.ReadAllLines(Environment.GetEnvironmentVariable("FEIG_SIM_STATE")).First(l => l.StartsWith("mem=")).Substring(4);
-            return Enumerable.Range(0, sMem.Length / 2).Select(i => Convert.ToByte(sMem.Substring(i * 2, 2), 16)).ToArray();
+            return bench.Memory("bank " + n.ToString("X2"));
         }
 
         /// <summary>The simulated driver with these model bytes (EEPROM 11), chip "4S" and DALI version 0C.</summary>
         private void Driver(string sModel, params string[] lines)
         {
-            File.WriteAllLines(sFtdiState, new[] { "[FT000001]", "com COM5", "eeprom 0000 00 00 00 00 00 00 00 00 00 00 00 " + sModel,
+            File.WriteAllLines(bench.FtdiState, new[] { "[FT000001]", "com COM5", "eeprom 0000 00 00 00 00 00 00 00 00 00 00 00 " + sModel,
                 "eeprom 0010 00 00 34 53", "eeprom 0040 00 0C" }.Concat(lines));
         }
 
@@ -123,8 +77,8 @@ namespace Tests
             C<ComboBox>(p, "combCh2MaxCur").Text = "0.600";
             Assert.Equal("", frm.CheckWrite());
             Assert.Equal("", frm.WriteDriver(null));
-            Assert.Equal(80, Eeprom(0x20));
-            Assert.Equal(75, Eeprom(0x14));
+            Assert.Equal(80, bench.Eeprom(0x20));
+            Assert.Equal(75, bench.Eeprom(0x14));
 
             Fresh();
             Assert.Equal("", frm.ReadDriver(null));
@@ -150,10 +104,10 @@ namespace Tests
             C<NumericUpDown>(p, "numericUpDnHoldDim").Value = 40;
             Assert.Equal("", frm.CheckWrite());
             Assert.Equal("", frm.WriteDriver(null));
-            Assert.Equal(150, Eeprom(56));
-            Assert.Equal(10, Eeprom(63));
-            Assert.Equal(5, Eeprom(94));
-            Assert.Equal(40, Eeprom(95));
+            Assert.Equal(150, bench.Eeprom(56));
+            Assert.Equal(10, bench.Eeprom(63));
+            Assert.Equal(5, bench.Eeprom(94));
+            Assert.Equal(40, bench.Eeprom(95));
 
             Fresh();
             Assert.Equal("", frm.ReadDriver(null));
@@ -177,9 +131,9 @@ namespace Tests
             C<RadioButton>(u, "radioButUVVer").Checked = true;
             Assert.Equal("", frm.CheckWrite());
             Assert.Equal("", frm.WriteDriver(null));
-            Assert.Equal(1, Eeprom(58));
-            Assert.Equal(0x2C, Eeprom(59));
-            Assert.Equal(1, Eeprom(40));
+            Assert.Equal(1, bench.Eeprom(58));
+            Assert.Equal(0x2C, bench.Eeprom(59));
+            Assert.Equal(1, bench.Eeprom(40));
 
             Fresh();
             Assert.Equal("", frm.ReadDriver(null));
@@ -202,8 +156,8 @@ namespace Tests
             Assert.Equal("", frm.CheckWrite());
             Assert.Equal("", frm.WriteDriver(null));
             // The curve (current, time pairs) at 60; the enable in bit 7 of the mode byte at 52.
-            Assert.Equal(new byte[] { 80, 8, 85, 11, 82, 12 }, Enumerable.Range(0x60, 6).Select(Eeprom).ToArray());
-            Assert.Equal(0x80, Eeprom(52) & 0x80);
+            Assert.Equal(new byte[] { 80, 8, 85, 11, 82, 12 }, Enumerable.Range(0x60, 6).Select(bench.Eeprom).ToArray());
+            Assert.Equal(0x80, bench.Eeprom(52) & 0x80);
 
             Fresh();
             Assert.Equal("", frm.ReadDriver(null));
@@ -232,7 +186,7 @@ namespace Tests
             Assert.Equal("", frm.CheckWrite());
             Assert.Equal("", frm.WriteDriver(null));
             // External stop, start, derating at 30-32; internal trigger, recovery, derating at 2C-2E.
-            Assert.Equal(new byte[] { 40, 12 }, new[] { Eeprom(0x32), Eeprom(0x2E) });
+            Assert.Equal(new byte[] { 40, 12 }, new[] { bench.Eeprom(0x32), bench.Eeprom(0x2E) });
 
             Fresh();
             Assert.Equal("", frm.ReadDriver(null));
@@ -258,9 +212,9 @@ namespace Tests
             C<ComboBox>(p, "comboBxVolCapCH1").Text = "61.5";
             Assert.Equal("", frm.CheckWrite());
             Assert.Equal("", frm.WriteDriver(null));
-            Assert.Equal(4, Eeprom(40));
-            Assert.Equal(502, Eeprom(0x1C0) * 256 + Eeprom(0x1C1));
-            Assert.Equal(615, Eeprom(0x1C2) * 256 + Eeprom(0x1C3));
+            Assert.Equal(4, bench.Eeprom(40));
+            Assert.Equal(502, bench.Eeprom(0x1C0) * 256 + bench.Eeprom(0x1C1));
+            Assert.Equal(615, bench.Eeprom(0x1C2) * 256 + bench.Eeprom(0x1C3));
 
             Fresh();
             Assert.Equal("", frm.ReadDriver(null));
@@ -282,7 +236,7 @@ namespace Tests
             Assert.Equal("", frm.CheckWrite());
             Assert.Equal("", frm.WriteDriver(null));
             // Power transfer on (1A), CH1 60 % at 20 and the auxiliary current 50 % at 40E.
-            Assert.Equal(new byte[] { 1, 60, 50 }, new[] { Eeprom(0x1A), Eeprom(0x20), Eeprom(0x40E) });
+            Assert.Equal(new byte[] { 1, 60, 50 }, new[] { bench.Eeprom(0x1A), bench.Eeprom(0x20), bench.Eeprom(0x40E) });
 
             Fresh();
             Assert.Equal("", frm.ReadDriver(null));
@@ -303,8 +257,8 @@ namespace Tests
             Assert.Equal("", frm.CheckWrite());
             Assert.Equal("", frm.WriteDriver(null));
             // Mode byte 52 = 5 (curve); the X and Y points in hundredths of a volt at 100.
-            Assert.Equal(5, Eeprom(52));
-            Assert.Equal(new byte[] { 0x00, 0xC8, 0x03, 0x20 }, Enumerable.Range(0x100, 4).Select(Eeprom).ToArray());
+            Assert.Equal(5, bench.Eeprom(52));
+            Assert.Equal(new byte[] { 0x00, 0xC8, 0x03, 0x20 }, Enumerable.Range(0x100, 4).Select(bench.Eeprom).ToArray());
 
             Fresh();
             Assert.Equal("", frm.ReadDriver(null));
@@ -409,9 +363,9 @@ namespace Tests
             Assert.Equal("", frm.WriteDriver(null));
             // The relay time through the maker's byte access at its EEPROM address, EOL in bank 33,
             // the OLC curve (current, time pairs) at EEPROM A0.
-            Assert.Equal(new byte[] { 0x01, 0x2C }, new[] { Eeprom(58), Eeprom(59) });
+            Assert.Equal(new byte[] { 0x01, 0x2C }, new[] { bench.Eeprom(58), bench.Eeprom(59) });
             Assert.Equal(0x80 + 80, Bank(0x33)[0x0A]);
-            Assert.Equal(new byte[] { 80, 8, 85, 11, 82, 12 }, Enumerable.Range(0xA0, 6).Select(Eeprom).ToArray());
+            Assert.Equal(new byte[] { 80, 8, 85, 11, 82, 12 }, Enumerable.Range(0xA0, 6).Select(bench.Eeprom).ToArray());
 
             Fresh();
             Assert.Equal("", frm.ReadDriver(null));
@@ -433,7 +387,7 @@ namespace Tests
             Assert.Equal("", frm.CheckWrite());
             Assert.Equal("", frm.WriteDriver(null));
             // Byte 112 and its change record (address, length 1) in the list at 1024.
-            byte[] mem = Tag();
+            byte[] mem = bench.Tag();
             Assert.Equal(1, mem[112]);
             Assert.Contains(Enumerable.Range(0, mem[1024]), i => mem[1028 + i * 4] == 0 && mem[1029 + i * 4] == 112 && mem[1030 + i * 4] == 1);
 
@@ -453,7 +407,7 @@ namespace Tests
             Assert.Equal("", frm.CheckWrite());
             Assert.Equal("", frm.WriteDriver(null));
             // Mode byte 52 (old 0-10V), 9V/10V choice at 3E, minimum level at 6F.
-            Assert.Equal(new byte[] { 0x41, 0x01, 5 }, new[] { Eeprom(52), Eeprom(0x3E), Eeprom(0x6F) });
+            Assert.Equal(new byte[] { 0x41, 0x01, 5 }, new[] { bench.Eeprom(52), bench.Eeprom(0x3E), bench.Eeprom(0x6F) });
 
             Fresh();
             Assert.Equal("", frm.ReadDriver(null));
@@ -503,23 +457,10 @@ namespace Tests
             }
             Assert.Equal(sMessage, frm.CheckWrite());
 
-            string sBefore = File.Exists(sFtdiState) ? File.ReadAllText(sFtdiState) : null;
-            List<string> lstShown = new List<string>();
-            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
-            closer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible).ToList())
-                {
-                    FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    lstShown.Add(fi == null ? f.GetType().Name : (string)fi.GetValue(f));
-                    f.Close();
-                }
-            };
-            closer.Start();
-            C<Button>(frm, "butWrite").PerformClick();
-            closer.Stop();
+            string sBefore = File.Exists(bench.FtdiState) ? File.ReadAllText(bench.FtdiState) : null;
+            List<string> lstShown = Shown(() => C<Button>(frm, "butWrite").PerformClick());
             Assert.Equal(new[] { sMessage }, lstShown);
-            Assert.Equal(sBefore, File.Exists(sFtdiState) ? File.ReadAllText(sFtdiState) : null);
+            Assert.Equal(sBefore, File.Exists(bench.FtdiState) ? File.ReadAllText(bench.FtdiState) : null);
         }
     }
 }

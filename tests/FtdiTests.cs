@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using CommonClassGrp;
 using Communication;
 using Xunit;
@@ -7,22 +6,18 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// FTDIPRGWapper against the FTDI programmer stand-in (stubs/FTD2XX_NET). Each test points
-    /// FTDI_SIM_STATE at a fresh file, so the programmer "FT000001" starts with the default driver
-    /// (model 04 0A 2C 02 BC, chip type "4S").
+    /// FTDIPRGWapper against the FTDI programmer stand-in (stubs/FTD2XX_NET). Each test has its own
+    /// state file, so the programmer "FT000001" starts with the default driver (model
+    /// 04 0A 2C 02 BC, chip type "4S").
     /// </summary>
     [Collection("FTDI programmer")]
     public class FtdiTests : IDisposable
     {
-        private readonly string sStateFile;
+        private readonly TestBench bench = new TestBench();
         private readonly FTDIPRGWapper wapper = new FTDIPRGWapper();
 
         public FtdiTests()
         {
-            sStateFile = Path.Combine(Path.GetTempPath(), "FtdiTests_" + Path.GetRandomFileName() + ".txt");
-            Environment.SetEnvironmentVariable("FTDI_SIM_STATE", sStateFile);
-            Environment.SetEnvironmentVariable("FTDI_SIM_DEVICES", null);
-            Environment.SetEnvironmentVariable("FTDI_SIM_ECHO", null);
             ClassShortAdr.byShortAdr = 0xFF;
             wapper.GetSerialName = "FT000001";
         }
@@ -30,12 +25,11 @@ namespace Tests
         public void Dispose()
         {
             wapper.ClosePort();
-            Environment.SetEnvironmentVariable("FTDI_SIM_DEVICES", null);
-            File.Delete(sStateFile);
+            bench.Dispose();
         }
 
         [Fact]
-        public void InterfaceTestReadsModelAndChipTypeFromEeprom()
+        public void InterfaceTestReadsModelAndChipTypeFromEepromAndOverDali()
         {
             ProtocolManager.eProtocolType = ProtocolType.PRG_Programmer;
             ProtocolManager.eEEPROMType = EEPROMType.TWOSType;
@@ -46,17 +40,14 @@ namespace Tests
             Assert.Equal(0u, uRet);
             Assert.Equal("040A2C02BC", sModel.ToUpper());
             Assert.Equal(EEPROMType.FOURTYPE, ProtocolManager.eEEPROMType);
-        }
 
-        [Fact]
-        public void InterfaceTestReadsModelAndChipTypeOverDali()
-        {
+            wapper.ClosePort();
             ProtocolManager.eProtocolType = ProtocolType.PRG_DALI_Programmer;
             ProtocolManager.eEEPROMType = EEPROMType.TWOSType;
             GlobalClass.uDALIVersion = 8;
-            string sModel = "";
+            sModel = "";
 
-            uint uRet = wapper.InterfaceTest(true, ref sModel);
+            uRet = wapper.InterfaceTest(true, ref sModel);
 
             Assert.Equal(0u, uRet);
             Assert.Equal("040A2C02BC", sModel.ToUpper());
@@ -88,7 +79,7 @@ namespace Tests
         }
 
         [Fact]
-        public void UnknownSerialNumberFailsToOpen()
+        public void UnknownSerialNumberOrNoProgrammerGivesTheCodesErrors()
         {
             string sErr = "";
             wapper.GetSerialName = "FT999999";
@@ -99,13 +90,9 @@ namespace Tests
             uint uRet = wapper.ProgrammTransmit("21", 0, new byte[] { 3 }, ref sErr);
             Assert.Equal(0xFFu, uRet);
             Assert.Equal("Send data failed!", sErr);
-        }
 
-        [Fact]
-        public void NoProgrammerPluggedInGivesDeviceError()
-        {
             Environment.SetEnvironmentVariable("FTDI_SIM_DEVICES", "0");
-            string sErr = "";
+            sErr = "";
 
             string[] sNames = wapper.GetFIDIDeviceList(ref sErr);
 

@@ -7,6 +7,7 @@ using Communication;
 using DALRIVIK;
 using DALRIVIK.TestItems;
 using Xunit;
+using static Tests.TestBench;
 
 namespace Tests
 {
@@ -18,20 +19,8 @@ namespace Tests
     [Collection("FTDI programmer")]
     public class MainWindowTests : IDisposable
     {
-        private readonly string sDir;
-        private readonly string sFtdiState;
+        private readonly TestBench bench = new TestBench();
         private FrmDALRIVIK frm;
-
-        public MainWindowTests()
-        {
-            sDir = Path.Combine(Path.GetTempPath(), "MainWindowTests_" + Path.GetRandomFileName());
-            Directory.CreateDirectory(sDir);
-            sFtdiState = Path.Combine(sDir, "ftdi.txt");
-            Environment.SetEnvironmentVariable("FTDI_SIM_STATE", sFtdiState);
-            Environment.SetEnvironmentVariable("FTDI_SIM_DEVICES", null);
-            Environment.SetEnvironmentVariable("FEIG_SIM_STATE", Path.Combine(sDir, "tag.txt"));
-            Environment.SetEnvironmentVariable("FEIG_SIM_NO_READER", null);
-        }
 
         public void Dispose()
         {
@@ -39,38 +28,20 @@ namespace Tests
             {
                 frm.Close();
             }
-            Directory.Delete(sDir, true);
-        }
-
-        private static T C<T>(Control parent, string sName) where T : Control
-        {
-            return (T)parent.Controls.Find(sName, true)[0];
+            bench.Dispose();
         }
 
         /// <summary>The main window for the 0-10V programmer "FT000001", as FormConectSet leaves it.</summary>
         private FrmDALRIVIK OpenTenVolt(string sSeries, string sModel)
         {
-            ProtocolManager.eProtocolType = ProtocolType.PRG_Programmer;
-            ProtocolManager.sProgrammeName = "COM5";
-            ProtocolManager.sProgrammeID = "FT000001";
-            frm = new FrmDALRIVIK();
-            frm.Show();
-            C<ComboBox>(frm, "comboBoxSeries").SelectedItem = sSeries;
-            C<ComboBox>(frm, "comboBoxModel").SelectedItem = sModel;
-            ProtocolManager.SetProtocolParameters();
+            Connect(ProtocolType.PRG_Programmer);
+            frm = MainWindow(sSeries, sModel);
             return frm;
         }
 
         private List<string> Tabs()
         {
             return C<TabcontrolTF>(frm, "tabMain").TabPages.Cast<TabPage>().Select(t => t.Text).ToList();
-        }
-
-        /// <summary>A byte of the simulated driver's EEPROM, from the stand-in's state file.</summary>
-        private byte Eeprom(int adr)
-        {
-            string sLine = File.ReadAllLines(sFtdiState).FirstOrDefault(l => l.StartsWith("eeprom " + (adr & ~0xF).ToString("X4") + " "));
-            return sLine == null ? (byte)0 : Convert.ToByte(sLine.Split(' ')[2 + (adr & 0xF)], 16);
         }
 
         private void SetEol(bool bOn, int uValue)
@@ -88,10 +59,10 @@ namespace Tests
         public void ConnectionDialogListsStandIns_MainWindowShowsThatInterfacesPages(string sRadio, ProtocolType eType, string sName, string sPage1, string sPage2)
         {
             // The DMX port comes from Mono's registry, as the DMX stand-in's start.sh writes it.
-            string sReg = Path.Combine(sDir, "registry", "LocalMachine", "hardware", "devicemap", "serialcomm");
+            string sReg = Path.Combine(bench.Dir, "registry", "LocalMachine", "hardware", "devicemap", "serialcomm");
             Directory.CreateDirectory(sReg);
             File.WriteAllText(Path.Combine(sReg, "values.xml"), "<values><value name=\"\\Device\\VCom0\" type=\"string\">COM3</value></values>");
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(sDir, "registry"));
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(bench.Dir, "registry"));
 
             // As at start-up: the dialog opens on the 0-10V interface.
             ProtocolManager.eProtocolType = ProtocolType.PRG_Programmer;
@@ -109,8 +80,7 @@ namespace Tests
             Assert.Equal(eType, ProtocolManager.eProtocolType);
             Assert.Equal(sName, ProtocolManager.sProgrammeName);
 
-            frm = new FrmDALRIVIK();
-            frm.Show();
+            frm = MainWindow();
             Assert.Equal("SYN-556", C<ComboBox>(frm, "comboBoxSeries").Text);
             Assert.Equal(sPage1, Tabs()[0]);
             Assert.Contains(sPage2, Tabs());
@@ -142,7 +112,7 @@ namespace Tests
 
             Assert.Equal("", frm.WriteDriver(null));
             // EOL byte 0x26: bit 7 = on, low bits = the value.
-            Assert.Equal(0x80 + 80, Eeprom(0x26));
+            Assert.Equal(0x80 + 80, bench.Eeprom(0x26));
 
             frm.RestoreDefault();
             Assert.True(C<RadioButton>(frm, "radioButtonOff").Checked);
@@ -156,7 +126,7 @@ namespace Tests
         public void SavedFeatureFileOpensOntoThePage()
         {
             OpenTenVolt("SYN-556", "700mA");
-            string sFile = Path.Combine(sDir, "feature.ini");
+            string sFile = Path.Combine(bench.Dir, "feature.ini");
             SetEol(true, 80);
             frm.SaveFeatureFile(sFile);
 
@@ -177,22 +147,10 @@ namespace Tests
             Assert.Equal("The 'Set Current' of channel 1 setting is error!", frm.CheckWrite());
 
             // The Write button shows that message in a box (closed here) and starts no transfer.
-            List<string> lstShown = new List<string>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible).ToList())
-                {
-                    lstShown.Add(f.GetType().Name);
-                    f.Close();
-                }
-            };
-            timer.Start();
-            C<Button>(frm, "butWrite").PerformClick();
-            timer.Stop();
-            Assert.Equal(new[] { "MessageBoxForm" }, lstShown);
+            List<string> lstShown = Shown(() => C<Button>(frm, "butWrite").PerformClick());
+            Assert.Equal(new[] { "The 'Set Current' of channel 1 setting is error!" }, lstShown);
             Assert.DoesNotContain("CommunicationTip", lstShown);
-            Assert.False(File.Exists(sFtdiState) && Eeprom(0x26) != 0);
+            Assert.False(File.Exists(bench.FtdiState) && bench.Eeprom(0x26) != 0);
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CommonClassGrp;
 using Communication;
@@ -9,103 +8,56 @@ using DALRIVIK;
 using DALRIVIK.TestItems;
 using FEDM.Core.Utility;
 using Xunit;
+using static Tests.TestBench;
 
 namespace Tests
 {
     /// <summary>
     /// The NFC jobs on the FEIG reader stand-in through the main window: the curve page
     /// (UControlNFCTest) driven through its own button handlers, automatic programming and the
-    /// feature Write/Read. The page's tasks end in a modal FormResult; a timer on the test thread
-    /// takes that dialog's text and closes it.
+    /// feature Write/Read. The page's tasks end in a modal FormResult; TestBench.Click takes that
+    /// dialog's text and closes it.
     /// </summary>
     [Collection("FEIG reader")]
     public class NfcPagesTests : IDisposable
     {
-        private readonly string sStateFile;
+        private readonly TestBench bench = new TestBench();
 
         public NfcPagesTests()
         {
-            sStateFile = Path.Combine(Path.GetTempPath(), "NfcPagesTests_" + Path.GetRandomFileName() + ".txt");
-            Environment.SetEnvironmentVariable("FEIG_SIM_STATE", sStateFile);
-            Environment.SetEnvironmentVariable("FEIG_SIM_TAG_UID", null);
-            ProtocolManager.eProtocolType = ProtocolType.NFC_Programmer;
-            ProtocolManager.sProgrammeName = "ID ISC.PRH101-U";
-            ProtocolManager.sProgrammeID = "26161929";
-            ProtocolManager.SetProtocolParameters();
+            Connect(ProtocolType.NFC_Programmer);
         }
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("FEIG_SIM_TAG_UID", null);
-            Environment.SetEnvironmentVariable("FEIG_SIM_STATE", null);
-            File.Delete(sStateFile);
-            File.Delete(sStateFile + ".2");
+            bench.Dispose();
         }
 
         /// <summary>The tag memory in the stand-in's state file (made on first use).</summary>
         private byte[] Tag(string sFile = null)
         {
-            if (!File.Exists(sStateFile))
+            if (!File.Exists(bench.TagState))
             {
                 new NfcFEIGWapper().FEIG_Scan();
                 string s = "";
                 new NfcFEIGWapper().InterfaceTest(true, ref s);
             }
-            string sMem = File.ReadAllLines(sFile ?? sStateFile).First(l => l.StartsWith("mem=")).Substring(4);
-            return HexConvert.HexStringToByteArray(sMem);
+            return bench.Tag(sFile);
         }
 
         private void SetTag(int adr, params byte[] data)
         {
             byte[] mem = Tag();
             data.CopyTo(mem, adr);
-            string[] lines = File.ReadAllLines(sStateFile);
-            File.WriteAllLines(sStateFile, lines.Select(l => l.StartsWith("mem=") ? "mem=" + HexConvert.ByteArrayToHexString(mem) : l).ToArray());
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        /// <summary>
-        /// Calls the page's handler and pumps messages until its FormResult shows; returns that
-        /// dialog's error text ("" = success).
-        /// </summary>
-        private static string RunPage(UControlNFCTest page, string sHandler)
-        {
-            string sResult = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                FormResult frm = Application.OpenForms.OfType<FormResult>().FirstOrDefault();
-                if (frm != null && sResult == null)
-                {
-                    // FormResult puts an error's code in its title and keeps the message.
-                    string sErr = Field<string>(frm, "ErrStr");
-                    sResult = sErr == "" || !frm.Text.Contains("Error ") ? sErr : frm.Text.Split(' ').Last() + ";" + sErr;
-                    frm.Close();
-                }
-            };
-            timer.Start();
-            page.GetType().GetMethod(sHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { page, EventArgs.Empty });
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (sResult == null && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            timer.Dispose();
-            Assert.NotNull(sResult);
-            return sResult;
+            string[] lines = File.ReadAllLines(bench.TagState);
+            File.WriteAllLines(bench.TagState, lines.Select(l => l.StartsWith("mem=") ? "mem=" + HexConvert.ByteArrayToHexString(mem) : l).ToArray());
         }
 
         /// <summary>A fresh main window; its first tab, the curve page, with the curve box checked.</summary>
         private static UControlNFCTest NewPage(out Form host)
         {
-            host = new FrmDALRIVIK();
-            host.Show();
-            UControlNFCTest page = (UControlNFCTest)((TabControl)host.Controls.Find("tabMain", true)[0]).TabPages[0].Controls[0];
+            host = MainWindow();
+            UControlNFCTest page = Page<UControlNFCTest>(host);
             Field<CheckBox>(page, "checkBoxMyDimCurve").Checked = true;
             return page;
         }
@@ -116,12 +68,12 @@ namespace Tests
             Form host;
             UControlNFCTest page = NewPage(out host);
             Field<RadioButton>(page, bLinear ? "radioButLine" : "radioButLogarit").Checked = true;
-            Assert.Equal("", RunPage(page, "butWriteCurve_Click"));
+            Assert.Equal("Programming Result|Programming was successful!", Click(page, "butWriteCurve_Click"));
             host.Close();
 
             page = NewPage(out host);
             Field<RadioButton>(page, bLinear ? "radioButLogarit" : "radioButLine").Checked = true;
-            Assert.Equal("", RunPage(page, "butReadNFCCurve_Click"));
+            Assert.Equal("Programming Result|Successful Data Reading!", Click(page, "butReadNFCCurve_Click"));
             bool bShowsLinear = Field<RadioButton>(page, "radioButLine").Checked;
             host.Close();
             return bShowsLinear;
@@ -178,7 +130,7 @@ namespace Tests
             SetTag(33, 1);
             Form host;
             UControlNFCTest page = NewPage(out host);
-            Assert.Equal("", RunPage(page, "butReadNFCCurve_Click"));
+            Assert.Equal("Programming Result|Successful Data Reading!", Click(page, "butReadNFCCurve_Click"));
             Assert.True(Field<RadioButton>(page, "radioButLine").Checked);
             host.Close();
         }
@@ -191,7 +143,7 @@ namespace Tests
             Form host;
             UControlNFCTest page = NewPage(out host);
             Field<RadioButton>(page, "radioButLine").Checked = true;
-            Assert.StartsWith("R202;", RunPage(page, "butWriteCurve_Click"));
+            Assert.StartsWith("Programming Result: Error R202|", Click(page, "butWriteCurve_Click"));
             host.Close();
             Assert.Equal(before, Tag());
         }
@@ -199,15 +151,12 @@ namespace Tests
         [Fact]
         public void AutoFromMainWindowWritesTwoTagsAndStops()
         {
-            FrmDALRIVIK frmMain = new FrmDALRIVIK();
-            frmMain.Show();
-            Func<string, Control> c = sName => frmMain.Controls.Find(sName, true)[0];
-            Button butAuto = (Button)c("butAuto");
+            FrmDALRIVIK frmMain = MainWindow("SYN-556");
+            Button butAuto = C<Button>(frmMain, "butAuto");
             Assert.True(butAuto.Visible);
-            ((ComboBox)c("comboBoxSeries")).SelectedItem = "SYN-556";
-            ((CheckBox)c("checkBoxEolEn")).Checked = true;
-            ((RadioButton)c("radioButtonOn")).Checked = true;
-            c("textBoxEOL").Text = "80";
+            C<CheckBox>(frmMain, "checkBoxEolEn").Checked = true;
+            C<RadioButton>(frmMain, "radioButtonOn").Checked = true;
+            C<TextBox>(frmMain, "textBoxEOL").Text = "80";
             long uSuc = GlobalClass.RecAutoNfcSucCut, uFld = GlobalClass.RecAutoNfcFldCut;
             FormNFCAuto frm = null;
             DateTime end = DateTime.Now.AddSeconds(60);
@@ -218,12 +167,12 @@ namespace Tests
                 if (GlobalClass.RecAutoNfcSucCut == uSuc + 1 && Environment.GetEnvironmentVariable("FEIG_SIM_TAG_UID") == null)
                 {
                     // The next tag in the field: another UID with its own memory.
-                    Environment.SetEnvironmentVariable("FEIG_SIM_STATE", sStateFile + ".2");
+                    Environment.SetEnvironmentVariable("FEIG_SIM_STATE", bench.TagState + ".2");
                     Environment.SetEnvironmentVariable("FEIG_SIM_TAG_UID", "E00224001A2B3C4E");
                 }
                 else if (frm != null && (GlobalClass.RecAutoNfcSucCut == uSuc + 2 || DateTime.Now > end))
                 {
-                    frm.GetType().GetMethod("buttonStop_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                    Press(frm, "buttonStop_Click");
                 }
             };
             timer.Start();
@@ -238,19 +187,16 @@ namespace Tests
             Assert.Equal(uFld, GlobalClass.RecAutoNfcFldCut);
             // Both tags got the features, e.g. EOL on/80 at byte 0x26.
             Assert.Equal(0x80 + 80, Tag()[0x26]);
-            Assert.Equal(0x80 + 80, Tag(sStateFile + ".2")[0x26]);
+            Assert.Equal(0x80 + 80, Tag(bench.TagState + ".2")[0x26]);
         }
 
         [Fact]
         public void MainWindowWritesAndReadsFeaturesOnTheTag()
         {
-            FrmDALRIVIK frm = new FrmDALRIVIK();
-            frm.Show();
-            Func<string, Control> c = sName => frm.Controls.Find(sName, true)[0];
-            ((ComboBox)c("comboBoxSeries")).SelectedItem = "SYN-556";
-            ((CheckBox)c("checkBoxEolEn")).Checked = true;
-            ((RadioButton)c("radioButtonOn")).Checked = true;
-            c("textBoxEOL").Text = "80";
+            FrmDALRIVIK frm = MainWindow("SYN-556");
+            C<CheckBox>(frm, "checkBoxEolEn").Checked = true;
+            C<RadioButton>(frm, "radioButtonOn").Checked = true;
+            C<TextBox>(frm, "textBoxEOL").Text = "80";
             Assert.Equal("", frm.CheckWrite());
             Assert.Equal("", frm.WriteDriver(null));
             // EOL byte 0x26: bit 7 = on, low bits = the value; its change record in the list.
@@ -259,10 +205,10 @@ namespace Tests
             Assert.Contains(Enumerable.Range(0, mem[1024]), i => mem[1028 + i * 4] == 0 && mem[1029 + i * 4] == 0x26);
 
             frm.RestoreDefault();
-            Assert.True(((RadioButton)c("radioButtonOff")).Checked);
+            Assert.True(C<RadioButton>(frm, "radioButtonOff").Checked);
             Assert.Equal("", frm.ReadDriver(null));
-            Assert.True(((RadioButton)c("radioButtonOn")).Checked);
-            Assert.Equal("80", c("textBoxEOL").Text);
+            Assert.True(C<RadioButton>(frm, "radioButtonOn").Checked);
+            Assert.Equal("80", C<TextBox>(frm, "textBoxEOL").Text);
             frm.Close();
         }
     }

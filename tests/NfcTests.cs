@@ -1,34 +1,29 @@
 using System;
-using System.IO;
 using Communication;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// NfcFEIGWapper against the FEIG reader stand-in (stubs/FEIG). Each test points
-    /// FEIG_SIM_STATE at a fresh file, so the tag starts with the default memory (model
-    /// 04 0A 2C 02 BC at 11, chip type "4S" at 18).
+    /// NfcFEIGWapper against the FEIG reader stand-in (stubs/FEIG). Each test has its own state
+    /// file, so the tag starts with the default memory (model 04 0A 2C 02 BC at 11, chip type "4S"
+    /// at 18).
     /// </summary>
     [Collection("FEIG reader")]
     public class NfcTests : IDisposable
     {
-        private readonly string sStateFile;
+        private readonly TestBench bench = new TestBench();
         private readonly NfcFEIGWapper wapper = new NfcFEIGWapper();
 
         public NfcTests()
         {
-            sStateFile = Path.Combine(Path.GetTempPath(), "NfcTests_" + Path.GetRandomFileName() + ".txt");
-            Environment.SetEnvironmentVariable("FEIG_SIM_STATE", sStateFile);
-            Environment.SetEnvironmentVariable("FEIG_SIM_NO_READER", null);
             ProtocolManager.sProgrammeID = "";
         }
 
         public void Dispose()
         {
             wapper.FrontDisConnect();
-            Environment.SetEnvironmentVariable("FEIG_SIM_NO_READER", null);
-            File.Delete(sStateFile);
+            bench.Dispose();
         }
 
         [Fact]

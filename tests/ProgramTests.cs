@@ -3,74 +3,40 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// Runs the built DALRIVIK.exe under Mono (MONO_IOMAP=all, the test's DISPLAY) and reads its
-    /// console output, exit code and -o log.
+    /// Runs the built DALRIVIK.exe under Mono (MONO_IOMAP=all, the test's DISPLAY) in the test's
+    /// own folder and reads its console output, exit code and -o log.
     /// </summary>
-    public class ProgramTests
+    public class ProgramTests : IDisposable
     {
         private const string NoParams = "101 There are no/wrong parameters to write";
+        private readonly TestBench bench = new TestBench();
 
-        private static string ExeDir
+        public void Dispose()
         {
-            get { return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../004_DALRIVIK/bin/Debug/net48")); }
+            bench.Dispose();
         }
 
-        private static Process Start(string workDir, string args)
+        private int Run(string args, out string output)
         {
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Path.Combine(ExeDir, "DALRIVIK.exe") + "\" " + args);
-            psi.UseShellExecute = false;
-            psi.RedirectStandardOutput = true;
-            psi.RedirectStandardError = true;
-            psi.WorkingDirectory = workDir;
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            return Process.Start(psi);
-        }
-
-        private static int Run(string args, out string output, string workDir = null)
-        {
-            using (Process p = Start(workDir ?? Path.GetTempPath(), args))
-            {
-                p.ErrorDataReceived += (s, e) => { };
-                p.BeginErrorReadLine();
-                output = p.StandardOutput.ReadToEnd();
-                Assert.True(p.WaitForExit(60000), "DALRIVIK.exe did not exit: " + args);
-                return p.ExitCode;
-            }
-        }
-
-        private static string NewDir()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "dalrivik-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
+            return TestBench.Run(args, bench.Dir, out output, null, 60000);
         }
 
         [Fact]
-        public void Help_PrintsSwitchesAndExitsZero()
+        public void Help_PrintsSwitches_LogGetsDatedCommandLineThenTheSameLines()
         {
             string output;
-            int rc = Run("-help", out output);
+            int rc = Run("-help -o log.txt", out output);
             Assert.Equal(0, rc);
             Assert.Contains("The command interpreter as follows", output);
             Assert.Contains("-scan                Serieal Port and NFC Interface Display", output);
             Assert.Contains("\"IntelligentProgrammer.exe\" -n 26161929 -f \"C:\\Default.ini\" -start -o \"C:\\result.txt\"", output);
-        }
-
-        [Fact]
-        public void Log_GetsDatedCommandLineThenTheHelpLines()
-        {
-            string dir = NewDir();
-            string output;
-            int rc = Run("-help -o log.txt", out output, dir);
-            Assert.Equal(0, rc);
-            string[] log = File.ReadAllLines(Path.Combine(dir, "log.txt"));
+            string[] log = File.ReadAllLines(Path.Combine(bench.Dir, "log.txt"));
             Assert.Matches(new Regex(@"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2} .*DALRIVIK\.exe -help -o log\.txt$"), log[0]);
             string[] printed = output.Replace("\r", "").Split('\n').SkipWhile(l => l != "The command interpreter as follows").ToArray();
             Assert.Equal(printed.Take(log.Length - 1), log.Skip(1));
@@ -81,9 +47,9 @@ namespace Tests
         [InlineData("-o")]
         [InlineData("-o log.dat")]
         [InlineData("-OTOTEN xyz")]
-        [InlineData("-n 123")]
         [InlineData("-f x.txt")]
-        public void WrongOrMissingSwitchValue_Exits101(string args)
+        [InlineData("-ver -start")]
+        public void WrongOrMissingSwitchValueOrVerWithStart_Exits101(string args)
         {
             string output;
             Assert.Equal(101, Run(args, out output));
@@ -93,27 +59,10 @@ namespace Tests
         [Fact]
         public void SecondIniBesideFileAndStart_Exits203AndLogsIt()
         {
-            string dir = NewDir();
             string output;
-            Assert.Equal(203, Run("-f x.ini -start y.ini -o log.txt", out output, dir));
+            Assert.Equal(203, Run("-f x.ini -start y.ini -o log.txt", out output));
             Assert.Contains("203 Parameter / Feature file has duplicate entries", output);
-            Assert.Equal("203 Parameter / Feature file has duplicate entries", File.ReadAllLines(Path.Combine(dir, "log.txt"))[1]);
-        }
-
-        [Fact]
-        public void VerWithStart_Exits101()
-        {
-            string output;
-            Assert.Equal(101, Run("-ver -start", out output));
-            Assert.Contains(NoParams, output);
-        }
-
-        [Fact]
-        public void DeviceJobWithoutInterface_Exits101()
-        {
-            string output;
-            Assert.Equal(101, Run("-drv", out output));
-            Assert.Contains(NoParams, output);
+            Assert.Equal("203 Parameter / Feature file has duplicate entries", File.ReadAllLines(Path.Combine(bench.Dir, "log.txt"))[1]);
         }
 
         /// <summary>
@@ -123,7 +72,7 @@ namespace Tests
         [Fact]
         public void LoneUnmatch_ShowsRegisterDialogNotMainWindow()
         {
-            using (Process p = Start(Path.GetTempPath(), "-unmatch"))
+            using (Process p = TestBench.Start("-unmatch", bench.Dir))
             {
                 try
                 {
