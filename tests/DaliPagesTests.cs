@@ -119,6 +119,40 @@ namespace Tests
             Assert.Equal("01010000--00000010", Field<TextBox>(fresh, "textBoxGrpValue").Text);
         }
 
+        /// <summary>
+        /// The main window's Write runs the short address item; any reply to its verify query passes.
+        /// </summary>
+        [Fact]
+        public void MainWriteSetsTheShortAddress()
+        {
+            FrmDALRIVIK frm = MainWindow();
+            windows.Add(frm);
+            UserShortAddress p = TestBench.Page<UserShortAddress>(frm);
+            Field<CheckBox>(p, "checkBoxMyAdd").Checked = true;
+            Field<ComboBox>(p, "comboShortAdd").Text = "5";
+            Assert.Equal("", frm.WriteDriver(null));
+            Assert.Equal("05", Gear("short"));
+        }
+
+        /// <summary>
+        /// The main window's Write adds the gear to exactly the groups chosen, and again after a Read.
+        /// </summary>
+        [Fact]
+        public void MainWriteAndReadKeepTheGroupsChosen()
+        {
+            FrmDALRIVIK frm = MainWindow();
+            windows.Add(frm);
+            UserGroup p = TestBench.Page<UserGroup>(frm);
+            Field<CheckBox>(p, "checkBoxGrp").Checked = true;
+            Press(p, "labgrp1_Click");
+            Press(p, "labgrp10_Click");
+            Assert.Equal("", frm.WriteDriver(null));
+            Assert.Equal("0402", Gear("groups"));
+            Assert.Equal("", frm.ReadDriver(null));
+            Assert.Equal("", frm.WriteDriver(null));
+            Assert.Equal("0402", Gear("groups"));
+        }
+
         [Fact]
         public void ScenesWrittenAreReadOnAFreshPageInDecAndHex()
         {

@@ -167,6 +167,38 @@ namespace Tests
         }
 
         /// <summary>
+        /// The main window on DMX shows the series' Current page and writes what it shows; its Read
+        /// brings back the DMX Test page's parameters that its Write sent.
+        /// </summary>
+        [Fact]
+        public void MainWindowWritesTheCurrentShown_ReadFillsTheDmxTestPage()
+        {
+            FrmDALRIVIK frm = MainWindow("SYN-556", "700mA");
+            try
+            {
+                UControlMulCur cur = Page<UControlMulCur>(frm);
+                C<ComboBox>(cur, "combCh1MaxCur").Text = "0.350";
+                UControlDMXTest page = Page<UControlDMXTest>(frm);
+                Tick(page, "checkBxRWDmxAdr", "checkBoxSelDMXCH1", "checkBxMaxLel");
+                C<NumericUpDown>(page, "numericUpDnDmxAdr").Value = 300;
+                C<NumericUpDown>(page, "numericUpDnMaxLevValueCH1").Value = 200;
+                Assert.Equal("", frm.CheckWrite());
+                Assert.Equal("", frm.WriteDriver(null));
+                Assert.Equal("21", standIn.StringField("eeprom").Substring(0x20 * 2, 2));
+
+                C<NumericUpDown>(page, "numericUpDnDmxAdr").Value = 5;
+                C<NumericUpDown>(page, "numericUpDnMaxLevValueCH1").Value = 100;
+                Assert.Equal("", frm.ReadDriver(null));
+                page = Page<UControlDMXTest>(frm);
+                Assert.Equal(new decimal[] { 300, 200 }, new[] { "numericUpDnDmxAdr", "numericUpDnMaxLevValueCH1" }.Select(n => C<NumericUpDown>(page, n).Value));
+            }
+            finally
+            {
+                frm.Close();
+            }
+        }
+
+        /// <summary>
         /// An address box left empty is not written; with nothing else ticked the page opens no
         /// progress window and sends nothing.
         /// </summary>

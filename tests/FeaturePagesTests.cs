@@ -87,6 +87,14 @@ namespace Tests
             Assert.Equal("0.600", C<ComboBox>(p, "combCh2MaxCur").Text);
             // The operating window of CH1 drawn for the current read: 48 V x 60 % / 80 %.
             Assert.Equal("0.800|36.0", C<TextBox>(p, "textBoxSetMaxCur").Text + "|" + C<TextBox>(p, "textBoxMaxVol").Text);
+
+            // Channel 2's curve shown, then a one-channel series: its channel-1 current is written.
+            Press(p, "buttonCH2Curve_Click");
+            Driver("04 0A 2C 02 BC");
+            C<ComboBox>(frm, "comboBoxSeries").SelectedItem = "SYN-556";
+            C<ComboBox>(Page<UControlMulCur>(), "combCh1MaxCur").Text = "0.900";
+            Assert.Equal("", frm.WriteDriver(null));
+            Assert.Equal(0x55, bench.Eeprom(0x20));
         }
 
         [Fact]
@@ -173,8 +181,8 @@ namespace Tests
             Open(ProtocolType.PRG_Programmer, "SYN-556", "700mA");
             UControlExtOTP e = Page<UControlExtOTP>();
             C<CheckBox>(e, "checkBoxExpExtModify").Checked = true;
-            C<TrackBar>(e, "trackBarExExpExtTrig").Value = 704;
             C<TrackBar>(e, "trackBarExpExtRev").Value = 1085;
+            C<TrackBar>(e, "trackBarExExpExtTrig").Value = 704;
             C<TrackBar>(e, "trackBarExpExtDerated").Value = 40;
             Assert.Equal("(≈58℃)|(≈69℃)", C<Label>(e, "labelExpExtRev").Text + "|" + C<Label>(e, "labelExpExtTrig").Text);
             UControlIntOTP i = Page<UControlIntOTP>();
@@ -198,6 +206,11 @@ namespace Tests
             Assert.Equal(new[] { "7437", "5868", "12" }, new[] { "trackBarRec", "trackBarTrig", "trackBarDerated" }.Select(n => C<TrackBar>(i, n).Value.ToString()));
             Assert.Equal(new[] { "7437", "5868", "12" }, new[] { "textBoxIntRec", "textBoxIntTrig", "textBoxderated" }.Select(n => C<TextBox>(i, n).Text));
             Assert.Equal("(≈90℃)|(≈105℃)", C<Label>(i, "labelIntRec").Text + "|" + C<Label>(i, "labelIntTrig").Text);
+
+            // The series' external defaults pass the code's own limits.
+            C<CheckBox>(e, "checkBoxExpExtModify").Checked = true;
+            Press(e, "buttonExpExtOTP_Click");
+            Assert.Equal("", frm.CheckWrite());
         }
 
         [Fact]
@@ -246,26 +259,45 @@ namespace Tests
             Assert.Equal("1.050", C<ComboBox>(p, "combCh1AUXMaxCur").Text);
         }
 
+        /// <summary>
+        /// A new series shows its default mode (old 0-10V, as SYN-556 has 2047); PWM with Neg logic,
+        /// the XY curve and digital dimming each read back as themselves over what the page shows,
+        /// with the fade time set.
+        /// </summary>
         [Fact]
-        public void DimmingModePage()
+        public void DimmingModePage_EachModeReadsBackAsItself()
         {
             Open(ProtocolType.PRG_Programmer, "SYN-556", "700mA");
             UControlDimSet p = Page<UControlDimSet>();
-            C<RadioButton>(p, "radioButtnXYDim").Checked = true;
-            C<NumericUpDown>(p, "numericUpDnDimVotX1").Value = 2;
-            C<NumericUpDown>(p, "numericUpDnDimVotX2").Value = 8;
-            Assert.Equal("", frm.CheckWrite());
-            Assert.Equal("", frm.WriteDriver(null));
-            // Mode byte 52 = 5 (curve); the X and Y points in hundredths of a volt at 100.
-            Assert.Equal(5, bench.Eeprom(52));
-            Assert.Equal(new byte[] { 0x00, 0xC8, 0x03, 0x20 }, Enumerable.Range(0x100, 4).Select(bench.Eeprom).ToArray());
+            Assert.True(C<RadioButton>(p, "radioButOldTenDim").Checked);
+            foreach (string sMode in new[] { "radioBtnPWMDim", "radioButtnXYDim", "radioButtonDigitalDim" })
+            {
+                C<RadioButton>(p, sMode).Checked = true;
+                C<ComboBox>(p, "comboBoxPWM").SelectedIndex = 1;
+                C<NumericUpDown>(p, "numericUpDnDimVotX1").Value = 2;
+                C<NumericUpDown>(p, "numericUpDnDimVotX2").Value = 8;
+                C<CheckBox>(p, "checkModifyFdTim").Checked = true;
+                C<CheckBox>(p, "checkEnFadeTim").Checked = true;
+                C<NumericUpDown>(p, "numFadeTime").Value = 10;
+                Assert.Equal("", frm.CheckWrite());
+                Assert.Equal("", frm.WriteDriver(null));
+                Assert.Equal(10, bench.Eeprom(0x3F));
 
-            Fresh();
-            Assert.Equal("", frm.ReadDriver(null));
-            p = Page<UControlDimSet>();
-            Assert.True(C<RadioButton>(p, "radioButtnXYDim").Checked);
-            Assert.Equal(2, C<NumericUpDown>(p, "numericUpDnDimVotX1").Value);
-            Assert.Equal(8, C<NumericUpDown>(p, "numericUpDnDimVotX2").Value);
+                // Changed on screen, then read back.
+                C<RadioButton>(p, "radioButtonTim").Checked = true;
+                C<ComboBox>(p, "comboBoxPWM").SelectedIndex = 0;
+                C<CheckBox>(p, "checkEnFadeTim").Checked = false;
+                C<NumericUpDown>(p, "numFadeTime").Value = 0;
+                Assert.Equal("", frm.ReadDriver(null));
+                Assert.True(C<RadioButton>(p, sMode).Checked, sMode);
+                Assert.Equal(new decimal[] { 1, 10 }, new[] { C<ComboBox>(p, "comboBoxPWM").SelectedIndex, C<NumericUpDown>(p, "numFadeTime").Value });
+                if (sMode == "radioButtnXYDim")
+                {
+                    // The points in hundredths of a volt at 100, back on the page.
+                    Assert.Equal(new byte[] { 0x00, 0xC8, 0x03, 0x20 }, Enumerable.Range(0x100, 4).Select(bench.Eeprom).ToArray());
+                    Assert.Equal(new decimal[] { 2, 8 }, new[] { C<NumericUpDown>(p, "numericUpDnDimVotX1").Value, C<NumericUpDown>(p, "numericUpDnDimVotX2").Value });
+                }
+            }
         }
 
         [Fact]

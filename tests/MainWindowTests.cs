@@ -55,7 +55,7 @@ namespace Tests
         [InlineData("RadioBtnVaux", ProtocolType.PRG_Programmer, "COM5", "Current", "EOL")]
         [InlineData("RadioBtnDALI", ProtocolType.PRG_DALI_Programmer, "COM5", "DALI Test", "DALI Dimming")]
         [InlineData("RadioBtnNFC", ProtocolType.NFC_Programmer, "ID ISC.PRH101-U", "NFC", "Current")]
-        [InlineData("RadioBtnDMX", ProtocolType.DMX_Programmer, "COM3", "DMX Test", "Dimming Mode")]
+        [InlineData("RadioBtnDMX", ProtocolType.DMX_Programmer, "COM3", "DMX Test", "Current")]
         public void ConnectionDialogListsStandIns_MainWindowShowsThatInterfacesPages(string sRadio, ProtocolType eType, string sName, string sPage1, string sPage2)
         {
             // The DMX port comes from Mono's registry, as the DMX stand-in's start.sh writes it.
@@ -96,6 +96,7 @@ namespace Tests
             C<ComboBox>(frm, "comboBoxSeries").SelectedItem = "SYN-300-2CH";
             Assert.Equal("500mA", C<ComboBox>(frm, "comboBoxModel").Text);
             Assert.DoesNotContain("UV", Tabs());
+            Assert.Contains("Voltage", Tabs());
             ComboBox channel = C<ComboBox>(frm, "comboBoxChannel");
             Assert.True(channel.Visible);
             Assert.Equal(new[] { "CH1", "CH2" }, channel.Items.Cast<string>());
@@ -135,6 +136,16 @@ namespace Tests
             Assert.True(C<CheckBox>(frm, "checkBoxEolEn").Checked);
             Assert.True(C<RadioButton>(frm, "radioButtonOn").Checked);
             Assert.Equal("80", C<TextBox>(frm, "textBoxEOL").Text);
+
+            // The 9V/10V choice opens as it was saved.
+            foreach (string sSaved in new[] { "radNine", "radTen" })
+            {
+                C<RadioButton>(frm, sSaved).Checked = true;
+                frm.SaveFeatureFile(sFile);
+                C<RadioButton>(frm, sSaved == "radNine" ? "radTen" : "radNine").Checked = true;
+                Assert.Equal("", frm.OpenFeatureFile(sFile));
+                Assert.True(C<RadioButton>(frm, sSaved).Checked, sSaved);
+            }
         }
 
         [Fact]

@@ -31,7 +31,7 @@ INSERT INTO ChannelPara (ID, SERIESNAME, CHVALUE, CHPOWER, MAXCURA, SMALLPCT, LA
 
 INSERT INTO LEDFun (SERIESNAME, SUPPORTFUN, NOSUPPORTFUN) VALUES
     ('SYN-556',     'XYDim;TradTenDim;PWM;DigDim;OLC;TenOrNine;MinDim;StFadeTime;ExtOTP;IntOTP;EOL;UV;OnOff;DigPow;PowTfer;InputPowTfer;RelaySet;SftHold', NULL),
-    ('SYN-300-2CH', 'PWM;OLC;MinDim;ExtOTP;IntOTP;EOL;CH2;CHPt;DigPow;DigPowCH2;HangVot;RelaySet', NULL),
+    ('SYN-300-2CH', 'PWM;OLC;MinDim;ExtOTP;IntOTP;EOL;CH2;CHPt;DigPow;DigPowCH2;HangVot;RelaySet;VolFun', NULL),
     ('SYN-150-NCU', 'NCUQ;PowTfer;TWOCH1;EOL', NULL);
 INSERT INTO DALILedFun (SERIESNAME, SUPPORTFUN, NOSUPPORTFUN) VALUES
     ('SYN-556',     'DALIDim;DALIBus;DALI2Lum;DT6', NULL),
@@ -43,7 +43,7 @@ INSERT INTO DMXLEDFun (SERIESNAME, SUPPORTFUN, NOSUPPORTFUN) VALUES
     ('SYN-150-NCU', 'DMXDim', NULL);
 
 INSERT INTO OTPSetting (OTPSetting, ExtRecoryText, ExtTriggerText, ExtDeratedText, IntRecoryText, IntTriggerText, IntDeratedText) VALUES
-    (1, '5.6K', '4.7K', 50, '3.6K', '3.188K', 15);
+    (1, '1K', '0.47K', 50, '3.6K', '3.188K', 15);
 
 INSERT INTO EXTOTPCFG (CFGINDEX, EXTOTPNAME) VALUES (0, 'None'), (1, 'ExtTab1'), (2, 'OTPDataInfo');
 

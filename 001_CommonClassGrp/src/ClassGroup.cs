@@ -49,7 +49,7 @@ namespace CommonClassGrp
         /// Reverses the bit order within one byte by swapping nibbles, then pairs, then single
         /// bits. Example: 0x01 becomes 0x80, and 0x0D (00001101) becomes 0xB0 (10110000).
         /// </summary>
-        private static int BitChange(int us_DataIn)
+        public static int BitChange(int us_DataIn)
         {
             int usData = us_DataIn;
 

@@ -101,7 +101,8 @@ namespace DALRIVIK
         }
 
         /// <summary>
-        /// Makes the pages of the interface as reference F lists them; UserSceneData comes before
+        /// Makes the pages of the interface: its own pages, then the feature pages its items write
+        /// (DMX's own Dimming Mode page stands in for UControlDimSet); UserSceneData comes before
         /// DALIDimControl, which takes it.
         /// </summary>
         private void CreatePages()
@@ -113,9 +114,8 @@ namespace DALRIVIK
                 AddPage(new UContlDMXInfo(this), "DMX Information");
                 AddPage(new UControlDMXDim(this), "DMX Dimming");
                 AddPage(new UControlDMXDimMode(), "Dimming Mode");
-                return;
             }
-            if (eType == ProtocolType.PRG_DALI_Programmer)
+            else if (eType == ProtocolType.PRG_DALI_Programmer)
             {
                 UserSceneData ucScene = new UserSceneData(this, clsShortAdr);
                 AddPage(new UControlDALITest(), "DALI Test");
@@ -133,7 +133,10 @@ namespace DALRIVIK
             AddPage(new UControlNCUMulCur(), "Current", "2050");
             if (eType != ProtocolType.PRG_DALI_Programmer)
             {
-                AddPage(new UControlDimSet(), "Dimming Mode");
+                if (eType != ProtocolType.DMX_Programmer)
+                {
+                    AddPage(new UControlDimSet(), "Dimming Mode");
+                }
                 AddPage(new UControlTenDim(), "Power On Level", "2034", "2019", "2043");
             }
             AddPage(new UControlOLC(), "OLC", "2008");
@@ -213,6 +216,14 @@ namespace DALRIVIK
             }
             comboBoxChannel.SelectedIndex = 0;
             labelChannel.Visible = comboBoxChannel.Visible = iteminfo[0].UMulCount > 1;
+            foreach (TabPage tp in lstPages)
+            {
+                // A new series: the current page's curve goes back to CH1, which every series has.
+                if (tp.Controls[0] is UControlMulCur p)
+                {
+                    p.UCurCurveFlag = 0;
+                }
+            }
 
             tabMain.TabPages.Clear();
             for (int i = 0; i < lstPages.Count; i++)
@@ -312,11 +323,19 @@ namespace DALRIVIK
         }
 
         /// <summary>
-        /// Reads the items back from the driver and, on success, shows them on the pages.
+        /// Reads the items back from the driver (on DMX then the DMX Test page's parameters, which
+        /// Write sends too) and, on success, shows them on the pages.
         /// </summary>
         public string ReadDriver(Action<int> progress)
         {
             string sErr = UserControlCommand.ReadItems(lstItems, progress);
+            foreach (TabPage tp in lstPages)
+            {
+                if (sErr == "" && tp.Controls[0] is UControlDMXTest p)
+                {
+                    sErr = p.ReadDMXPara();
+                }
+            }
             if (sErr == "")
             {
                 if (InvokeRequired)

@@ -293,20 +293,72 @@ namespace DALRIVIK
         /// </summary>
         private void readDMXPara_Task()
         {
-            uint uRet;
-            uint uTimeOut = 4;
-            byte[] sReadData = new byte[0];
-            List<ClassDmxCmd> lstDmxRecTmp;
             this.Invoke(myAutoProDelegate, 0, false);
             this.Invoke(new ThreadStart(delegate
             {
                 readState.SetUpdateProBar(10, false);
             }));
-            InterWrapper.InterfaceReady(0);
             // Progress starts at 10, and the remaining 90 is split over every read, with each
             // channel repeating the level reads. With two address reads and three level reads on
             // two channels, the step is 90 / (2 + 3*2) = 11, by integer division.
             int uBarCount = 90 / (lstDmxOpert.Count + lstDmxDimOpert.Count*iteminfo.UMulCount);
+            if (ReadDMXParaFrames(delegate
+            {
+                this.Invoke(new ThreadStart(delegate
+                {
+                    readState.SetUpdateProBar(uBarCount, false);
+                }));
+            }))
+            {
+                // This is reached only when every read succeeded.
+                this.Invoke(myAutoProDelegate, 100, true);
+                Thread.Sleep(500);
+            }
+            // The success path and every error both end here. The port is always closed and the
+            // result dialog always shown, with whatever sErrstr holds.
+            InterWrapper.ClosePort();
+            this.Invoke(new ThreadStart(delegate
+                    {
+                        readState.Close();
+                        FormResult formResultTmp = new FormResult(sErrstr, IntelligentProgrammerResult.Read, 0);
+                        formResultTmp.ShowDialog();
+                    }));
+        }
+
+        /// <summary>
+        /// The main window's Read on DMX: this page's read task over the parameters ticked here,
+        /// shown on the page, without its own progress and result windows; returns "" or the error.
+        /// </summary>
+        public string ReadDMXPara()
+        {
+            this.Invoke(new MethodInvoker(delegate
+            {
+                lstDmxDimOpert = GetDmxReadFun();
+                lstDmxOpert = GetDmxReadAdrFun();
+            }));
+            if (lstDmxOpert.Count == 0 && lstDmxDimOpert.Count == 0)
+            {
+                return "";
+            }
+            InterWrapper = ProtocolManager.nowProgrammeWapper;
+            bWflag = false;
+            bool bOk = ReadDMXParaFrames(delegate { });
+            InterWrapper.ClosePort();
+            return bOk ? "" : sErrstr;
+        }
+
+        /// <summary>
+        /// The read task's transfers: address and loss time on channel 0, then the ticked levels of
+        /// every channel, each shown on the page; step runs after each read. False, with sErrstr
+        /// set, at the first failure.
+        /// </summary>
+        private bool ReadDMXParaFrames(Action step)
+        {
+            uint uRet;
+            uint uTimeOut = 4;
+            byte[] sReadData = new byte[0];
+            List<ClassDmxCmd> lstDmxRecTmp;
+            InterWrapper.InterfaceReady(0);
             if (lstDmxOpert.Count > 0)
             {
                 // The same 9D command at offset 162 is sent later with each channel index. Here it
@@ -316,10 +368,10 @@ namespace DALRIVIK
                 if (uRet != 0)
                 {
                     sErrstr = TransCtr.Translate("Response error(DMX512 Dimming)");
-                    // A failed step replaces the device message with one fixed text and jumps to
-                    // L0. L0 still closes the port and shows the result, but skips the 100 percent
-                    // step.
-                    goto L0;
+                    // A failed step replaces the device message with one fixed text and ends the
+                    // reads; the caller still closes the port and shows the result, but skips the
+                    // 100 percent step.
+                    return false;
                 }
             }
 
@@ -342,12 +394,9 @@ namespace DALRIVIK
                 else
                 {
                     sErrstr = TransCtr.Translate("Response error(DMX512 Dimming)");
-                    goto L0;
+                    return false;
                 }
-                this.Invoke(new ThreadStart(delegate
-                {
-                    readState.SetUpdateProBar(uBarCount, false);
-                }));
+                step();
             }
             if (!bWflag)
             {
@@ -367,7 +416,7 @@ namespace DALRIVIK
                     if (uRet != 0)
                     {
                         sErrstr = TransCtr.Translate("Response error(DMX512 Dimming)");
-                        goto L0;
+                        return false;
                     }
                     List<ClassDmxCmd> lstDmxRecTmp2 = new List<ClassDmxCmd>();
                     foreach (ClassDmxCmd DmxCmdTmp in lstDmxDimOpert)
@@ -381,31 +430,16 @@ namespace DALRIVIK
                         else
                         {
                             sErrstr = TransCtr.Translate("Response error(DMX512 Dimming)");
-                            goto L0;
+                            return false;
                         }
-                        this.Invoke(new ThreadStart(delegate
-                        {
-                            readState.SetUpdateProBar(uBarCount, false);
-                        }));
+                        step();
                     }
                     //显示到UI
                     SetMulDimParaValue(lstDmxRecTmp2, i);
                 }
             }
 
-            // This is reached only when every read succeeded.
-            this.Invoke(myAutoProDelegate, 100, true);
-            Thread.Sleep(500);
-        // The success path and every error jump both end here. The port is always closed and the
-        // result dialog always shown, with whatever sErrstr holds.
-        L0:
-            InterWrapper.ClosePort();
-            this.Invoke(new ThreadStart(delegate
-                    {
-                        readState.Close();
-                        FormResult formResultTmp = new FormResult(sErrstr, IntelligentProgrammerResult.Read, 0);
-                        formResultTmp.ShowDialog();
-                    }));           
+            return true;
         }
         /// <summary>
         /// This is the only place in this control that enables frmmain again after a read or write.

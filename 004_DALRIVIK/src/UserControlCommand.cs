@@ -1057,7 +1057,8 @@ namespace DALRIVIK
         /// <summary>
         /// lstDALICMDInfo as DALIDimControl's write task runs it: mode frame, version query (a
         /// power-on delay needs version 12), then each frame its send count of times; frames that
-        /// expect an answer are checked against their compare data.
+        /// expect an answer are checked against their compare data, but for the short address's
+        /// "Verify" query, which any reply passes, as UserShortAddress's write task takes it.
         /// </summary>
         private static string WriteDALIFrames(IProgrammeWapper InterWrapper, Action<int> step)
         {
@@ -1102,7 +1103,7 @@ namespace DALRIVIK
                             return TransCtr.Translate("No Response(Driver)");
                         }
                         string text = cmd.StrCompareData;
-                        if (!string.IsNullOrEmpty(text) && text.ToUpper() != ClassFuncation.GetStringHexBytes(rBuff).ToUpper())
+                        if (cmd.Strfunname != "Verify" && !string.IsNullOrEmpty(text) && text.ToUpper() != ClassFuncation.GetStringHexBytes(rBuff).ToUpper())
                         {
                             InterWrapper.Comflag = 0;
                             return TransCtr.Translate("Response error(Driver)");

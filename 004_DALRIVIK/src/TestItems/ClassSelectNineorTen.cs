@@ -118,7 +118,7 @@ namespace DALRIVIK.TestItems
         }
         public override void SaveCFGFile(string sFileName)
         {
-            int iEn = bSelectNine ? 1 : 0;
+            int iEn = bSelectNine ? 0 : 1;
             ClassRorWINI.WritePrivateProfileString("BasSetting", "DimSelect", iEn.ToString(), sFileName);
         }
         public override string LoadCFGFile(string sFileName)

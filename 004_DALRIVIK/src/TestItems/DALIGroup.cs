@@ -129,11 +129,11 @@ namespace DALRIVIK.TestItems
 					BS8B15 = 0;
 				}
 
-				// Each byte becomes an 8-character bit string with group 0 or 8 as the rightmost
-				// bit. For example, 0x05 gives "00000101". The low string comes first in the
-				// 16-character string.
-				string sBinJoinLog = Convert.ToString(uGroup0to7Value, 2).PadLeft(8, '0');
-				string sBinJoinHight = Convert.ToString(uGroup8to15Value, 2).PadLeft(8, '0');
+				// Each byte becomes an 8-character bit string with group 0 or 8 as the leftmost
+				// bit, as WriteGrpPara reads it. For example, 0x05 gives "10100000". The low
+				// string comes first in the 16-character string.
+				string sBinJoinLog = Convert.ToString(ClassGroup.BitChange(uGroup0to7Value), 2).PadLeft(8, '0');
+				string sBinJoinHight = Convert.ToString(ClassGroup.BitChange(uGroup8to15Value), 2).PadLeft(8, '0');
 				System.Collections.Generic.List<string> lst = ClassGroup.WriteGrpPara(sBinJoinLog+ sBinJoinHight);
 
 				if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)

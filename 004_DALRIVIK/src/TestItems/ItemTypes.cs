@@ -1,13 +1,13 @@
 namespace DALRIVIK.TestItems
 {
     /// <summary>
-    /// 调光模式: the order matters, ModeSetItems caps the value at OldTenVd.
+    /// 调光模式: the mode codes UControlDimSet gives ModeSetItems (Timer 1, PWM 3, XY 5).
     /// </summary>
     public enum DimMode
     {
-        DALI,
-        OldTenVd,
-        PressureDetect
+        PressureDetect = 1,
+        DALI = 3,
+        OldTenVd = 5
     }
 
     /// <summary>

@@ -486,8 +486,9 @@ namespace DALRIVIK.UControl
             radioBtnMinOutVol.Checked = !XYDimModeItems.BSuspendOutVolMax;
 
             checkModifyFdTim.Checked = InitialBootSetItems.BInitSetFlag;
-            checkEnFadeTim.Checked = InitialBootSetItems.BInitFadeTimeEn;
+            // The value goes in before the enable box, whose handler forces 3 while the box shows 0.
             numFadeTime.Value = InitialBootSetItems.UFadeTimeValue;
+            checkEnFadeTim.Checked = InitialBootSetItems.BInitFadeTimeEn;
             numericUpDnHoldTime.Value = InitialBootSetItems.UHoldTimeValue;
             // The stored hold level is capped at 100, in the item as well as in the control.
             if (InitialBootSetItems.UHoldDimValue > 100)
