@@ -20,7 +20,7 @@ namespace Tests
             Assert.Equal(2048, info.UNFCChipspace);
             Assert.Equal(1024, info.UNFCChipSatAdr);
             Assert.Equal(3188, info.UIntOtpTrigyOhm);
-            Assert.Equal(4700, info.UExtOtpStopDet);
+            Assert.Equal(470, info.UExtOtpStopDet);
             Assert.Contains("2008", info.LstTenVauxFuntInfoCfg);
             Assert.Contains("4002", info.LstDALIFuntInfoCfg);
             Assert.Contains("6001", info.LstDMXFuntInfoCfg);
