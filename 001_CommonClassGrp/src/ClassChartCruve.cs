@@ -149,6 +149,7 @@ namespace CommonClassGrp
                 charttmp.Series[0].Points.AddXY(item.UDriverCurA, uDropVot);
                 charttmp.Series[0].Points.AddXY(tmpRatCur, uDropVot);
                 charttmp.Series[0].Points.AddXY(tmpRatCur, uMaxVot);
+                uOperVot = uDropVot;
             }
             catch
             {
@@ -182,6 +183,7 @@ namespace CommonClassGrp
                     ClassMaxCurDarw.Chart3ECU200Power_Limited(charttmp, item.UDriverCurA, item.UMaxVoltage, maxCur, (int)item.ULargePct, (int)item.USmallPct, (int)item.UDropPct, item.UNearyPct);
                 
                     double tDropVot = item.UMaxVoltage * item.UDropPct / 100 + 0.5;
+                    uOperVot = tDropVot.ToString("0.0");
 
                     uDropVot = tDropVot.ToString("0.0"); 
 
