@@ -129,8 +129,8 @@ namespace CommonClassGrp
                 // strings; a non-numeric value throws to the caller.
                 spowervalue = Convert.ToString(Convert.ToInt32(dt.Rows[0]["DEVPOWER"]));
                 //系列及模式
-                seriesflag = Convert.ToString(Convert.ToInt32(dt.Rows[0]["SERIESFLAG"]));
-                smodelflag = Convert.ToString(Convert.ToInt32(dt.Rows[0]["SUFFIX_IDENTIFY"]));
+                seriesflag = Convert.ToString(Convert.ToInt32(dt.Rows[0]["SERIESFLAG"].ToString(), 16), 16).ToUpper();
+                smodelflag = Convert.ToString(Convert.ToInt32(dt.Rows[0]["SUFFIX_IDENTIFY"].ToString(), 16), 16).ToUpper();
             }
             else
             {
@@ -604,21 +604,24 @@ namespace CommonClassGrp
                 //支持的功能[string] 不支持的功能[string]
                 List<string> lstfunction = new List<string>();
                 List<string> lstnofunction = new List<string>();
-                // The same list variables are reused for each table. When a table has no row for
-                // the series, the lists are not replaced, so the previous table's lists are stored
-                // again.
+                // Fresh lists are made before each table, so a table with no row for the series
+                // gives empty lists.
                 GetTableFuncation(sTable, sFtNametmp, ref lstfunction, ref lstnofunction);
                 SeriesInfotmp.LstTenVauxFuntInfoCfg = lstfunction;
                 SeriesInfotmp.LstTenVauxNOFuntInfoCfg = lstnofunction;
 
                 //DALI功能的判断
                 sTable = "DALILedFun";
+                lstfunction = new List<string>();
+                lstnofunction = new List<string>();
                 GetTableFuncation(sTable, sFtNametmp, ref lstfunction, ref lstnofunction);
                 SeriesInfotmp.LstDALIFuntInfoCfg = lstfunction;
                 SeriesInfotmp.LstDALINOFuntInfoCfg = lstnofunction;
 
                 //DMX功能的判断
                 sTable = "DMXLEDFun";
+                lstfunction = new List<string>();
+                lstnofunction = new List<string>();
                 GetTableFuncation(sTable, sFtNametmp, ref lstfunction, ref lstnofunction);
                 SeriesInfotmp.LstDMXFuntInfoCfg = lstfunction;
                 SeriesInfotmp.LstDMXNOFuntInfoCfg = lstnofunction;
