@@ -202,9 +202,8 @@ namespace Communication
 
 
         /// <summary>
-        /// Data is parsed as hex into one byte, so values above FF throw or wrap. RtnFlag is never
-        /// set to true, so this returns false even on success. Callers cannot use the return value
-        /// to detect success.
+        /// Data is parsed as hex into one byte, so values above FF throw or wrap. Returns true when
+        /// the write, and the readback check if requested, succeeds.
         /// </summary>
         public bool WriteMulCHESZbyte(byte DTR1, int sendadr, int WriteCheck, string Data, IProgrammeWapper InterFuncation)
         {
@@ -261,6 +260,7 @@ namespace Communication
                 }
 
             }
+            RtnFlag = true;
             return RtnFlag;
         }
 
