@@ -54,9 +54,9 @@ namespace Communication
             {
                 return "";
             }
-            // This read passes the fixed match string "FF9D", while the other reads build theirs
-            // from sendadr. A return of 0 means success here, not a byte count.
-            UInt32 ByteNum = InterFuncation.ReadfromTransmit("35", 0, 2, "FF9D", out pdNum, out ReceiveDataBytes, out Errstr);
+            // This read builds its match string from sendadr, as the other reads do.
+            // A return of 0 means success here, not a byte count.
+            UInt32 ByteNum = InterFuncation.ReadfromTransmit("35", 0, 2, sendadr.ToString("X").PadLeft(2, '0') + "9D", out pdNum, out ReceiveDataBytes, out Errstr);
             if (ByteNum == 0)
             {
                 // On success the reply bytes are returned as hex text and RtnFlag is set to true.
