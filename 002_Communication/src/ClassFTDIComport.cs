@@ -471,8 +471,8 @@ namespace Communication
                 timer1.Interval = delaytime;
                 delay_occur = false;
                 timer1.Enabled = true;
-                // A new Elapsed handler is added on every call and never removed, so the handlers
-                // build up over repeated calls.
+                // The Elapsed handler is removed before it is added, so only one stays attached.
+                timer1.Elapsed -= new System.Timers.ElapsedEventHandler(OnTimedEvent);
                 timer1.Elapsed += new System.Timers.ElapsedEventHandler(OnTimedEvent);
                 Thread.Sleep(80);
                 UInt32 BytesRead = 0;
