@@ -172,7 +172,7 @@ namespace Communication
                     //连接usb接口对象，可以是reader 对象也可以是FEIGReader对象。作用一样。ConnectUSB
                     if (ProtocolManager.sProgrammeID != "")
                     {
-                        if (ProtocolManager.sProgrammeID == usbScanList[i].deviceID.ToString())
+                        if (ProtocolManager.sProgrammeID == usbScanList[i].deviceID.ToString("X"))
                         {
                             this.reader.IPort.ConnectUSB(this.usbScanList[i].deviceID);
                         }
