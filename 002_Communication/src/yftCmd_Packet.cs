@@ -36,7 +36,7 @@ namespace Communication
         {
             try
             {
-                byte getnum = 0;
+                int getnum = 0;
                 Head = receDataArr[getnum++];
                 Type = receDataArr[getnum++];
                 Address = receDataArr[getnum++];
