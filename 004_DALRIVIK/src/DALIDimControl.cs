@@ -339,7 +339,6 @@ namespace DALRIVIK
 
 		public void SetMinDimLev(int ulevelValue)
 		{
-			ulevelValue = 170;
 			textMinDimLevel.Text = ulevelValue.ToString();
 		}
 
@@ -1146,7 +1145,7 @@ namespace DALRIVIK
 				{
 					ClassShortAdr.byShortAdr,
 					238
-				}, false, "DALICurve", value.ToString("X2"), 1);
+				}, true, "DALICurve", value.ToString("X2"), 1);
 				TestItems.ClassAdrSpace.lstDALICMDInfo.Add(item);
 			}
 			if (checkBoxPwOnDelay.Checked)
