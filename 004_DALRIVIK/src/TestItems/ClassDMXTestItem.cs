@@ -435,6 +435,7 @@ namespace DALRIVIK.TestItems
             uWRDMXMinLevelAdr = 0x215;
             uWRDMXPowerOnLevelAdr = 0x213;
             uWRDMXLossDataLevelAdr = 0x214;
+            uchoffsetvalue = 0x100;
             // For this chip type only the DMX address moves, to 0x210. The other lines repeat the
             // default values.
             if (Communication.ProtocolManager.eEEPROMType == Communication.EEPROMType.EEPType_F006B_8838_8827)
