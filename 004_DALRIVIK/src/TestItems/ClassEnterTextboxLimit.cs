@@ -51,8 +51,14 @@ namespace DALRIVIK.TestItems
                 bIsTextEnter = true;
                 // NumericUpDown.Value throws ArgumentOutOfRangeException if value is outside the
                 // control's Minimum/Maximum.
-                EnterNum.Value = value;
-                bIsTextEnter = false;
+                try
+                {
+                    EnterNum.Value = value;
+                }
+                finally
+                {
+                    bIsTextEnter = false;
+                }
             }
 
         }
@@ -88,8 +94,14 @@ namespace DALRIVIK.TestItems
                 }
                 ///初始化时间UP/Down的最大值,最小值和初始化值
                 bIsTextEnter = true;
-                EnterNum.Value = value;
-                bIsTextEnter = false;
+                try
+                {
+                    EnterNum.Value = value;
+                }
+                finally
+                {
+                    bIsTextEnter = false;
+                }
             }
         }
         #endregion
