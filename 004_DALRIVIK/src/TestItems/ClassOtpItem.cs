@@ -539,11 +539,11 @@ namespace DALRIVIK.TestItems
             }
             else if (Data.ToUpper().Contains("M"))
             {
-                OtpDefaultTrig = Convert.ToDouble(Data.Replace(" ", "").Substring(0, Data.Length - 1)) / 1000;
+                OtpDefaultTrig = Convert.ToDouble(Data.Replace(" ", "").Substring(0, Data.Length - 1)) * 1000;
             }
             else if (Data.ToUpper().Contains("T"))
             {
-                OtpDefaultTrig = Convert.ToDouble(Data.Replace(" ", "").Substring(0, Data.Length - 1)) / 1000000;
+                OtpDefaultTrig = Convert.ToDouble(Data.Replace(" ", "").Substring(0, Data.Length - 1)) * 1000000;
             }
             else
             {
