@@ -132,11 +132,11 @@ namespace DALRIVIK.TestItems
                 // 0xFF marks unaddressed. Addresses are encoded as address * 2 + 1, so 10 becomes
                 // 21 (0x15), and short addresses 0 to 63 give 0x01 to 0x7F.
                 byte bshoartadrvalue = 0xFF;
-                // Compared with the current translation of "Unaddressed". Any other text must be
-                // numeric, or Convert.ToInt16 throws.
-                if (!(sDALIShortAdrValue == TransCtr.Translate("Unaddressed")))
+                // Text that is not a number, such as "Unaddressed" in any UI language, keeps 0xFF.
+                short ishortadr;
+                if (short.TryParse(sDALIShortAdrValue, out ishortadr))
                 {
-                    bshoartadrvalue = (byte)(System.Convert.ToInt16(sDALIShortAdrValue) * 2 + 1);
+                    bshoartadrvalue = (byte)(ishortadr * 2 + 1);
                 }
 
                 if (ProtocolManager.eProtocolType == ProtocolType.PRG_DALI_Programmer)
