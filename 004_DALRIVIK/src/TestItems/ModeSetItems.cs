@@ -418,11 +418,14 @@ namespace DALRIVIK.TestItems
             {
                 //四通道Dim_OLC
                 uDimModeValue = ClassAdrSpace.ItemEEPAdr[uModeDimEEPStartAdr];
-                // Only bit 7 is tested; the OLC flag is set here but never cleared, so a prior
-                // true value survives a byte without bit 7.
+                // Only bit 7 is tested; the OLC flag follows that bit of the byte just read.
                 if ((uDimModeValue & 0x80) == 0x80)
                 {
                     OLCItems.BOLCEnable = true;
+                }
+                else
+                {
+                    OLCItems.BOLCEnable = false;
                 }
                 return;
             }
@@ -487,6 +490,10 @@ namespace DALRIVIK.TestItems
                     if ((tempType & 0x80) == 0x80)
                     {
                         OLCItems.BOLCEnable = true;
+                    }
+                    else
+                    {
+                        OLCItems.BOLCEnable = false;
                     }
                     if ((tempType & 0x02) == 0x02)
                     {
