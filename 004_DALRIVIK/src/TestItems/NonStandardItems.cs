@@ -230,6 +230,10 @@ namespace DALRIVIK.TestItems
                 {
                     value = (byte) (value + 4);
                 }
+                if (bONOFFFlag && !this.itemtmp[0].LstTenVauxFuntInfoCfg.Contains("2025"))
+                {
+                    value = (byte) (value + 8);
+                }
                 ClassAdrSpace.ItemEEPAdr[uNonStandEEPAdr] = value;
                 if (Communication.ProtocolManager.eProtocolType == Communication.ProtocolType.PRG_DALI_Programmer)
                 {
@@ -238,6 +242,13 @@ namespace DALRIVIK.TestItems
                         ClassAdrSpace.lstDALIRetInfo.Add(ClassAdrSpace.ESZByteInfo(uNonStandEEPAdr));
                         int uALLAddrFirst = 70;
                         int dataIndex = 0x26;
+                        ClassAdrSpace.DALIRestoreInfo item = new ClassAdrSpace.DALIRestoreInfo(uNonStandEEPAdr, uALLAddrFirst, dataIndex, new byte[] { value }, 1);
+                        ClassAdrSpace.lstDALIRetInfo.Add(item);
+                    }
+                    else
+                    {
+                        int uALLAddrFirst = 80;
+                        int dataIndex = 0x25;
                         ClassAdrSpace.DALIRestoreInfo item = new ClassAdrSpace.DALIRestoreInfo(uNonStandEEPAdr, uALLAddrFirst, dataIndex, new byte[] { value }, 1);
                         ClassAdrSpace.lstDALIRetInfo.Add(item);
                     }
