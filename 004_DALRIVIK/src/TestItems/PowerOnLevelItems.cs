@@ -159,7 +159,7 @@ namespace DALRIVIK.TestItems
                         ClassAdrSpace.DicRecWriteAdr.Add(uPowerOnLevStartAdr[2], 1);
                     }
 
-                    if (itemtmp[0].UMulCount >= 4)
+                    if (itemtmp[0].UMulCount >= 4 && uPowerOnLevStartAdr.Length >= 4)
                     {
                         tmpvalue = uPowerOnLevelCH4;
                         if (bPowerOnEnCH4 == false)
@@ -200,7 +200,7 @@ namespace DALRIVIK.TestItems
                 else
                     bPowerOnEnCH3 = true;
             }
-            if (itemtmp[0].UMulCount >= 4)
+            if (itemtmp[0].UMulCount >= 4 && uPowerOnLevStartAdr.Length >= 4)
             {
                 uPowerOnLevelCH4 = ClassAdrSpace.ItemEEPAdr[uPowerOnLevStartAdr[3]];
                 if (ClassAdrSpace.ItemEEPAdr[uPowerOnLevStartAdr[3]] == 0XFF)
@@ -211,7 +211,7 @@ namespace DALRIVIK.TestItems
         }
         /// <summary>
         /// Registers the same per-channel addresses that WriteAdrDataInfo uses, one for each
-        /// channel up to UMulCount.
+        /// channel up to UMulCount that has an address in the table.
         /// </summary>
         public override void ReadAdrDataInfo()
         {
@@ -224,7 +224,7 @@ namespace DALRIVIK.TestItems
             {
                 ClassAdrSpace.DicReadRecAdr.Add(uPowerOnLevStartAdr[2], 1);
             }
-            if (itemtmp[0].UMulCount >= 4)
+            if (itemtmp[0].UMulCount >= 4 && uPowerOnLevStartAdr.Length >= 4)
             {
                 ClassAdrSpace.DicReadRecAdr.Add(uPowerOnLevStartAdr[3], 1);
             }
