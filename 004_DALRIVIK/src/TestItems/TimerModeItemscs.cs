@@ -393,7 +393,7 @@ namespace DALRIVIK.TestItems
                             }
                         }
                         ClassAdrSpace.ItemEEPAdr[uTimeCurveStartAdr + 0x10 + uDataPar] = (byte)CommonClassGrp.ClassTimePara.lstTradTimeDim[5].Udim;
-                        ClassAdrSpace.ItemEEPAdr[uTimeCurveStartAdr + 0x11] = 0x00;
+                        ClassAdrSpace.ItemEEPAdr[uTimeCurveStartAdr + 0x11 + uDataPar] = 0x00;
                         if (CommonClassGrp.ClassTimePara.bIsColdDdim)
                         {
                             ClassAdrSpace.ItemEEPAdr[uTimeCurveStartAdr + 0x1D] = (byte)CommonClassGrp.ClassTimePara.lstTradTimeDim[5].UColdDim;
@@ -729,7 +729,7 @@ namespace DALRIVIK.TestItems
         }
         /// <summary>
         /// Converts a time in minutes into a device quarter-hour byte on a clock shifted by 15
-        /// hours: the hour gets 15 added, 24 is taken off only when the sum is above 24, and the
+        /// hours: the hour gets 15 added, 24 is taken off when the sum is 24 or more, and the
         /// result is hour * 4 + minutes / 15. Example: 180 minutes gives hour 3, shifted to 18, so
         /// 18 * 4 + 0 = 72 (0x48). Minutes that are not a multiple of 15 are truncated.
         /// </summary>
@@ -740,7 +740,7 @@ namespace DALRIVIK.TestItems
             int iMin = umutValue % 60;
             int istartshift = 15;
             int iEEpromHour = istartshift + iHour;
-            if (iEEpromHour > 24)
+            if (iEEpromHour >= 24)
             {
                 iEEpromHour = iEEpromHour - 24;
             }
