@@ -219,6 +219,11 @@ namespace DALRIVIK.UControl
             }
 
             SetTimerNoteTip();
+
+            if (panelMinDim.Controls.Contains(UCMinDim))
+            {
+                SetMinSetUI();
+            }
         }
 
         private void SetTimerNoteTip()
