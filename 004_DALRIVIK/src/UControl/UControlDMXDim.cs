@@ -543,6 +543,7 @@ namespace DALRIVIK.UControl
             {
                 // Unified dimming sends CH1's level alone to every address; no start address is
                 // read, and CH2 to CH4 are disabled in the UI while this mode is on.
+                sErrstr = string.Empty;
                 InterWrapper.DMX512_SendALLDimCmd((byte)uDMXDimValueCH1);
             }
 
