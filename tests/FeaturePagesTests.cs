@@ -279,6 +279,8 @@ namespace Tests
                 C<CheckBox>(p, "checkModifyFdTim").Checked = true;
                 C<CheckBox>(p, "checkEnFadeTim").Checked = true;
                 C<NumericUpDown>(p, "numFadeTime").Value = 10;
+                C<RadioButton>(p, "radioButOther").Checked = true;
+                C<NumericUpDown>(p, "numericUpDnDimLelY1").Value = 20;
                 Assert.Equal("", frm.CheckWrite());
                 Assert.Equal("", frm.WriteDriver(null));
                 Assert.Equal(10, bench.Eeprom(0x3F));
@@ -288,6 +290,7 @@ namespace Tests
                 C<ComboBox>(p, "comboBoxPWM").SelectedIndex = 0;
                 C<CheckBox>(p, "checkEnFadeTim").Checked = false;
                 C<NumericUpDown>(p, "numFadeTime").Value = 0;
+                C<ComboBox>(p, "comboBoxDimLogic").SelectedIndex = 1;
                 Assert.Equal("", frm.ReadDriver(null));
                 Assert.True(C<RadioButton>(p, sMode).Checked, sMode);
                 Assert.Equal(new decimal[] { 1, 10 }, new[] { C<ComboBox>(p, "comboBoxPWM").SelectedIndex, C<NumericUpDown>(p, "numFadeTime").Value });
@@ -295,7 +298,8 @@ namespace Tests
                 {
                     // The points in hundredths of a volt at 100, back on the page.
                     Assert.Equal(new byte[] { 0x00, 0xC8, 0x03, 0x20 }, Enumerable.Range(0x100, 4).Select(bench.Eeprom).ToArray());
-                    Assert.Equal(new decimal[] { 2, 8 }, new[] { C<NumericUpDown>(p, "numericUpDnDimVotX1").Value, C<NumericUpDown>(p, "numericUpDnDimVotX2").Value });
+                    // Loading the positive curve over the negative logic shown keeps its level.
+                    Assert.Equal(new decimal[] { 2, 8, 20 }, new[] { "numericUpDnDimVotX1", "numericUpDnDimVotX2", "numericUpDnDimLelY1" }.Select(n => C<NumericUpDown>(p, n).Value));
                 }
             }
         }

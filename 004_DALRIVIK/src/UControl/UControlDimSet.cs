@@ -69,8 +69,9 @@ namespace DALRIVIK.UControl
         {
             // The call order matters. Visibility comes first, then MinDimSet sets the level
             // Minimum that SetUITransmitValue checks loaded levels against, then the mode radios
-            // are set. uBtnflag goes back to 5 so that a logic-combo change during loading does
-            // not write a preset or a custom reorder over the loaded curve.
+            // are set, and the stored values are loaded last. A mode change unchecks the fade
+            // modify box, so the loaded fade flag is kept across it. uBtnflag goes back to 5 until
+            // the loaded curve sets it.
             iteminfo = tmpInfo;    //把传进来的 tmpInfo值赋给 iteminfo，所以在后面的函数中会使用，tmpInfo是什么平台的信息
             //2019:调光模式设置UI开关，2022:最小输出控制code，2016:0~10V Dimming Select 开关，
             uBtnflag = 5;
@@ -78,8 +79,10 @@ namespace DALRIVIK.UControl
             SwithchSeriesSet();
             DimSelect();
             MinDimSet();
-            SetUITransmitValue();
+            bool bInitSetFlag = InitialBootSetItems.BInitSetFlag;
             PaseDimModeDataToUI();
+            InitialBootSetItems.BInitSetFlag = bInitSetFlag;
+            SetUITransmitValue();
             // Called directly because loading may leave checkBxEnOnOFF in the state it already
             // had. In that case its CheckedChanged handler, which normally does this, never runs.
             SetONOFFEnable(checkBxEnOnOFF.Checked);
@@ -400,8 +403,8 @@ namespace DALRIVIK.UControl
             comboBoxDimRate.Items.Add(CommonLanguage.TransCtr.ReturnString("Fast", "快"));
 
             // Raised before any control is written, so the handlers store values without
-            // cross-correcting. If writing the logic combo below changes its index,
-            // SetUISwitchLogic runs and clears this flag on its way out.
+            // cross-correcting. If writing the logic combo below changes its index, its handler
+            // skips SetUISwitchLogic while this flag is set.
             bLoadXYPatameters = true;
             checkBxEnOnOFF.Checked = XYDimModeItems.BONOFFEn;
 
@@ -533,7 +536,7 @@ namespace DALRIVIK.UControl
             }
             else
             {
-                groupFadeTim.Visible = true;
+                groupFadeTim.Visible = iteminfo.LstTenVauxFuntInfoCfg.Contains("2019");
             }
             
         }
@@ -1043,7 +1046,7 @@ namespace DALRIVIK.UControl
                     }
                 }
             }
-            catch { }
+            catch { bLoadXYPatameters = false; }
 
         }
 
@@ -1383,7 +1386,7 @@ namespace DALRIVIK.UControl
             }
             else
             {
-                numericUpDnDimLelY1.Value = 1; //切换0-10V和10-0V逻辑，默认界面选择为  0V对应调光值10
+                numericUpDnDimLelY1.Value = numericUpDnDimLelY1.Minimum; //切换0-10V和10-0V逻辑，默认界面选择为  0V对应调光值10
             }
             if (ubutflag == 0)
             {
@@ -1504,7 +1507,7 @@ namespace DALRIVIK.UControl
             }
             else
             {
-                numericUpDnDimLelY1.Value = 1; //切换0-10V和10-0V逻辑，默认界面选择为  0V对应调光值10
+                numericUpDnDimLelY1.Value = numericUpDnDimLelY1.Minimum; //切换0-10V和10-0V逻辑，默认界面选择为  0V对应调光值10
             }
             
             if (ubutflag == 0)
@@ -1667,7 +1670,10 @@ namespace DALRIVIK.UControl
             {
                 XYDimModeItems.BXYPosLogic = false;
             }
-            SetUISwitchLogic(uBtnflag);
+            if (!bLoadXYPatameters)
+            {
+                SetUISwitchLogic(uBtnflag);
+            }
         }
 
         private void comboBoxDimRate_SelectedIndexChanged(object sender, EventArgs e)
