@@ -352,7 +352,13 @@ namespace DALRIVIK.UControl
                 return;
             }
             textBoxExpExtDerated.ForeColor = System.Drawing.Color.Black;
-            int tmpvalue = Convert.ToInt16(textBoxExpExtDerated.Text);
+            short parsedvalue;
+            if (!short.TryParse(textBoxExpExtDerated.Text, out parsedvalue))
+            {
+                textBoxExpExtDerated.ForeColor = System.Drawing.Color.Red;
+                return;
+            }
+            int tmpvalue = parsedvalue;
             // When ISClient is "ALL" in any letter case, values over 100 are rewritten to "100".
             // Values below the bar's Minimum turn red without moving the bar.
             if (CommonClassGrp.GlobalClass.ISClient.ToUpper() == "ALL")
