@@ -97,7 +97,13 @@ namespace DALRIVIK.UControl
             }
 
             textBoxderated.ForeColor = System.Drawing.Color.Black;
-            int tmpvalue = Convert.ToInt16(textBoxderated.Text);
+            short parsedValue;
+            if (!short.TryParse(textBoxderated.Text, out parsedValue))
+            {
+                textBoxderated.ForeColor = System.Drawing.Color.Red;
+                return;
+            }
+            int tmpvalue = parsedValue;
             if (GlobalClass.ISClient.ToUpper() != "ALL")
             {
                 if ((tmpvalue >= 10) && (tmpvalue <= 20))
