@@ -150,6 +150,7 @@ namespace DALRIVIK.UControl
                 checkBxCH2Mdy.Checked = CurrentMULItem.BWriteMulCurCH2En;
                 checkBxCH3Mdy.Checked = CurrentMULItem.BWriteMulCurCH3En;
                 checkBxCH4Mdy.Checked = CurrentMULItem.BWriteMulCurCH4En;
+                checkBxCH5Mdy.Checked = CurrentMULItem.BWriteMulCurCH5En;
                 // Changing Minimum or Maximum can move Value into range. That raises ValueChanged,
                 // which overwrites ClassPowerTrandItem.UTargetPwValue; PaseDataToUI clamps and
                 // reassigns it afterwards.
