@@ -1439,7 +1439,10 @@ namespace DALRIVIK
                         {
                             sTmp = "00";
                         }
-                        DmxCmdTmp.Add(new ClassDmxCmd("91", 0x02, 1, sTmp));
+                        if (comboBxDimCurveCH1.SelectedIndex >= 0)
+                        {
+                            DmxCmdTmp.Add(new ClassDmxCmd("91", 0x02, 1, sTmp));
+                        }
                     }
                 }
             }
@@ -1489,7 +1492,10 @@ namespace DALRIVIK
                         {
                             sTmp = "00";
                         }
-                        DmxCmdTmp.Add(new ClassDmxCmd("91", 0x02, 1, sTmp));
+                        if (comboBxDimCurveCH2.SelectedIndex >= 0)
+                        {
+                            DmxCmdTmp.Add(new ClassDmxCmd("91", 0x02, 1, sTmp));
+                        }
                     }
                 }
             }
@@ -1539,7 +1545,10 @@ namespace DALRIVIK
                         {
                             sTmp = "00";
                         }
-                        DmxCmdTmp.Add(new ClassDmxCmd("91", 0x02, 1, sTmp));
+                        if (comboBxDimCurveCH3.SelectedIndex >= 0)
+                        {
+                            DmxCmdTmp.Add(new ClassDmxCmd("91", 0x02, 1, sTmp));
+                        }
                     }
                 }
             }
@@ -1589,7 +1598,10 @@ namespace DALRIVIK
                         {
                             sTmp = "00";
                         }
-                        DmxCmdTmp.Add(new ClassDmxCmd("91", 0x02, 1, sTmp));
+                        if (comboBxDimCurveCH4.SelectedIndex >= 0)
+                        {
+                            DmxCmdTmp.Add(new ClassDmxCmd("91", 0x02, 1, sTmp));
+                        }
                     }
                 }
             }
