@@ -374,10 +374,11 @@ namespace DALRIVIK
         /// </summary>
         private void checkBxEnCH1Power_CheckedChanged(object sender, EventArgs e)
         {
-            // By precedence this reads (Checked & non-empty) && ..., so Convert.ToInt16 runs only
+            short tmp;
+            // By precedence this reads (Checked & non-empty) && ..., so short.TryParse runs only
             // on checked, non-empty text. Enabling a channel whose text shows 255 sets it to 200,
             // the slider's top. The new text also reaches the slider through TextChanged.
-            if (checkBxEnCH1Power.Checked & textBxCH1PowerOnLevel.Text != "" && Convert.ToInt16(textBxCH1PowerOnLevel.Text) == 255)
+            if (checkBxEnCH1Power.Checked & textBxCH1PowerOnLevel.Text != "" && short.TryParse(textBxCH1PowerOnLevel.Text, out tmp) && tmp == 255)
             {
                 textBxCH1PowerOnLevel.Text = "200";
                 PowerOnLevelItems.UPowerOnLevelCH1 = 200;
@@ -392,7 +393,8 @@ namespace DALRIVIK
         /// </summary>
         private void checkBxEnCH2Power_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBxEnCH2Power.Checked & textBxCH2PowerOnLevel.Text != "" && Convert.ToInt16(textBxCH2PowerOnLevel.Text) == 255)
+            short tmp;
+            if (checkBxEnCH2Power.Checked & textBxCH2PowerOnLevel.Text != "" && short.TryParse(textBxCH2PowerOnLevel.Text, out tmp) && tmp == 255)
             {
                 textBxCH2PowerOnLevel.Text = "200";
                 PowerOnLevelItems.UPowerOnLevelCH2 = 200;
@@ -406,7 +408,8 @@ namespace DALRIVIK
         /// </summary>
         private void checkBxEnCH3Power_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBxEnCH3Power.Checked & textBxCH3PowerOnLevel.Text != "" && Convert.ToInt16(textBxCH3PowerOnLevel.Text) == 255)
+            short tmp;
+            if (checkBxEnCH3Power.Checked & textBxCH3PowerOnLevel.Text != "" && short.TryParse(textBxCH3PowerOnLevel.Text, out tmp) && tmp == 255)
             {
                 textBxCH3PowerOnLevel.Text = "200";
                 PowerOnLevelItems.UPowerOnLevelCH3 = 200;
@@ -421,7 +424,8 @@ namespace DALRIVIK
         /// </summary>
         private void checkBxEnCH4Power_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBxEnCH4Power.Checked & textBxCH4PowerOnLevel.Text != "" && Convert.ToInt16(textBxCH4PowerOnLevel.Text) == 255)
+            short tmp;
+            if (checkBxEnCH4Power.Checked & textBxCH4PowerOnLevel.Text != "" && short.TryParse(textBxCH4PowerOnLevel.Text, out tmp) && tmp == 255)
             {
                 textBxCH4PowerOnLevel.Text = "200";
                 PowerOnLevelItems.UPowerOnLevelCH4 = 200;
