@@ -149,21 +149,21 @@ namespace CommonClassGrp
                 smodelstr = "";
                 byte[] sTemp = ClassFuncation.GetHexStringBytes(seeplinfo);
                 //判断字节0是否为255,
-                byte uSeriesflg = sTemp[0];
+                byte uSuffixflg = sTemp[0];
                 // The low three bits of byte 1 carry the high part of the drive current and the
-                // upper five bits carry the model flag. Example: bytes 0x?? 0x0A 0x2C give flag
+                // upper five bits carry the series flag. Example: bytes 0x?? 0x0A 0x2C give flag
                 // 0x08 and current 2*256+44 = 556.
-                byte uSuffixflg = (byte)(sTemp[1] & 0xF8);
+                byte uSeriesflg = (byte)(sTemp[1] & 0xF8);
                 int DriverCur = ((sTemp[1] & 0x07) * 256) + (sTemp[2]);
                 //判断是否使用位扩展
                 if ((sTemp[1] & 0xF0) == 0xF0)
                 {
-                    // The model flag moves to byte 5 only when the input holds at least six bytes;
+                    // The series flag moves to byte 5 only when the input holds at least six bytes;
                     // with five bytes the masked flag from byte 1 (0xF0) is kept.
                     if (sTemp.Length > 5)
                     {
                         //赋值扩展
-                        uSuffixflg = sTemp[5];
+                        uSeriesflg = sTemp[5];
                     }
                     int iCur = ((sTemp[1] & 0x01) * 256) + (sTemp[2]);
                     int iBei = (sTemp[1] & 0x06) >> 1;
@@ -173,24 +173,24 @@ namespace CommonClassGrp
                 // 0x01 0xF4 gives 500.
                 int iAppcurrent = (sTemp[3] * 256 + sTemp[4]);
                 //0:66971,其余0
-                if (uSeriesflg == 255 && uSuffixflg == 0 && DriverCur == 60)
+                if (uSuffixflg == 255 && uSeriesflg == 0 && DriverCur == 60)
                 {
-                    uSuffixflg = 96;
-                    uSeriesflg = 4;
+                    uSeriesflg = 96;
+                    uSuffixflg = 4;
                 }
-                else if (uSeriesflg == 255)
+                else if (uSuffixflg == 255)
                 {
-                    uSeriesflg = 0;
+                    uSuffixflg = 0;
                 }
                 string sPowervalue = DriverCur.ToString();
                 // Both flags are written as two upper-case hex digits so they match the text
                 // stored in the table, e.g. 96 becomes "60" and 4 becomes "04".
-                string smodelflag = Convert.ToString(uSuffixflg, 16).PadLeft(2, '0').ToUpper();
                 string sseriesflag = Convert.ToString(uSeriesflg, 16).PadLeft(2, '0').ToUpper();
+                string smodelflag = Convert.ToString(uSuffixflg, 16).PadLeft(2, '0').ToUpper();
                 //获取system表的数据
                 comdb = new CommonDBDao();
                 //功率相等的，但是系列和模式的标志分别判断
-                string strsql = string.Format("select * from InventDriver where DEVPOWER='{0}' and SERIESFLAG='{1}' and SUFFIX_IDENTIFY='{2}' and ENABLE='1'", sPowervalue, smodelflag, sseriesflag);
+                string strsql = string.Format("select * from InventDriver where DEVPOWER='{0}' and SERIESFLAG='{1}' and SUFFIX_IDENTIFY='{2}' and ENABLE='1'", sPowervalue, sseriesflag, smodelflag);
                 DataTable dt = comdb.GetDataTable(strsql);
                 if (dt.Rows.Count > 0)
                 {
