@@ -485,7 +485,7 @@ namespace DALRIVIK
                 new DALIShortAdr(info), new EolItems(info), new InitialBootSetItems(info),
                 new MinDimValueItems(info), new ModeSetItems(info), new NonStandardItems(info),
                 new OLCItems(info), new OTPItems(info), new PowerOnLevelItems(info),
-                new RelayDurationSetItems(info), new TimerModeItemscs(info), new XYDimModeItems(info),
+                new RelayDurationSetItems(info), new TimerModeItems(info), new XYDimModeItems(info),
                 new HotPlugVolSetItems(info), new ClassDALILumInfoItems(info)
             };
             foreach (ItemBase item in lstItems)

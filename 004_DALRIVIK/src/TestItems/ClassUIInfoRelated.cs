@@ -32,19 +32,19 @@ namespace DALRIVIK.TestItems
                      }
                 }
 
-                if (ModeSetItems.BWriteFunEn && TimerModeItemscs.BTimeCurveMdf)
+                if (ModeSetItems.BWriteFunEn && TimerModeItems.BTimeCurveMdf)
                 {
                     // Empty fields are rejected here before the Convert calls below. Cold dimming
                     // also requires its own level.
-                    if (TimerModeItemscs.SInitialLevel == "" || TimerModeItemscs.SInitialHoldTime == "" || TimerModeItemscs.SInitialFadeTime == ""
-                        || (ClassTimePara.bIsColdDdim && TimerModeItemscs.SInitialColdLevel == ""))
+                    if (TimerModeItems.SInitialLevel == "" || TimerModeItems.SInitialHoldTime == "" || TimerModeItems.SInitialFadeTime == ""
+                        || (ClassTimePara.bIsColdDdim && TimerModeItems.SInitialColdLevel == ""))
                     {
                         stip = CommonLanguage.TransCtr.Translate("Invalid input. Please try again. ");
                         return stip;
                     }
 
                     // The minimum dimming level is enforced for every client except "ALL".
-                    if (GlobalClass.ISClient.ToUpper() != "ALL" && Convert.ToInt16(TimerModeItemscs.SInitialLevel) < tmpInfo[0].UTimerDimMin)
+                    if (GlobalClass.ISClient.ToUpper() != "ALL" && Convert.ToInt16(TimerModeItems.SInitialLevel) < tmpInfo[0].UTimerDimMin)
                     {
                         stip = CommonLanguage.TransCtr.Translate("The 'Initial Dimming' setting is too low. Please choose a setting in the range of ") + tmpInfo[0].UTimerDimMin.ToString() + "%~100%";
                         return stip;

@@ -11,7 +11,7 @@ namespace DALRIVIK.TestItems
     /// <summary>
     /// All curve settings are static, so every instance and every caller shares one curve state.
     /// </summary>
-    public class TimerModeItemscs:ItemBase
+    public class TimerModeItems:ItemBase
     {
         private CommonClassGrp.ItemSeriesInfo[] itemtmp = null;
         /// <summary>
@@ -40,7 +40,7 @@ namespace DALRIVIK.TestItems
         /// </summary>
         public static byte uTimeCurveStartAdr = 0x40;
         public static int uRecordTimeStartAdr = 0x80;
-        public TimerModeItemscs(CommonClassGrp.ItemSeriesInfo[] ic) : base(ic)
+        public TimerModeItems(CommonClassGrp.ItemSeriesInfo[] ic) : base(ic)
         {
             itemtmp = ic;
         }
@@ -50,12 +50,12 @@ namespace DALRIVIK.TestItems
             get
             {
 
-                return TimerModeItemscs.bTimeCurveMdf;
+                return TimerModeItems.bTimeCurveMdf;
             }
             set
             {
 
-                TimerModeItemscs.bTimeCurveMdf = value;
+                TimerModeItems.bTimeCurveMdf = value;
             }
         }
         
@@ -64,12 +64,12 @@ namespace DALRIVIK.TestItems
             get
             {
 
-                return TimerModeItemscs.sInitialLevel;
+                return TimerModeItems.sInitialLevel;
             }
             set
             {
 
-                TimerModeItemscs.sInitialLevel = value;
+                TimerModeItems.sInitialLevel = value;
             }
         }
 
@@ -78,12 +78,12 @@ namespace DALRIVIK.TestItems
             get
             {
 
-                return TimerModeItemscs.sInitialColdLevel;
+                return TimerModeItems.sInitialColdLevel;
             }
             set
             {
 
-                TimerModeItemscs.sInitialColdLevel = value;
+                TimerModeItems.sInitialColdLevel = value;
             }
         }
 
@@ -92,12 +92,12 @@ namespace DALRIVIK.TestItems
             get
             {
 
-                return TimerModeItemscs.sInitialHoldTime;
+                return TimerModeItems.sInitialHoldTime;
             }
             set
             {
 
-                TimerModeItemscs.sInitialHoldTime = value;
+                TimerModeItems.sInitialHoldTime = value;
             }
         }
 
@@ -106,12 +106,12 @@ namespace DALRIVIK.TestItems
             get
             {
 
-                return TimerModeItemscs.sInitialFadeTime;
+                return TimerModeItems.sInitialFadeTime;
             }
             set
             {
 
-                TimerModeItemscs.sInitialFadeTime = value;
+                TimerModeItems.sInitialFadeTime = value;
             }
         }
         
@@ -120,12 +120,12 @@ namespace DALRIVIK.TestItems
             get
             {
 
-                return TimerModeItemscs.sMidTimeAdapt;
+                return TimerModeItems.sMidTimeAdapt;
             }
             set
             {
 
-                TimerModeItemscs.sMidTimeAdapt = value;
+                TimerModeItems.sMidTimeAdapt = value;
             }
         }
 
@@ -134,12 +134,12 @@ namespace DALRIVIK.TestItems
             get
             {
 
-                return TimerModeItemscs.sTotaltimeHours;
+                return TimerModeItems.sTotaltimeHours;
             }
             set
             {
 
-                TimerModeItemscs.sTotaltimeHours = value;
+                TimerModeItems.sTotaltimeHours = value;
             }
         }
 
@@ -147,11 +147,11 @@ namespace DALRIVIK.TestItems
         {
             get
             {
-                return TimerModeItemscs.sActualTotaltimeHours;
+                return TimerModeItems.sActualTotaltimeHours;
             }
             set
             {                           
-                TimerModeItemscs.sActualTotaltimeHours = value;
+                TimerModeItems.sActualTotaltimeHours = value;
             }
         }
 
@@ -160,12 +160,12 @@ namespace DALRIVIK.TestItems
             get
             {
 
-                return TimerModeItemscs.sTotaltimeMinutes;
+                return TimerModeItems.sTotaltimeMinutes;
             }
             set
             {
 
-                TimerModeItemscs.sTotaltimeMinutes = value;
+                TimerModeItems.sTotaltimeMinutes = value;
             }
         }
         
@@ -173,11 +173,11 @@ namespace DALRIVIK.TestItems
         {
             get
             {
-                return TimerModeItemscs.sActualTotaltimeMinutes;
+                return TimerModeItems.sActualTotaltimeMinutes;
             }
             set
             {
-                TimerModeItemscs.sActualTotaltimeMinutes = value;
+                TimerModeItems.sActualTotaltimeMinutes = value;
             }
         }
         
@@ -186,12 +186,12 @@ namespace DALRIVIK.TestItems
             get
             {
 
-                return TimerModeItemscs.uTimeCurveType;
+                return TimerModeItems.uTimeCurveType;
             }
             set
             {
 
-                TimerModeItemscs.uTimeCurveType = value;
+                TimerModeItems.uTimeCurveType = value;
             }
         }
         
@@ -200,12 +200,12 @@ namespace DALRIVIK.TestItems
             get
             {
 
-                return TimerModeItemscs.uTimeCurveStartAdr;
+                return TimerModeItems.uTimeCurveStartAdr;
             }
             set
             {
 
-                TimerModeItemscs.uTimeCurveStartAdr = value;
+                TimerModeItems.uTimeCurveStartAdr = value;
             }
         }
         
@@ -214,12 +214,12 @@ namespace DALRIVIK.TestItems
             get
             {
 
-                return TimerModeItemscs.uRecordTimeStartAdr;
+                return TimerModeItems.uRecordTimeStartAdr;
             }
             set
             {
 
-                TimerModeItemscs.uRecordTimeStartAdr = value;
+                TimerModeItems.uRecordTimeStartAdr = value;
             }
         }
 

@@ -13,7 +13,7 @@ namespace DALRIVIK
     /// Builds the offline write-enable flag text and the power/current bytes from the selected item
     /// settings.
     /// </summary>
-    public static class Class1Offlinecs
+    public static class ClassOffline
     {
 
         /// <summary>
