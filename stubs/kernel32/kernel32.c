@@ -1,6 +1,6 @@
 /* Stands in for the Windows kernel32 functions the program imports through [DllImport("kernel32")]:
- * AttachConsole (004_DALRIVIK/src/Program.cs) and the INI profile functions of
- * 001_CommonClassGrp/src/ClassRorWINI.cs - GetPrivateProfileStringW / WritePrivateProfileStringW
+ * AttachConsole (DALRIVIK/src/Program.cs) and the INI profile functions of
+ * CommonClassGrp/src/ClassRorWINI.cs - GetPrivateProfileStringW / WritePrivateProfileStringW
  * (CharSet.Unicode: UTF-16 strings) and the plain GetPrivateProfileString (UTF-8, used to list keys).
  * Built by Directory.Build.targets into libkernel32.so beside each project's output.
  * INI files: section and key names are case-insensitive, values are trimmed and unquoted,
