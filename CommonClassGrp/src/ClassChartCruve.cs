@@ -183,9 +183,9 @@ namespace CommonClassGrp
                     ClassMaxCurDarw.Chart3ECU200Power_Limited(charttmp, item.UDriverCurA, item.UMaxVoltage, maxCur, (int)item.ULargePct, (int)item.USmallPct, (int)item.UDropPct, item.UNearyPct);
                 
                     double tDropVot = item.UMaxVoltage * item.UDropPct / 100 + 0.5;
-                    uOperVot = tDropVot.ToString("0.0");
 
                     uDropVot = tDropVot.ToString("0.0"); 
+                    uOperVot = uDropVot;
 
                 }
                 else
