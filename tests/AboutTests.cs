@@ -57,9 +57,9 @@ namespace Tests
             return port;
         }
 
-        private void StartServer(int port)
+        private void StartServer(int port, string sDir = null)
         {
-            ProcessStartInfo psi = new ProcessStartInfo("python3", "-m http.server --bind 127.0.0.1 " + port + " --directory \"" + UpdateDir + "\"");
+            ProcessStartInfo psi = new ProcessStartInfo("python3", "-m http.server --bind 127.0.0.1 " + port + " --directory \"" + (sDir ?? UpdateDir) + "\"");
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
             psi.RedirectStandardError = true;
@@ -106,6 +106,31 @@ namespace Tests
                 Assert.Equal(0xef, frm.Height);
                 Assert.Equal(expected, File.ReadAllBytes(target));
                 ((Button)frm.Controls["buttonOK"]).PerformClick();
+            }
+        }
+
+        [Fact]
+        public void About_UpdateKeepsNoFileWhoseCrcDiffersFromTheList()
+        {
+            string sServed = Path.Combine(sDesktop, "served");
+            Directory.CreateDirectory(sServed);
+            File.Copy(Path.Combine(UpdateDir, "Gupdate.xml"), Path.Combine(sServed, "Gupdate.xml"));
+            File.WriteAllText(Path.Combine(sServed, "UpdateNote.txt"), "changed on the way");
+            StartServer(UsePort(), sServed);
+            UpdateClass upd = new UpdateClass();
+            using (FormAbout frm = new FormAbout(upd, upd.GetVersion()))
+            {
+                frm.Show();
+                ((Button)frm.Controls["buttonDdUpdate"]).PerformClick();
+                Stopwatch sw = Stopwatch.StartNew();
+                while (frm.Downfileflagfore && sw.ElapsedMilliseconds < 10000)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                Assert.False(frm.Downfileflagfore);
+                Assert.False(File.Exists(Path.Combine(sDesktop, "UpdateNote.txt")));
+                frm.Close();
             }
         }
 

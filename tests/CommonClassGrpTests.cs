@@ -88,5 +88,24 @@ namespace Tests
 
             Assert.False(ClassFuncation.BackDataCheck(sRecord + "00", ref adr, ref sData));
         }
+
+        [Fact]
+        public void DropVoltageAtRatedCurrentIsRoundedToAWholeVolt()
+        {
+            ItemSeriesInfo info = DBHelp.GetSeriesInfo("SYN-556", "700mA", 3);
+            info.UDropPct = 45;
+            info.UDropInfectPct = 90;
+            var chart = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            chart.ChartAreas.Add(new System.Windows.Forms.DataVisualization.Charting.ChartArea());
+            chart.Legends.Add(new System.Windows.Forms.DataVisualization.Charting.Legend());
+            for (int i = 0; i < 4; i++)
+            {
+                chart.Series.Add(new System.Windows.Forms.DataVisualization.Charting.Series());
+            }
+            string sMax = "", sOper = "";
+            // 54 V x 45 % = 24.3 V, rounded to 24.
+            Assert.True(ClassChartCruve.ChartCurDraw(info, info.UDriverCurA, ref sMax, ref sOper, ref chart));
+            Assert.Equal("24.0", sOper);
+        }
     }
 }

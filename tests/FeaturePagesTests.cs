@@ -88,8 +88,15 @@ namespace Tests
             // The operating window of CH1 drawn for the current read: 48 V x 60 % / 80 %.
             Assert.Equal("0.800|36.0", C<TextBox>(p, "textBoxSetMaxCur").Text + "|" + C<TextBox>(p, "textBoxMaxVol").Text);
 
-            // Channel 2's curve shown, then a one-channel series: its channel-1 current is written.
+            // Channel 2's curve shown with its text cleared: a CH1 edit is still kept.
             Press(p, "buttonCH2Curve_Click");
+            C<ComboBox>(p, "combCh2MaxCur").Text = "";
+            C<ComboBox>(p, "combCh1MaxCur").Text = "0.700";
+            C<ComboBox>(p, "combCh2MaxCur").Text = "0.600";
+            Assert.Equal("", frm.WriteDriver(null));
+            Assert.Equal(70, bench.Eeprom(0x20));
+
+            // Then a one-channel series: its channel-1 current is written.
             Driver("04 0A 2C 02 BC");
             C<ComboBox>(frm, "comboBoxSeries").SelectedItem = "SYN-556";
             C<ComboBox>(Page<UControlMulCur>(), "combCh1MaxCur").Text = "0.900";
@@ -191,6 +198,13 @@ namespace Tests
             C<TrackBar>(i, "trackBarTrig").Value = 5868;
             C<TrackBar>(i, "trackBarDerated").Value = 12;
             Assert.Equal("(≈90℃)|(≈105℃)", C<Label>(i, "labelIntRec").Text + "|" + C<Label>(i, "labelIntTrig").Text);
+            // The derating change redraws with the recovery and trigger points just set.
+            var chart = C<System.Windows.Forms.DataVisualization.Charting.Chart>(i, "chartOTP");
+            Assert.Equal(new double[] { 90, 105 }, new[] { chart.Series[1].Points[0].XValue, chart.Series[1].Points[2].XValue });
+            // A trigger the slider cannot hold turns the box red instead of throwing.
+            C<TextBox>(i, "textBoxIntTrig").Text = "9";
+            Assert.Equal(System.Drawing.Color.Red, C<TextBox>(i, "textBoxIntTrig").ForeColor);
+            C<TextBox>(i, "textBoxIntTrig").Text = "5868";
             Assert.Equal("", frm.CheckWrite());
             Assert.Equal("", frm.WriteDriver(null));
             // External stop, start, derating at 30-32; internal trigger, recovery, derating at 2C-2E.
@@ -210,6 +224,13 @@ namespace Tests
             // The series' external defaults pass the code's own limits.
             C<CheckBox>(e, "checkBoxExpExtModify").Checked = true;
             Press(e, "buttonExpExtOTP_Click");
+            Assert.Equal("", frm.CheckWrite());
+
+            // Derated text too long to read, left by Default on an unmoved slider, falls back to it.
+            C<CheckBox>(i, "checkBoxIntOTP").Checked = true;
+            Press(i, "buttonINTOTPDeafult_Click");
+            C<TextBox>(i, "textBoxderated").Text = "99999";
+            Press(i, "buttonINTOTPDeafult_Click");
             Assert.Equal("", frm.CheckWrite());
         }
 

@@ -87,6 +87,18 @@ namespace Tests
         }
 
         [Fact]
+        public void ConnectionDialogClosedWithoutOk_KeepsTheInterface()
+        {
+            ProtocolManager.eProtocolType = ProtocolType.PRG_Programmer;
+            FormConectSet set = new FormConectSet();
+            set.Show();
+            C<RadioButton>(set, "RadioBtnDMX").Checked = true;
+            set.Close();
+            Assert.NotEqual(DialogResult.OK, set.DialogResult);
+            Assert.Equal(ProtocolType.PRG_Programmer, ProtocolManager.eProtocolType);
+        }
+
+        [Fact]
         public void SeriesChoiceShowsItsFunctions_TwoChannelSeriesOffersChannel()
         {
             OpenTenVolt("SYN-556", "700mA");

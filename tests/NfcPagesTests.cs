@@ -191,6 +191,36 @@ namespace Tests
         }
 
         [Fact]
+        public void GroupBytesOfSecondChannelFollowTheLastPageLayout()
+        {
+            ItemSeriesInfo[] info = { DBHelp.GetSeriesInfo("SYN-300-2CH", "500mA", 3) };
+            DALIGroup group = new DALIGroup(info);
+            EEPROMType eOld = ProtocolManager.eEEPROMType;
+            DALIDT6Item.UDALIOutFatSel = 1;
+            ClassMulInfo.uMulCHindex = 1;
+            try
+            {
+                // 16-byte pages stride two pages a channel; 32-byte pages one, from page 5.
+                ProtocolManager.eEEPROMType = EEPROMType.PageSize16;
+                group.EEPROMAdrIdentify();
+                ProtocolManager.eEEPROMType = EEPROMType.PageSize32;
+                group.EEPROMAdrIdentify();
+                DALIGroup.BMdyDALIGroup = true;
+                ClassAdrSpace.DicRecWriteAdr.Clear();
+                group.WriteAdrDataInfo();
+                Assert.Equal(new[] { 6 * 256 + 71, 6 * 256 + 72 }, ClassAdrSpace.DicRecWriteAdr.Keys);
+            }
+            finally
+            {
+                ProtocolManager.eEEPROMType = eOld;
+                DALIGroup.BMdyDALIGroup = false;
+                DALIDT6Item.UDALIOutFatSel = 0;
+                ClassMulInfo.uMulCHindex = 0;
+                ClassAdrSpace.DicRecWriteAdr.Clear();
+            }
+        }
+
+        [Fact]
         public void MainWindowWritesAndReadsFeaturesOnTheTag()
         {
             FrmDALRIVIK frm = MainWindow("SYN-556");

@@ -41,6 +41,9 @@ namespace Tests
             string[] printed = output.Replace("\r", "").Split('\n').SkipWhile(l => l != "The command interpreter as follows").ToArray();
             Assert.Equal(printed.Take(log.Length - 1), log.Skip(1));
             Assert.Equal(20, log.Length);
+
+            // A log that cannot be written ends the run with the failure code, not 0.
+            Assert.Equal(1, Run("-help -o nodir/log.txt", out output));
         }
 
         [Theory]

@@ -74,11 +74,11 @@ namespace CommonClassGrp
                 if (item.UDropInfectPct < 100.0)
                 {
                     double tmpDrop = (int)((((item.UMaxVoltage * item.UDropInfectPct) / 100) + 0.5));
-                    double tmpDropOri = (int)item.UMaxVoltage * item.UDropPct / 100.0 + 0.5;
+                    double tmpDropOri = (int)(item.UMaxVoltage * item.UDropPct / 100.0 + 0.5);
                     double tmpDropInfect = (((item.UMaxVoltage * item.UDriverCurA * item.UDropInfectPct * tmpLargePct) / 10000) / maxCur) + 0.5;
 
-                    // At or above the rated current, the plain drop percentage is used instead of
-                    // scaling by current.
+                    // At or above the rated current, the plain drop percentage, rounded to a whole
+                    // volt, is used instead of scaling by current.
                     if (maxCur >= item.UDriverCurA)
                     {
                         tmpDropInfect = tmpDropOri;
@@ -198,7 +198,7 @@ namespace CommonClassGrp
                     if (item.UDropInfectPct < 100.0)
                     {
                         double tmpDrop = (int)((((item.UMaxVoltage * item.UDropInfectPct) / 100) + 0.5));
-                        double tmpDropOri = (int)item.UMaxVoltage * item.UDropPct / 100.0 + 0.5;
+                        double tmpDropOri = (int)(item.UMaxVoltage * item.UDropPct / 100.0 + 0.5);
                         double tmpDropInfect = (((item.UMaxVoltage * item.UDriverCurA * item.UDropInfectPct * item.ULargePct) / 10000) / maxCur) + 0.5;
 
                         if (maxCur >= item.UDriverCurA)
@@ -260,7 +260,7 @@ namespace CommonClassGrp
             if (item.UDropInfectPct < 100.0)
             {
                 double tmpDrop = (int)((((item.UMaxVoltage * item.UDropInfectPct) / 100) + 0.5));
-                double tmpDropOri = (int)item.UMaxVoltage * item.UDropPct / 100.0 + 0.5;
+                double tmpDropOri = (int)(item.UMaxVoltage * item.UDropPct / 100.0 + 0.5);
                 double tmpDropInfect = (((item.UMaxVoltage * item.UDriverCurA * item.UDropInfectPct * item.ULargePct) / 10000) / maxCurI1) + 0.5;
 
                 if (maxCurI1 >= item.UDriverCurA)

@@ -365,8 +365,8 @@ namespace Communication
                 bytelist.Add(CS);
                 bytelist.Add(0x0D);
                 bytelist.Add(0x0A);
-                // Data is parsed as decimal here, so it must contain only digits.
-                Sendlen = bytelist.Count + Convert.ToInt16(Data) - 1;
+                // Data is the hex read length, so "0A" expects ten data bytes in the reply.
+                Sendlen = bytelist.Count + Convert.ToInt16(Data, 16) - 1;
                 SendCode = CodeIDByte;
                 TransmitData(bytelist.ToArray(), ref ErrFlag);
                 if (ErrFlag != "")

@@ -36,22 +36,22 @@ namespace Communication
 
         public string FEIGUID
         {
-            get { return FEIGUID; }
+            get { return null; }
         }
 
         public byte ChipAFI
         {
-            get { return ChipAFI; }
+            get { return 0; }
         }
 
         public uint ChipMemSize
         {
-            get { return ChipMemSize; }
+            get { return 0; }
         }
 
         public byte ChipICRef
         {
-            get { return ChipICRef; }
+            get { return 0; }
         }
 
 
@@ -61,7 +61,7 @@ namespace Communication
         {
             get 
             {
-                return FEIGDeviceName; 
+                return null; 
             }
         }
         public byte Comflag { get; set; }
@@ -549,7 +549,7 @@ namespace Communication
                 if (uCmdWord == 0xFD)
                 {
                     SCode = EepromAdr;
-                    EepromAdr = Dat[0] * 256u + Dat[1];
+                    EepromAdr = udata[0] * 256u + udata[1];
                 }
                 else
                 {
@@ -603,13 +603,14 @@ namespace Communication
                 }
 
                 // The offline page was changed for this transfer, so it is set back to 0 before
-                // returning. On programmer versions below 165 the page is not reset, and the
-                // result of the page set is returned instead.
+                // returning. On programmer versions below 165 the page is not reset. A failed
+                // transfer keeps its own result; after a good one the reset's result is returned.
                 if (ProtocolFlag)
                 {
                     if (GlobalClass.uPRGVersion >= 165)
                     {
-                        NReadCount = SetAddressOfflineHigh(0);
+                        int nResetFlag = SetAddressOfflineHigh(0);
+                        NReadCount = NReadCount != 0 ? NReadCount : nResetFlag;
                     }
                     if (NReadCount != 0)
                     {
@@ -910,7 +911,9 @@ namespace Communication
                 {
                     if (GlobalClass.uPRGVersion >= 165)
                     {
-                        nAddrFlag = SetAddressOfflineHigh(0);
+                        // A failed read keeps its flag whatever the page reset answers.
+                        int nResetFlag = SetAddressOfflineHigh(0);
+                        nAddrFlag = nAddrFlag != 0 ? nAddrFlag : nResetFlag;
                     }
                     if (nAddrFlag != 0)
                     {

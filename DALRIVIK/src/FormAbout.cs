@@ -239,6 +239,14 @@ namespace DALRIVIK
                             File.Delete(target);
                         }
                         client.DownloadFile(this.ServerSoftwareURL + path, target);
+                        // A file whose CRC-16 differs from the list's is not kept.
+                        byte[] inBuffer = File.ReadAllBytes(target);
+                        string crc = Convert.ToString(this.cRC16_Calc.CRC16NX(inBuffer, inBuffer.Length), 16).PadLeft(4, '0').ToUpper();
+                        if (crc != this.DownFileInfo[i].Split(new char[] { ';' })[2].ToUpper())
+                        {
+                            File.Delete(target);
+                            this.Downfileflagfore = false;
+                        }
                     }
                     catch (Exception)
                     {

@@ -302,9 +302,12 @@ namespace DALRIVIK
 
         private void FormConectSet_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing the window by any route runs the OK path, so ConfirmPort stores the current
-            // selection and DialogResult ends as OK even when the title-bar close is used.
-            butOk_Click(sender, e);
+            // Only a close by OK stores the selection; the title-bar close leaves the dialog
+            // cancelled and the protocol settings as they were.
+            if (DialogResult == DialogResult.OK)
+            {
+                butOk_Click(sender, e);
+            }
         }
 
         private void RadioBtnDALI_CheckedChanged(object sender, EventArgs e)

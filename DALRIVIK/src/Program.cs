@@ -14,7 +14,7 @@ namespace DALRIVIK
 
         /// <summary>
         /// Returns the process exit code: 0 by default, 101 for missing or wrong switches, 203 when
-        /// a second .ini path is given beside -f.
+        /// a second .ini path is given beside -f, 1 when an exception ends the run.
         /// </summary>
         [STAThread]
         static int Main()
@@ -420,8 +420,9 @@ namespace DALRIVIK
             }
             catch
             {
+                // An exception no job answered ends with the general failure code 1.
+                CommonClassGrp.GlobalClass.RtnMainValue = 1;
             }
-            // Exceptions above are swallowed, so a failure before any code is set exits with 0.
             return CommonClassGrp.GlobalClass.RtnMainValue;
         }
 

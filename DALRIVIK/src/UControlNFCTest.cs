@@ -434,7 +434,7 @@ namespace DALRIVIK
                     string strData = "";
                     if (ClassFuncation.BackDataCheck(stremp, ref startadr, ref strData))
                     {
-                        uIcref = InterfaceCurrent.ProgrammTransmit(strCurve, startadr, ClassFuncation.GetHexStringBytes(strData), ref sCommErrorInfo, 1);
+                        uIcref = InterfaceCurrent.ProgrammTransmit("37", startadr, ClassFuncation.GetHexStringBytes(strData), ref sCommErrorInfo, 1);
                         if (uIcref != 0)
                         {
                             sCommErrorInfo = ClassFuncation.GetWriteErrStr(strCurve, sCommErrorInfo, strNoResponseDriver, strResponseErrorDriver);

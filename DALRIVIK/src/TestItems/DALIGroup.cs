@@ -67,6 +67,7 @@ namespace DALRIVIK.TestItems
 			uGroup0to7Adr = 71;
 			uGroup8to15Adr = 72;
 			uchoffsetvalue = 0x100;
+			upageoffset = 1;
 			if (ProtocolManager.eEEPROMType == EEPROMType.PageSize8 )
 			{
 				uDALIGroupStartPage = 2;
@@ -92,9 +93,8 @@ namespace DALRIVIK.TestItems
 					else
 					{
 						uDALIGroupStartPage = 4;
-						// Nothing else in this method sets upageoffset, so it stays 1 unless this
-						// branch runs. That means the per-channel stride is one page in every
-						// other case.
+						// upageoffset is reset to 1 above and set to 2 only here, so the
+						// per-channel stride is one page in every other case.
 						upageoffset = 2;
 
 					}

@@ -23,8 +23,8 @@ namespace DALRIVIK.UControl
             string retstring = "";
             if (checkBoxIntOTP.Checked)
             {
-                // Red or empty boxes fall back to the last accepted slider value, so only values
-                // the sliders hold are checked.
+                // Red or empty boxes, and derated text that does not parse, fall back to the last
+                // accepted slider value, so only values the sliders hold are checked.
                 if ((textBoxIntRec.ForeColor == System.Drawing.Color.Red) || (textBoxIntRec.Text == ""))
                 {
                     textBoxIntRec.ForeColor = System.Drawing.Color.Black;
@@ -35,7 +35,8 @@ namespace DALRIVIK.UControl
                     textBoxIntTrig.ForeColor = System.Drawing.Color.Black;
                     textBoxIntTrig.Text = trackBarTrig.Value.ToString();
                 }
-                if ((textBoxderated.ForeColor == System.Drawing.Color.Red) || (textBoxderated.Text == ""))
+                short parsedValue;
+                if ((textBoxderated.ForeColor == System.Drawing.Color.Red) || !short.TryParse(textBoxderated.Text, out parsedValue))
                 {
                     textBoxderated.ForeColor = System.Drawing.Color.Black;
                     textBoxderated.Text = trackBarDerated.Value.ToString();

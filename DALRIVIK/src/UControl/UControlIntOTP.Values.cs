@@ -318,34 +318,41 @@ namespace DALRIVIK.UControl
             {
                 gatevalue = 59;
             }
-            textBoxIntTrig.ForeColor = System.Drawing.Color.Black;
-            // There is no catch here, so text that Convert.ToInt32 rejects throws out of this
-            // handler.
-            int tmp = Convert.ToInt32(textBoxIntTrig.Text);
-            DALRIVIK.TestItems.ClassOtpItem.TextExpExtCopyValue(textBoxIntRec, textBoxIntTrig, 0);
-            int intTrigTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(iteminfo.UIntOtpTrigyOhm, false, (byte)0));
-            int intTestinTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(tmp, false, (byte)0));
+            try
+            {
+                textBoxIntTrig.ForeColor = System.Drawing.Color.Black;
+                // Text that Convert.ToInt32 rejects, or a number the slider cannot hold, lands
+                // in the catch and turns the box red.
+                int tmp = Convert.ToInt32(textBoxIntTrig.Text);
+                DALRIVIK.TestItems.ClassOtpItem.TextExpExtCopyValue(textBoxIntRec, textBoxIntTrig, 0);
+                int intTrigTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(iteminfo.UIntOtpTrigyOhm, false, (byte)0));
+                int intTestinTemp = Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(tmp, false, (byte)0));
 
-            if (!CommonClassGrp.GlobalClass.bReadLEDflag)
-            {
-                trackBarTrig.Value = tmp;
-            }
-            else
-            {
-                // Accepts trigger temperatures from gatevalue up to the default trigger
-                // temperature. For example, with IntGateValue 9 and a default of 90 ℃, the range
-                // is 59 to 90 ℃.
-                if ((intTestinTemp <= intTrigTemp) && (intTestinTemp >= gatevalue))
+                if (!CommonClassGrp.GlobalClass.bReadLEDflag)
                 {
                     trackBarTrig.Value = tmp;
                 }
                 else
                 {
-                    textBoxIntTrig.ForeColor = System.Drawing.Color.Red;
+                    // Accepts trigger temperatures from gatevalue up to the default trigger
+                    // temperature. For example, with IntGateValue 9 and a default of 90 ℃, the
+                    // range is 59 to 90 ℃.
+                    if ((intTestinTemp <= intTrigTemp) && (intTestinTemp >= gatevalue))
+                    {
+                        trackBarTrig.Value = tmp;
+                    }
+                    else
+                    {
+                        textBoxIntTrig.ForeColor = System.Drawing.Color.Red;
+                    }
                 }
+                labelIntTrig.Text = "(≈" + DALRIVIK.TestItems.ClassOtpItem.ExpTrigTempValue.ToString() + "℃)";
+                DALRIVIK.TestItems.OTPItems.UIntOTPTriggerTemp = DALRIVIK.TestItems.ClassOtpItem.ExpTrigTempValue;
             }
-            labelIntTrig.Text = "(≈" + DALRIVIK.TestItems.ClassOtpItem.ExpTrigTempValue.ToString() + "℃)";
-            DALRIVIK.TestItems.OTPItems.UIntOTPTriggerTemp = DALRIVIK.TestItems.ClassOtpItem.ExpTrigTempValue;
+            catch
+            {
+                textBoxIntTrig.ForeColor = System.Drawing.Color.Red;
+            }
         }
 
         /// <summary>
@@ -355,7 +362,9 @@ namespace DALRIVIK.UControl
         {
             textBoxderated.Text = trackBarDerated.Value.ToString();
             DALRIVIK.TestItems.OTPItems.UIntOTPDeratedPet = trackBarDerated.Value;
-            OTPPoint(uIntRectempValue, uIntTrigytempValue);
+            // The recovery and trigger points are taken from the sliders as they stand now.
+            OTPPoint(Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(trackBarRec.Value, true, (byte)0)),
+                Convert.ToInt16(DALRIVIK.TestItems.ClassOtpItem.QueryRToTemp(trackBarTrig.Value, false, (byte)0)));
         }
 
         /// <summary>

@@ -539,12 +539,12 @@ namespace DALRIVIK.UControl
                 {
                     return;
                 }
+                // The accepted current is stored before the redraw, so a channel whose text
+                // cannot be drawn does not lose it.
+                CurrentMULItem.UCurrentArrayMul[0] = Convert.ToDouble(combCh1MaxCur.Text);
                 // Redraws the channel chosen by uCurCurveFlag, which may be a different channel
                 // from this combo box.
                 CurrentCurveDisplay();//更新图标
-                // If drawing or the conversion throws, the catch below leaves UCurrentArrayMul[0]
-                // at its old value.
-                CurrentMULItem.UCurrentArrayMul[0] = Convert.ToDouble(combCh1MaxCur.Text);
             }
             catch
             {
@@ -619,9 +619,9 @@ namespace DALRIVIK.UControl
                 {
                     return;
                 }
-                CurrentCurveDisplay();//更新图标
-
                 CurrentMULItem.UCurrentArrayMul[1] = Convert.ToDouble(combCh2MaxCur.Text);
+
+                CurrentCurveDisplay();//更新图标
             }
             catch
             {
@@ -638,9 +638,9 @@ namespace DALRIVIK.UControl
                 {
                     return;
                 }
-                CurrentCurveDisplay();//更新图标
-
                 CurrentMULItem.UCurrentArrayMul[2] = Convert.ToDouble(combCh3MaxCur.Text);
+
+                CurrentCurveDisplay();//更新图标
             }
             catch
             {
@@ -951,8 +951,8 @@ namespace DALRIVIK.UControl
                 {
                     return;
                 }
-                CurrentCurveDisplay();//更新图标
                 CurrentMULItem.UCurrentArrayMul[3] = Convert.ToDouble(combCh4MaxCur.Text);
+                CurrentCurveDisplay();//更新图标
             }
             catch
             {

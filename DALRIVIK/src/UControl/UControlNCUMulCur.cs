@@ -791,11 +791,11 @@ namespace DALRIVIK.UControl
                     }
                 }
 
-                // The chart is redrawn before the value is stored. If drawing throws, the stored
-                // CH1 current is not updated.
+                // The value is stored before the chart is redrawn, so a channel whose text
+                // cannot be drawn does not lose the CH1 current.
+                CurrentMULItem.UCurrentArrayMul[0] = Convert.ToDouble(combCh1MaxCur.Text);
                 SetChOutDisplay();
                 CurrentCurveDisplay();
-                CurrentMULItem.UCurrentArrayMul[0] = Convert.ToDouble(combCh1MaxCur.Text);
             }
             catch
             {
@@ -973,8 +973,8 @@ namespace DALRIVIK.UControl
                 {
                     return;
                 }
-                CurrentCurveDisplay();
                 CurrentMULItem.UCurrentArrayMul[1] = Convert.ToDouble(combCh2MaxCur.Text);
+                CurrentCurveDisplay();
             }
             catch
             {
@@ -992,8 +992,8 @@ namespace DALRIVIK.UControl
                     return;
                 }
 
-                CurrentCurveDisplay();
                 CurrentMULItem.UCurrentArrayMul[2] = Convert.ToDouble(combCh3MaxCur.Text);
+                CurrentCurveDisplay();
 
             }
             catch
@@ -1310,8 +1310,8 @@ namespace DALRIVIK.UControl
                     return;
                 }
 
-                CurrentCurveDisplay();
                 CurrentMULItem.UCurrentArrayMul[3] = Convert.ToDouble(combCh4MaxCur.Text);
+                CurrentCurveDisplay();
             }
             catch
             {
@@ -1530,8 +1530,8 @@ namespace DALRIVIK.UControl
                 {
                     return;
                 }
-                CurrentCurveDisplay();
                 CurrentMULItem.UCurrentArrayMul[4] = Convert.ToDouble(combCh5MaxCur.Text);
+                CurrentCurveDisplay();
             }
             catch
             {
